@@ -7,7 +7,7 @@ namespace LwcV3
 	/// Static bridge from the settings panel to the main window. Each method finds the main form in
 	/// Application.OpenForms by name, so it must be open when these are called.
 	/// </summary>
-	class Acfrm13
+	partial class Acfrm13
 	{
 		public static bool frm3ChkBusy2(bool get)
 		{

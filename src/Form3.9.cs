@@ -578,15 +578,15 @@ namespace LwcV3
 			if (OnOffTgl == ((byte)PADAdded_SetType.PADAdded_Search)) on_Off = padAdded ? false : true;
 			else on_Off = OnOffTgl == (byte)PADAdded_SetType.PADAdded_on;
 
-			if (tabControl2.SelectedIndex == (byte)Form13.TABINDEX_MODEL)
+			if (tabControl2.SelectedIndex == (byte)Form3.TABINDEX_MODEL)
 			{
 				UpdatePadAddedVisual(lblMod_PA, on_Off);
 			}
-			else if(tabControl2.SelectedIndex == (byte)Form13.TABINDEX_MADI)
+			else if(tabControl2.SelectedIndex == (byte)Form3.TABINDEX_MADI)
 			{
 				UpdatePadAddedVisual(lblFmd_PA, on_Off);
 			}
-			else if (tabControl2.SelectedIndex == (byte)Form13.TABINDEX_EMBEDDED)
+			else if (tabControl2.SelectedIndex == (byte)Form3.TABINDEX_EMBEDDED)
 			{
 				UpdatePadAddedVisual(lblEmb_PA, on_Off);
 			}
@@ -604,31 +604,31 @@ namespace LwcV3
 			int dbVal;
 			byte Type;
 
-			if (tabControl2.SelectedIndex == (byte)Form13.TABINDEX_MODEL)
+			if (tabControl2.SelectedIndex == (byte)Form3.TABINDEX_MODEL)
 			{
 				byte Ext = 0;
 				byte ptr = Acfrm13.frm3GetSeldModType(ref am, ref Ext);
-				if ((ptr == (byte)Form13.PROD_TYP.AC_LY_ZE)
-					|| (ptr == (byte)Form13.PROD_TYP.AC_LY_WB)
-					|| (ptr == (byte)Form13.PROD_TYP.AC_AT_WZ)
-					|| (ptr == (byte)Form13.PROD_TYP.M6_M6_HE)
-					|| (ptr == (byte)Form13.PROD_TYP.M6L_HE)
-					|| (ptr == (byte)Form13.PROD_TYP.AC_MA_WZ)
+				if ((ptr == (byte)Form3.PROD_TYP.AC_LY_ZE)
+					|| (ptr == (byte)Form3.PROD_TYP.AC_LY_WB)
+					|| (ptr == (byte)Form3.PROD_TYP.AC_AT_WZ)
+					|| (ptr == (byte)Form3.PROD_TYP.M6_M6_HE)
+					|| (ptr == (byte)Form3.PROD_TYP.M6L_HE)
+					|| (ptr == (byte)Form3.PROD_TYP.AC_MA_WZ)
 					)
 				{
 					dam = true;
 				}
 				Type = ptr;
 			}
-			else if (tabControl2.SelectedIndex == (byte)Form13.TABINDEX_BOXPLUG)
+			else if (tabControl2.SelectedIndex == (byte)Form3.TABINDEX_BOXPLUG)
 			{
 				Type = (byte)STA_PARATYP.MIC_BOX;
 			}
-			else if (tabControl2.SelectedIndex == (byte)Form13.TABINDEX_MADI)
+			else if (tabControl2.SelectedIndex == (byte)Form3.TABINDEX_MADI)
 			{
 				Type = (byte)STA_PARATYP.MIC_FMDL;
 			}
-			else if (tabControl2.SelectedIndex == (byte)Form13.TABINDEX_EMBEDDED)
+			else if (tabControl2.SelectedIndex == (byte)Form3.TABINDEX_EMBEDDED)
 			{
 				Type = (byte)STA_PARATYP.MIC_STD;
 			}
@@ -688,7 +688,7 @@ namespace LwcV3
 						int tmpGain = 0;
 						// AC_LY_ZE uses dbVal directly, so its 30 or 25 dB follows the am flag
 						// from frm3GetSeldModType.
-						if (Type == (byte)Form13.PROD_TYP.AC_LY_ZE)
+						if (Type == (byte)Form3.PROD_TYP.AC_LY_ZE)
 						{
 							tmpGain = dbVal;
 						}

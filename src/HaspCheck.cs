@@ -8,7 +8,7 @@ namespace LwcV3
     protected Hasp LoginDemo(ValueType feature)
     {
       Hasp hasp = new Hasp((HaspFeature) feature);
-      string vendor_code = "<HASP_VENDOR_CODE>";
+      string vendor_code = VendorCode.Code;
       hasp.Login(vendor_code);
       // Returns null when the login did not take, so callers test for null rather than call
       // IsLoggedIn again.

@@ -1,0 +1,20 @@
+using System.Windows.Forms;
+using LwcV3;
+using Xunit;
+
+public class StartTests
+{
+    [Fact]
+    public void MainWindowOpensWithStatusLogOfflineWithoutKey()
+    {
+        Ui.Run(f1 =>
+        {
+            Assert.Same(f1, Application.OpenForms["Form1"]);
+            var f4 = (Form4)Application.OpenForms["Form4"];
+            Assert.NotNull(f4);
+            Assert.Contains(ConstData.CurrStsStrs[0], f4.richTextBox1.Text);
+            Assert.Equal(0, f1.Mode);
+            Assert.Equal(0, f1.DnglConn);
+        });
+    }
+}
