@@ -47,7 +47,7 @@ static class Ui
     public static System.Collections.Generic.List<string> Answer(DialogResult result, Action body)
     {
         var seen = new System.Collections.Generic.List<string>();
-        var t = new Timer { Interval = 200 };
+        var t = new System.Windows.Forms.Timer { Interval = 200 };
         t.Tick += (s, e) =>
         {
             var open = new System.Collections.Generic.List<Form>();
