@@ -74,7 +74,11 @@ namespace LwcV3
         //---------------------------------------------------------------------
         //  子ウィンドウ (child windows)
         //---------------------------------------------------------------------
+        public Form2 frm2;
+        public Form3 frm3;
         public Form4 frm4;
+        public FormGrp frmGrp;
+        public FormMic frmMic;
         private bool layoutBusy;
         private bool frm4Hidden;
 
@@ -147,12 +151,29 @@ namespace LwcV3
         {
             ChkHaspKey();
 
-            frm4 = new Form4();
-            frm4.TopLevel = false;
-            frm4.Parent = this;
-            frm4.Show();
+            frm4 = (Form4)ShowInside(new Form4());
+            frm2 = (Form2)ShowInside(new Form2());
+            frm3 = (Form3)ShowInside(new Form3());
             ResizeAllForms(0);
             frm4.AddStatusComment(ConstData.CurrStsStrs[0], 17, "WhiteSmoke", false);
+
+            // Created hidden at start: the routing window calls them without a null check.
+            frmGrp = new FormGrp();
+            frmMic = new FormMic();
+            foreach (Form f in new Form[] { frmGrp, frmMic })
+            {
+                f.Show(this);
+                f.Hide();
+            }
+        }
+
+        // Places a child window in the client area of the main window.
+        private Form ShowInside(Form f)
+        {
+            f.TopLevel = false;
+            f.Parent = this;
+            f.Show();
+            return f;
         }
 
         //---------------------------------------------------------------------
@@ -189,6 +210,9 @@ namespace LwcV3
             int bottom = statusStrip1.Visible ? statusStrip1.Top : area.Bottom;
             int h4 = frm4Hidden ? 0 : Math.Min(frm4.Height, Math.Max(0, bottom - top - 100));
             frm4.Bounds = new Rectangle(0, bottom - h4, area.Width, h4);
+            int w2 = Math.Min(frm2.Width, area.Width / 2);
+            frm2.Bounds = new Rectangle(0, top, w2, bottom - h4 - top);
+            frm3.Bounds = new Rectangle(w2, top, area.Width - w2, bottom - h4 - top);
             layoutBusy = false;
         }
 
