@@ -91,7 +91,7 @@ namespace LwcV3
 						break;
 					case 33:
 						str = ConstData.CurrStsStrs[16];
-						str = str.Replace("ABCDE", ConstData.TextForFrm3[4]);
+						str = str.Replace("ABCDE", ConstData.TextForFrm3[35]);
 						str = str.Replace("FGHIJ", ConstData.TextForFrm3[23]);
 						break;
 					default:
@@ -728,6 +728,83 @@ namespace LwcV3
 				return;
 			}
 			form2.ChangeBackColor(ctrl_obj, (int)ch, true);
+		}
+		public static string frm3ChangingModChName(byte ch, string name, byte target, int selStart, ref int sel)
+		{
+			Form1 form1 = (Form1)Application.OpenForms["Form1"];
+			Form3 form2 = (Form3)Application.OpenForms["Form3"];
+			// Names hold single-byte characters only: full-width letters become half-width, other
+			// characters are dropped and the caret moves back by those dropped before it.
+			char[] chrs = new char[name.Length];
+			int len = 0;
+			sel = selStart;
+			for (int i = 0; i < name.Length; i++)
+			{
+				char c = name[i];
+				if (65281 <= c && c <= 65374)
+				{
+					c = (char)(c - 65248);
+				}
+				else if (c == 12288)
+				{
+					c = ' ';
+				}
+				if (c < 32 || 126 < c)
+				{
+					if (i < selStart)
+					{
+						--sel;
+					}
+					continue;
+				}
+				chrs[len++] = c;
+			}
+			name = new string(chrs, 0, len);
+			if ((form1.SeldUnit == 61166))
+			{
+				return name;
+			}
+			LwbUnit lu_lin;
+			lu_lin = form1.LWBs.Units[(int)form1.IndexOfUnitId(form1.SeldUnit)];
+			string org;
+			byte ctrl_obj;
+			// target is the page: 1 module, 4 fixed MADI, 6 embedded audio, 2 box, 12 box intercom
+			if ((target == 4))
+			{
+				lu_lin.MO_NameT[(int)ch] = name;
+				org = lu_lin.MO_Name[(int)ch];
+				ctrl_obj = 18;
+			}
+			else if ((target == 6))
+			{
+				lu_lin.Emb_NameT[(int)ch] = name;
+				org = lu_lin.Emb_Name[(int)ch];
+				ctrl_obj = 24;
+			}
+			else if ((target == 1))
+			{
+				lu_lin.LwbMod[(int)form1.SeldSlot].nameT[(int)ch] = name;
+				org = lu_lin.LwbMod[(int)form1.SeldSlot].name[(int)ch];
+				ctrl_obj = 12;
+			}
+			else
+			{
+				CcsBox cb_lin;
+				cb_lin = lu_lin.Boxes[(int)form1.SeldBoxIdx];
+				int idx = ch;
+				ctrl_obj = 13;
+				if ((target == 12))
+				{
+					// Intercom names follow the main channels: 2 of them, or 1 on a type-1 box of Rev 0
+					// (the numbering of frm7ChNameChanged).
+					idx = ch + ((cb_lin.Rev != 0 || cb_lin.Type == 2) ? 2 : 1);
+					ctrl_obj = 14;
+				}
+				cb_lin.NameT[idx] = name;
+				org = cb_lin.Name[idx];
+			}
+			form2.ChangeBackColor(ctrl_obj, (int)ch, name != org);
+			return name;
 		}
 		public static void frm3ContMicParamMod(byte param, byte ch)
 		{
@@ -2322,6 +2399,14 @@ namespace LwcV3
 				returnStatus = form1.ExeChgOutClkFmt_UnitNo_LgcyMdlFs(16777215, ref unChg, ref noChg, ref fsChg);
 			}
 			return returnStatus;
+		}
+		public static void frm3ChangingUnitName(byte uidx, string name)
+		{
+			Form1 form1 = (Form1)Application.OpenForms["Form1"];
+			Form3 form2 = (Form3)Application.OpenForms["Form3"];
+			// The name is staged in NameT; frm3ExecuteChangeUnitStatus applies it.
+			form1.LWBs.Units[(int)uidx].NameT = name;
+			form2.ChangeBackColor((byte)15, (int)uidx, form1.LWBs.Units[(int)uidx].Name != name);
 		}
 		public static void frm3UntOutClkChanged(byte uidx, byte oclk_fmt)
 		{
