@@ -12,7 +12,7 @@ namespace LwcV3
     {
         #region Field
         //색상
-        private readonly CP_BUFF CPbuff;
+        internal readonly CP_BUFF CPbuff;
         private Color[] clrBk;
         private bool[] Rmt_micNew;
         private byte lastIo;
@@ -53,23 +53,23 @@ namespace LwcV3
         public PictureBox[] imgAppCut;
 
         //App 박스 패널
-        private Panel[] pnlAppBx;
+        internal Panel[] pnlAppBx;
         //App 박스 번호
-        private Label[] lblAppArwBx;
+        internal Label[] lblAppArwBx;
         //App 박스 버튼
-        private Button[] btnAppBx;
+        internal Button[] btnAppBx;
 
         //모듈
         private Label[] lblModCh;
         private Label[] lblModEmp;
         private Label[] lblMod2wt;
-        private Label[] lblModBid;
-        private TextBox[] txtModNam;
-        private TextBox[] txtModGrp;
-        private TextBox[] txtModRt;
-        private TextBox[] txtModGan;
-        private TextBox[] txtModOrt;
-        private TextBox[] txtModCpg;
+        internal Label[] lblModBid;
+        internal TextBox[] txtModNam;
+        internal TextBox[] txtModGrp;
+        internal TextBox[] txtModRt;
+        internal TextBox[] txtModGan;
+        internal TextBox[] txtModOrt;
+        internal TextBox[] txtModCpg;
         private Button[] btnMod48;
         private Button[] btnModSrc;
         private Button[] btnModPad;
@@ -79,35 +79,35 @@ namespace LwcV3
         private Button[] btnModIo;
         public PictureBox[] imgModLvl;
         private Button[] btnMADIblk;
-        private ComboBox[] cbxModFs;
+        internal ComboBox[] cbxModFs;
 
         //Box
-        private Label[] lblBoxAch;
-        private Label[] lblBoxIch;
-        private Label[] lblBoxGpL;
-        private Label[] lblBoxRtL;
-        private TextBox[] txtBoxAnm;
-        private TextBox[] txtBoxAgp;
-        private TextBox[] txtBoxArt;
-        private TextBox[] txtBoxGan;
-        private TextBox[] txtBoxInm;
-        private TextBox[] txtBoxIrt;
-        private TextBox[] txtBoxIgp;
-        private TextBox[] txtBoxOrt;
-        private TextBox[] txtBoxCpg;
-        private TextBox[] txtBoxGpi;
-        private Button[] btnBox48;
-        private Button[] btnBoxPad;
-        private Button[] btnBoxLmt;
-        private Button[] btnBoxGan;
-        private Button[] btnBoxCpg;
+        internal Label[] lblBoxAch;
+        internal Label[] lblBoxIch;
+        internal Label[] lblBoxGpL;
+        internal Label[] lblBoxRtL;
+        internal TextBox[] txtBoxAnm;
+        internal TextBox[] txtBoxAgp;
+        internal TextBox[] txtBoxArt;
+        internal TextBox[] txtBoxGan;
+        internal TextBox[] txtBoxInm;
+        internal TextBox[] txtBoxIrt;
+        internal TextBox[] txtBoxIgp;
+        internal TextBox[] txtBoxOrt;
+        internal TextBox[] txtBoxCpg;
+        internal TextBox[] txtBoxGpi;
+        internal Button[] btnBox48;
+        internal Button[] btnBoxPad;
+        internal Button[] btnBoxLmt;
+        internal Button[] btnBoxGan;
+        internal Button[] btnBoxCpg;
         public PictureBox[] imgBoxLvl;
         public PictureBox[] imgBoxIlt;
         public PictureBox[] imgBoxIlm;
 
         //System
-        private RadioButton[] rdbSysClk;
-        private Label lblSysClkStt;
+        internal RadioButton[] rdbSysClk;
+        internal Label lblSysClkStt;
 
         //OPT&온도
         private Label[] lblOpt,lblOptGrn,lblOptYel,lblOptRed;
@@ -125,13 +125,13 @@ namespace LwcV3
         private Panel[] pnlTplgy;
         private Label[] lblTplgy;
         private Label[] lblUnitId;
-        private TextBox[] txtTgnRt;
-        private ComboBox[] cbxTgnFs;
+        internal TextBox[] txtTgnRt;
+        internal ComboBox[] cbxTgnFs;
         private Label[] lblFmdCh;
         private TextBox[] txtFmdNam;
-        private TextBox[] txtFmdGrp;
-        private TextBox[] txtFmdRt;
-        private TextBox[] txtFmdGan;
+        internal TextBox[] txtFmdGrp;
+        internal TextBox[] txtFmdRt;
+        internal TextBox[] txtFmdGan;
         private Button[] btnFmd48;
         private Button[] btnFmdPad;
         private Button[] btnFmdLmt;
@@ -139,32 +139,32 @@ namespace LwcV3
         public PictureBox[] imgFmdLvl;
 
         //Dly
-        private Label[] lblDlyCh;
-        private TextBox[] txtDlyNam;
-        private TextBox[] txtDlyRt;
+        internal Label[] lblDlyCh;
+        internal TextBox[] txtDlyNam;
+        internal TextBox[] txtDlyRt;
         private Label[] lblEmbCh;
         private TextBox[] txtEmbNam;
-        private TextBox[] txtEmbGrp;
-        private TextBox[] txtEmbRt;
-        private TextBox[] txtEmbGan;
-        private Button[] btnEmbIo;
-        private Button[] btnEmbSrc;
-        private Button[] btnEmb48;
-        private Button[] btnEmbPad;
-        private Button[] btnEmbLmt;
+        internal TextBox[] txtEmbGrp;
+        internal TextBox[] txtEmbRt;
+        internal TextBox[] txtEmbGan;
+        internal Button[] btnEmbIo;
+        internal Button[] btnEmbSrc;
+        internal Button[] btnEmb48;
+        internal Button[] btnEmbPad;
+        internal Button[] btnEmbLmt;
         private Button[] btnEmbGan;
         public PictureBox[] imgEmbLvl;
         private Button[] btnEmbBlk;
-        private ComboBox[] cbxSdiDir;
-        private ComboBox[] cbxSdiSrc;
-        private Label[] lblSdiUnt;
+        internal ComboBox[] cbxSdiDir;
+        internal ComboBox[] cbxSdiSrc;
+        internal Label[] lblSdiUnt;
         public PictureBox[] imgSdiStt;
-        private ComboBox[] cbxSerFmt;
-        private Button[] btnSer485;
+        internal ComboBox[] cbxSerFmt;
+        internal Button[] btnSer485;
 
 
-        private TextBox[] txtFgiRt;
-        private Button[] btnFgiIo;
+        internal TextBox[] txtFgiRt;
+        internal Button[] btnFgiIo;
         public PictureBox[] imgFgiLvl;
 
         #endregion
@@ -188,7 +188,7 @@ namespace LwcV3
         private System.Windows.Forms.TabPage tabSystem;
         public System.Windows.Forms.TabPage tabAppear;
         private System.Windows.Forms.Panel pnlAppArrow;
-        private System.Windows.Forms.Panel pnlAppLwb;
+        internal System.Windows.Forms.Panel pnlAppLwb;
         public System.Windows.Forms.TabControl tabControl1;
         private System.Windows.Forms.Button btnAppRt;
         private System.Windows.Forms.Button btnApp48;
@@ -207,7 +207,7 @@ namespace LwcV3
         private System.Windows.Forms.GroupBox gbxSysFrq;
         private System.Windows.Forms.Button btnSysClk;
         private System.Windows.Forms.GroupBox gbxSysCmr;
-        private System.Windows.Forms.ComboBox cbxSysCmr;
+        internal System.Windows.Forms.ComboBox cbxSysCmr;
         private System.Windows.Forms.Panel pnlSysIrt;
         private System.Windows.Forms.Button btnSysIrt;
         private System.Windows.Forms.Panel pnlSysInm;
@@ -254,9 +254,9 @@ namespace LwcV3
         private System.Windows.Forms.Panel pnlMod1;
         public System.Windows.Forms.Label lblModUnam;
         private System.Windows.Forms.Label lblMod2;
-        private System.Windows.Forms.Label lblModVer;
-        private System.Windows.Forms.Label lblModType;
-        private System.Windows.Forms.Label lblModSlot;
+        internal System.Windows.Forms.Label lblModVer;
+        internal System.Windows.Forms.Label lblModType;
+        internal System.Windows.Forms.Label lblModSlot;
         private System.Windows.Forms.Label lblMod5;
         private System.Windows.Forms.Label lblMod4;
         private System.Windows.Forms.Label lblMod3;
@@ -289,8 +289,8 @@ namespace LwcV3
         private System.Windows.Forms.Label lblBox6;
         private System.Windows.Forms.Label lblBox5;
         private System.Windows.Forms.Panel pnlBox1;
-        private System.Windows.Forms.Label lblBoxType;
-        private System.Windows.Forms.Label lblBoxId;
+        internal System.Windows.Forms.Label lblBoxType;
+        internal System.Windows.Forms.Label lblBoxId;
         public System.Windows.Forms.Label lblBoxUnm;
         private System.Windows.Forms.Label lblBox4;
         private System.Windows.Forms.Label lblBox3;
@@ -309,7 +309,7 @@ namespace LwcV3
         private System.Windows.Forms.Panel pnlMADIblk;
         private System.Windows.Forms.Label lblMadiBlk1;
         private System.Windows.Forms.Label lblMadiBlk2;
-        private System.Windows.Forms.Panel pnlBox4;
+        internal System.Windows.Forms.Panel pnlBox4;
         private System.Windows.Forms.Label lblBxGp1;
         private System.Windows.Forms.Label lblBxGp2;
         private System.Windows.Forms.Label lblBxGp3;
@@ -319,7 +319,7 @@ namespace LwcV3
         private System.Windows.Forms.Label lblBxGp0;
         private System.Windows.Forms.Label lblOpt12;
         private System.Windows.Forms.Label lblOpt13;
-        private System.Windows.Forms.Label lblAppId;
+        internal System.Windows.Forms.Label lblAppId;
         private System.Windows.Forms.Label lblMod_io;
         private System.Windows.Forms.TabPage tabSer;
         private System.Windows.Forms.Label lblOpt14;
@@ -385,17 +385,17 @@ namespace LwcV3
         public System.Windows.Forms.Panel pnlDly3;
         private System.Windows.Forms.Label lblDly6;
         private System.Windows.Forms.Label lblDly5;
-        private System.Windows.Forms.TextBox txtDly1;
-        private System.Windows.Forms.ComboBox cbxDlyMUs;
-        private System.Windows.Forms.ComboBox cbxDlyFs;
+        internal System.Windows.Forms.TextBox txtDly1;
+        internal System.Windows.Forms.ComboBox cbxDlyMUs;
+        internal System.Windows.Forms.ComboBox cbxDlyFs;
         private System.Windows.Forms.Label lblDly7;
-        private System.Windows.Forms.RadioButton rbnDly2;
+        internal System.Windows.Forms.RadioButton rbnDly2;
         public System.Windows.Forms.RadioButton rbnDly1;
         private System.Windows.Forms.TabPage tabEmb;
         public System.Windows.Forms.Panel pnlEmb3;
         private System.Windows.Forms.Button btnEmbSrc_old;
         private System.Windows.Forms.Label lblEmb5;
-        private System.Windows.Forms.ComboBox cbxEmbFs;
+        internal System.Windows.Forms.ComboBox cbxEmbFs;
         private System.Windows.Forms.Label lblEmb7;
         private System.Windows.Forms.Label lblEmb6;
         public System.Windows.Forms.Panel pnlEmb2;
@@ -422,8 +422,8 @@ namespace LwcV3
         private System.Windows.Forms.Panel pnlEmbBlk;
         private System.Windows.Forms.TabPage tabSdi;
         public System.Windows.Forms.Panel pnlSdi3;
-        private System.Windows.Forms.ComboBox cbxSdiChNum;
-        private System.Windows.Forms.ComboBox cbxSdiFmt;
+        internal System.Windows.Forms.ComboBox cbxSdiChNum;
+        internal System.Windows.Forms.ComboBox cbxSdiFmt;
         private System.Windows.Forms.Label lblSdi_vcn;
         private System.Windows.Forms.Label lblSdi_fmt;
         public System.Windows.Forms.Panel pnlSdi2;
@@ -432,7 +432,7 @@ namespace LwcV3
         private System.Windows.Forms.Label lblSdiCh2;
         private System.Windows.Forms.Label lblSdiCh1;
         private System.Windows.Forms.Label lblSdi_unt2;
-        private System.Windows.Forms.CheckBox chkSdi;
+        internal System.Windows.Forms.CheckBox chkSdi;
         private System.Windows.Forms.Label lblSdi_unt;
         private System.Windows.Forms.Label lblSdi_src;
         private System.Windows.Forms.Label lblSdi_vg;
@@ -460,7 +460,7 @@ namespace LwcV3
         private System.Windows.Forms.Label lblSer_ch;
         public System.Windows.Forms.Label lblSer6;
         private System.Windows.Forms.Label lblSer5;
-        private System.Windows.Forms.Button btnSer422;
+        internal System.Windows.Forms.Button btnSer422;
         public System.Windows.Forms.Label lblSdi6;
         private System.Windows.Forms.Label lblSdi5;
         private System.Windows.Forms.Label lblSysIsc;
@@ -512,9 +512,9 @@ namespace LwcV3
         private System.Windows.Forms.Label lblGpi_ch1;
         protected internal System.Windows.Forms.Label lblGpi5;
         private System.Windows.Forms.Panel pnlGpi1;
-        private System.Windows.Forms.CheckBox chkGpi3;
-        private System.Windows.Forms.CheckBox chkGpi2;
-        private System.Windows.Forms.CheckBox chkGpi1;
+        internal System.Windows.Forms.CheckBox chkGpi3;
+        internal System.Windows.Forms.CheckBox chkGpi2;
+        internal System.Windows.Forms.CheckBox chkGpi1;
         private System.Windows.Forms.Label lblGpi4;
         public System.Windows.Forms.Label lblGpi3;
         private System.Windows.Forms.Label lblGpi2;
@@ -565,7 +565,7 @@ namespace LwcV3
         private System.Windows.Forms.Button btnMADILgcy;
         private System.Windows.Forms.Button btnMADISRC;
         public System.Windows.Forms.Panel pnlFmd3;
-        private System.Windows.Forms.ComboBox cbxFmdFs;
+        internal System.Windows.Forms.ComboBox cbxFmdFs;
         private System.Windows.Forms.Label lblFmd12;
         private System.Windows.Forms.Label lblFmd11;
         private System.Windows.Forms.Button btnFmdPtnO;
@@ -576,9 +576,9 @@ namespace LwcV3
         private System.Windows.Forms.Button btnFmdOpt;
         private System.Windows.Forms.Button btnFmdLgcy;
         private System.Windows.Forms.Button btnFmdSRC;
-        private System.Windows.Forms.ComboBox cbxFmdInFs;
+        internal System.Windows.Forms.ComboBox cbxFmdInFs;
         private System.Windows.Forms.Label lblFmd13;
-        private System.Windows.Forms.ImageList imgLstB7s;
+        internal System.Windows.Forms.ImageList imgLstB7s;
         #endregion
 
         #region 필드
@@ -626,10 +626,10 @@ namespace LwcV3
         /// These image fields are static, so every Form3 instance shares the same Image objects.
         /// Disposing one of them from a single form would affect all forms that use it.
         /// </summary>
-        private static Image lwbImg;
-        private static Image[] modImg;
-        private static Image[] boxImg;
-        private static Image[] bIdImg;
+        internal static Image lwbImg;
+        internal static Image[] modImg;
+        internal static Image[] boxImg;
+        internal static Image[] bIdImg;
         private static Image arrowImg;
         private byte mvPnlIdx;
         private bool loopConn;
@@ -650,7 +650,7 @@ namespace LwcV3
         private System.Drawing.Point oldPos;
         private System.Drawing.Point oldPos_mr;
         private bool pnlMrMouseDown;
-        private System.Windows.Forms.ImageList imgLstMod;
+        internal System.Windows.Forms.ImageList imgLstMod;
         private IntPtr fbrPen;
         private byte[] UidTpgyOrder;
         private string catchedErrStr;

@@ -1,0 +1,200 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using LwcV3;
+using Xunit;
+
+// Form3's pages and unit picture as Form1 fills them, driven through Form3's handlers.
+public class PageTests
+{
+    static LwbUnit AddUnit(Form1 f1, string hexId)
+    {
+        f1.AddCopyDeleteUnit(0, hexId, "U" + hexId, false, false, false, false, 7, "", 1);
+        return f1.LWBs.Units[f1.IndexOfUnitId(Convert.ToUInt16(hexId, 16))];
+    }
+
+    // Selects a module slot in the tree and shows the lower tab.
+    static void Select(Form1 f1, LwbUnit u, byte slot, int tab)
+    {
+        f1.ModIdxOfTreeView(u.Id, slot, false);
+        f1.frm3.tabControl2.SelectedIndex = 0;
+        f1.frm3.tabControl2.SelectedIndex = tab;
+        Application.DoEvents();
+    }
+
+    static void Type(TextBox t, string s)
+    {
+        t.Focus();
+        Application.DoEvents();
+        t.Text = s;
+    }
+
+    static Button[] Btns(Form3 f3, string field)
+    {
+        return (Button[])typeof(Form3).GetField(field, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(f3);
+    }
+
+    static bool Marked(TextBox t)
+    {
+        return t.BackColor == Color.LightGreen;
+    }
+
+    [Fact]
+    public void ModulePageShowsRoutingStagedMarksTogglesAndGains()
+    {
+        Ui.Run(f1 =>
+        {
+            LwbUnit u = AddUnit(f1, "1234");
+            u.InitUnitConfig(0, 1, 0, 4);
+            Module m = u.LwbMod[0];
+            m.rtno[0] = m.rtnoT[0] = 5;
+            m.rtnoT[1] = 7;
+            m.gain_bxi[0] = m.gain_bxiT[0] = 40;
+            m.ptm_emp_pow_bxt = 1;
+            m.name[0] = m.nameT[0] = "Mic A";
+            Select(f1, u, 0, 1);
+            Form3 f3 = f1.frm3;
+            Assert.Equal("Mic A", f3.txtModNam[0].Text);
+            Assert.Equal("5", f3.txtModRt[0].Text);
+            Assert.False(Marked(f3.txtModRt[0]));
+            Assert.Equal("7", f3.txtModRt[1].Text);
+            Assert.True(Marked(f3.txtModRt[1]));
+            Assert.Equal("28", f3.txtModGan[0].Text);
+            Assert.Equal("ON", Btns(f3, "btnMod48")[0].Text);
+            Assert.Equal("OFF", Btns(f3, "btnMod48")[1].Text);
+        });
+    }
+
+    [Fact]
+    public void GainTypedIsStagedThenApplied()
+    {
+        Ui.Run(f1 =>
+        {
+            LwbUnit u = AddUnit(f1, "1234");
+            u.InitUnitConfig(0, 1, 0, 4);
+            Select(f1, u, 0, 1);
+            TextBox t = f1.frm3.txtModGan[0];
+            Type(t, "30");
+            Assert.Equal(42, u.LwbMod[0].gain_bxiT[0]);
+            Assert.True(Marked(t));
+            ((Button)f1.frm3.splCtnr.Panel2.Controls.Find("btnModApply", true)[0]).PerformClick();
+            Assert.Equal(42, u.LwbMod[0].gain_bxi[0]);
+            Assert.False(Marked(t));
+            Assert.Equal("30", t.Text);
+        });
+    }
+
+    [Fact]
+    public void PictureLabelsFollowTheChosenParameter()
+    {
+        Ui.Run(f1 =>
+        {
+            LwbUnit u = AddUnit(f1, "1234");
+            u.InitUnitConfig(0, 1, 0, 4);
+            Module m = u.LwbMod[0];
+            m.rtno[1] = 9;
+            m.gain_bxi[0] = 40;
+            m.lmt_dir_typ_rmt = 2;
+            Select(f1, u, 0, 1);
+            Control pnl = f1.frm3.pnlAppLwb;
+            Func<int, Label> lbl = i => (Label)pnl.Controls["lblAppChp" + i];
+            Action<string> click = n => ((Button)f1.frm3.pnlAppBtn.Controls[n]).PerformClick();
+            Assert.False(lbl(0).Visible);
+            click("btnAppRt");
+            Assert.Equal(disp_param.Rt, f1.dispParam);
+            Assert.Equal("Off", lbl(0).Text);
+            Assert.Equal("On", lbl(1).Text);
+            Assert.True(lbl(3).Visible);
+            Assert.False(lbl(4).Visible);       // slot 2 is empty
+            click("btnAppGan");
+            Assert.Equal("28", lbl(0).Text);
+            click("btnAppLmt");
+            Assert.Equal("On", lbl(1).Text);
+            Assert.Equal("Off", lbl(2).Text);
+            click("btnAppSrc");
+            Assert.False(lbl(0).Visible);       // a mic module has no SRC
+        });
+    }
+
+    [Fact]
+    public void FixedPagesShowTheirFunctionAndThePictureMarksIt()
+    {
+        Ui.Run(f1 =>
+        {
+            LwbUnit u = AddUnit(f1, "1234");
+            u.Tg_RtnoT[2] = 12;
+            u.Dly_Time[1] = u.Dly_TimeT[1] = 0x8000 | 250;
+            u.MO_Name[3] = u.MO_NameT[3] = "Mon 4";
+            Select(f1, u, 0, 3);
+            Assert.Equal(200, f1.SeldSlot);
+            Assert.Equal("12", f1.frm3.txtTgnRt[2].Text);
+            Assert.True(Marked(f1.frm3.txtTgnRt[2]));
+            f1.frm3.tabControl2.SelectedIndex = 4;
+            Assert.Equal("Mon 4", f1.frm3.Controls.Find("txtFmdNam3", true)[0].Text);
+            f1.frm3.tabControl2.SelectedIndex = 5;
+            f1.frm3.rbnDly2.Checked = true;
+            Application.DoEvents();
+            Assert.Equal(212, f1.SeldSlot);
+            Assert.Equal("250", f1.frm3.txtDly1.Text);
+        });
+    }
+
+    [Fact]
+    public void OutputChannelSettingsCopyAndPasteAsStagedValues()
+    {
+        Ui.Run(f1 =>
+        {
+            LwbUnit a = AddUnit(f1, "1234"), b = AddUnit(f1, "2345");
+            a.InitUnitConfig(0, 6, 0, 2);
+            b.InitUnitConfig(0, 6, 0, 2);
+            a.LwbMod[0].intcmRtno[1] = a.LwbMod[0].intcmRtnoT[1] = 21;
+            a.LwbMod[0].intcmGain[2] = a.LwbMod[0].intcmGainT[2] = 50;
+            f1.menuPrefCpCpg.Checked = true;
+            Select(f1, a, 0, 1);
+            Assert.True(f1.menuToolCopyOutCh.Enabled);
+            f1.menuToolCopyOutCh.PerformClick();
+            Select(f1, b, 0, 1);
+            f1.menuToolPasteOutCh.PerformClick();
+            Assert.Equal(21, b.LwbMod[0].intcmRtnoT[1]);
+            Assert.Equal(0, b.LwbMod[0].intcmRtno[1]);
+            Assert.Equal(50, b.LwbMod[0].intcmGainT[2]);
+            Assert.Equal("21", f1.frm3.txtModOrt[0].Text);
+            Assert.True(Marked(f1.frm3.txtModOrt[0]));
+        });
+    }
+
+    [Fact]
+    public void OfflineTopologyIsAChainClosedByLoopConnection()
+    {
+        Ui.Run(f1 =>
+        {
+            LwbUnit a = AddUnit(f1, "1234"), b = AddUnit(f1, "2345");
+            Select(f1, a, 0, 1);
+            Assert.Equal(b.Id, f1.unitTplgyMap[0].dnId);
+            Assert.Equal(0xEEEE, f1.unitTplgyMap[0].upId);
+            Assert.Equal(1, f1.arrowsDirMap[1]);
+            f1.sysParams.LoopConnection = true;
+            f1.UpdateLwbPicture();
+            Assert.Equal(b.Id, f1.unitTplgyMap[0].upId);
+            Assert.Equal(3, f1.arrowsDirMap[1]);
+            Assert.Equal(0xEEEE, f1.unitTplgyMap[2].myId);
+        });
+    }
+
+    [Fact]
+    public void UnitPictureIsCopiedToTheClipboard()
+    {
+        Ui.Run(f1 =>
+        {
+            LwbUnit a = AddUnit(f1, "1234");
+            Select(f1, a, 0, 1);
+            f1.frm3.tabControl1.SelectedIndex = 1;
+            f1.frm3.tabControl1.SelectedIndex = 0;
+            Assert.True(f1.menuToolCopyLWB.Enabled);
+            Clipboard.Clear();
+            f1.menuToolCopyLWB.PerformClick();
+            Assert.Contains(ConstData.CurrStsStrs[37], ((Form4)Application.OpenForms["Form4"]).richTextBox1.Text);
+            Assert.True(Clipboard.ContainsImage());
+        });
+    }
+}
