@@ -22,9 +22,9 @@ namespace LwcV3
             get { return new[] { menuPrefKlk, null, menuPrefClip, menuPrefFud, menuPrefOpt, menuPrefMic, menuPrefCpCpg, menuPrefABup, menuPrefPrRn, menuPrefAtUpd }; }
         }
 
-        protected override void OnLoad(EventArgs e)
+        // Called when the main window loads: the level table and the kept preferences.
+        private void InitPref()
         {
-            base.OnLoad(e);
             // Monitor/call threshold of index n is (1-n) dB, as a 16-bit amplitude (0x7FFF = 0 dB)
             LvlTbl = new ushort[62];
             for (int n = 0; n < LvlTbl.Length; n++)

@@ -8,14 +8,12 @@ namespace LwcV3
     public partial class Form1
     {
         //---------------------------------------------------------------------
-        //  外観 (Appearance page): the unit picture with its slots, fixed
-        //  functions and the box panels of a selected N-MUX4, and a label per
-        //  channel showing what dispParam chooses.
+        //  外観 (Appearance page): the unit picture with its slots and the box
+        //  panels of a selected N-MUX4, and a label per channel showing what
+        //  dispParam chooses. Form3 paints the images in Form3.AppSlotRect places.
         //---------------------------------------------------------------------
-        private const int AppX0 = 40, AppSltW = 76, AppBxY = 240, AppBxH = 190;
+        private const int AppBxY = 240, AppBxH = 190;
         private static readonly string[] AppBtnNames = { "", "btnAppRt", "btnAppGrp", "btnApp48", "btnAppPad", "btnAppLmt", "btnAppGan", "btnAppSrc" };
-        private static readonly byte[] FxdSlots = { 200, 201, 202, 212, 203 };
-        private static readonly byte[] FxdTabs = { 3, 4, 5, 5, 6 };
         private static readonly string[] ImgByIoType = { "BlankForSlt_n.gif", "LineIn{0}Ch.gif", "LineOut{0}Ch.gif", "Aes3Bid{0}Ch.gif", "IntCm4W_F.gif", "Gpi4Ch.gif" };
         private static readonly Pen SelPen = new Pen(Color.Gold, 3);
         private bool appBtnHooked;
@@ -38,50 +36,41 @@ namespace LwcV3
                 frm3.pnlAppBx[p].Visible = false;
             if (lu == null)
             {
-                frm3.pnlAppLwb.BackgroundImage = null;
+                frm3.SetAppLwbImages(null, null, 255);
                 return;
             }
             frm3.MonPnlButtonColor(true, dispParam);
             frm3.lblAppId.Text = lu.Id.ToString("X4");
             int ts = (lu.Type == "LWB-64S") ? 8 : 4;
             bool big = lu.Type == "LWB-64S" || lu.Type == "LWB-72";
-            Bitmap bmp = new Bitmap(Math.Max(frm3.pnlAppLwb.Width, AppX0 + (lu.Nos + 5) * AppSltW + 20), frm3.pnlAppLwb.Height);
-            using (Graphics g = Graphics.FromImage(bmp))
+            Image[] mdl = new Image[lu.Nos];
+            arrowsDirMap = new byte[lu.Nos];
+            Bitmap body = new Bitmap(frm3.pnlAppLwb.Width, frm3.pnlAppLwb.Height);
+            using (Graphics g = Graphics.FromImage(body))
             using (Font f = new Font("MS UI Gothic", 8f))
             {
-                g.Clear(Color.WhiteSmoke);
-                Form3.lwbImg = frm3.imgLstMod.Images[big ? "CommFor64.gif" : "CommFor16.gif"];
-                using (Brush body = new SolidBrush(frm3.lblAppId.BackColor))
-                    g.FillRectangle(body, AppX0 - 10, 10, (lu.Nos + 5) * AppSltW + 20, 180);
-                g.DrawImage(Form3.lwbImg, new Rectangle(AppX0 - 10, 10, (lu.Nos + 5) * AppSltW + 20, 180));
-                g.DrawString(lu.Name, f, Brushes.Gold, AppX0 - 8, 12);
-                for (int s = 0; s < Form3.modImg.Length; s++)
-                    Form3.modImg[s] = null;
+                Rectangle r0 = Form3.AppSlotRect(lu.Nos, 0), rN = Form3.AppSlotRect(lu.Nos, lu.Nos - 1);
+                Rectangle all = Rectangle.FromLTRB(r0.X - 10, r0.Y - 10, rN.Right + 10, rN.Bottom + 10);
+                using (Brush br = new SolidBrush(frm3.lblAppId.BackColor))
+                    g.FillRectangle(br, all);
+                g.DrawImage(frm3.imgLstMod.Images[big ? "CommFor64.gif" : "CommFor16.gif"], all);
+                g.DrawString(lu.Name, f, Brushes.Gold, all.X + 2, all.Y);
                 for (byte s = 0; s < lu.Nos; s++)
                 {
                     Module m = lu.LwbMod[s];
                     byte ident = (m == null) ? (byte)0 : MdlType(m.type, m.hard);
-                    Rectangle r = new Rectangle(AppX0 + s * AppSltW, 28, AppSltW - 4, 150);
-                    string key = (ident == 1) ? "Mic4ChF.gif" : (ident == 23) ? "MadiF.gif" : string.Format(ImgByIoType[Math.Min((int)ConstData.IOTYPE_TBL[ident], ImgByIoType.Length - 1)], (m != null && m.chnum > 4) ? 8 : 4);
-                    Image img = frm3.imgLstMod.Images[key] ?? frm3.imgLstMod.Images["BlankForSlt_n.gif"];
-                    if (s < Form3.modImg.Length)
-                        Form3.modImg[s] = img;
-                    if (img != null)
-                        g.DrawImage(img, r);
-                    g.DrawRectangle((s == SeldSlot) ? SelPen : Pens.Gray, r);
+                    byte io = ConstData.IOTYPE_TBL[ident];
+                    Rectangle r = Form3.AppSlotRect(lu.Nos, s);
+                    string key = (ident == 1) ? "Mic4ChF.gif" : (ident == 23) ? "MadiF.gif" : string.Format(ImgByIoType[Math.Min((int)io, ImgByIoType.Length - 1)], (m != null && m.chnum > 4) ? 8 : 4);
+                    mdl[s] = frm3.imgLstMod.Images[key] ?? frm3.imgLstMod.Images["BlankForSlt_n.gif"];
+                    // arrows over the slot: bit0 = signal into the unit, bit1 = out of it
+                    arrowsDirMap[s] = (byte)((io == 1 || io == 5) ? 1 : (io == 2) ? 2 : (io == 3 || io == 4) ? 3 : 0);
                     g.DrawString((s + 1) + " " + ((m == null) ? "" : ConstData.MOD_STR[m.type]), f, Brushes.WhiteSmoke, new RectangleF(r.X + 2, r.Bottom - 14, r.Width - 4, 14));
                     for (int ch = 0; m != null && ch < ts; ch++)
                         AppChLbl(false, (byte)(s * ts + ch), ModLblVal(m, ident, ch), r.X + 10 + (ch / 4) * 28, 34 + (ch % 4) * 34);
                 }
-                for (int i = 0; i < FxdSlots.Length; i++)
-                {
-                    Rectangle r = new Rectangle(AppX0 + (lu.Nos + i) * AppSltW, 28, AppSltW - 4, 150);
-                    g.DrawRectangle((SeldSlot == FxdSlots[i]) ? SelPen : Pens.Gray, r);
-                    g.DrawString(frm3.tabControl2.TabPages[FxdTabs[i]].Text + ((i == 2 || i == 3) ? " " + (i - 1) : ""), f, Brushes.WhiteSmoke, new RectangleF(r.X + 2, r.Y + 4, r.Width - 4, 40));
-                }
             }
-            frm3.pnlAppLwb.BackgroundImage = bmp;
-            frm3.pnlAppLwb.Invalidate();
+            frm3.SetAppLwbImages(body, mdl, SeldSlot);
             if (SeldSlot < lu.Nos && lu.LwbMod[SeldSlot] != null && lu.LwbMod[SeldSlot].type == 22)
                 UpdateAppBoxes(lu, lu.LwbMod[SeldSlot]);
         }
@@ -152,6 +141,9 @@ namespace LwcV3
                     bi += lu.LwbMod[s].pad_src_trm_nob;
             int w = (m.ptm_emp_pow_bxt == 1) ? 161 : (m.ptm_emp_pow_bxt == 2) ? 276 : 311;
             int pos = 0;
+            Image[] box = new Image[4];
+            byte[] bid = { 255, 255, 255, 255 };
+            byte fdrOn = 0, micOn = 0;
             for (int k = 0; k < 4; k++)
             {
                 int p = (m.bxodr[k] < 4) ? m.bxodr[k] : k;
@@ -166,17 +158,16 @@ namespace LwcV3
                 CcsBox cb = lu.Boxes[idx];
                 Panel pnl = frm3.pnlAppBx[p];
                 pnl.SetBounds(w * pos++ + 25, AppBxY, w, AppBxH);
-                Bitmap bmp = new Bitmap(w, AppBxH);
+                Bitmap bmp = new Bitmap(w, AppBxH - 30);   // Form3 paints it under the 30 px header
                 using (Graphics g = Graphics.FromImage(bmp))
                 using (Font f = new Font("MS UI Gothic", 9f))
                 {
                     g.Clear(Color.WhiteSmoke);
-                    g.DrawRectangle((idx == SeldBoxIdx) ? SelPen : Pens.Gray, 1, 1, w - 3, AppBxH - 3);
+                    g.DrawRectangle((idx == SeldBoxIdx) ? SelPen : Pens.Gray, 1, 1, w - 3, AppBxH - 33);
                     g.DrawString(BoxTypeStr(cb.Type) + " " + BoxIdStr(m.gain_bxi[p]), f, Brushes.Black, 20, 8);
                 }
-                Form3.boxImg[p] = bmp;
-                Form3.bIdImg[p] = (cb.Id & 0x0F) < frm3.imgLstB7s.Images.Count ? frm3.imgLstB7s.Images[cb.Id & 0x0F] : null;
-                pnl.BackgroundImage = bmp;
+                box[p] = bmp;
+                bid[p] = (byte)(cb.Id & 0x0F);
                 pnl.Visible = true;
                 frm3.lblAppArwBx[p].Visible = idx == SeldBoxIdx;
                 frm3.btnAppBx[p].Visible = cb.Type == 1;
@@ -195,8 +186,11 @@ namespace LwcV3
                     frm3.imgAppTlk[p * 8 + i].Visible = Bit(tlk, i) != 0;
                 }
                 frm3.imgAppCut[p].Visible = (cut & 1) != 0;
-                pnl.Invalidate();
+                // cutsw_fdr bit1 = fader up; the host's lmt_dir_typ_rmt bit p = remote mic ON
+                fdrOn |= (byte)((!cb.NoFdr && (cut & 2) != 0) ? 1 << p : 0);
+                micOn |= (byte)(Bit(m.lmt_dir_typ_rmt, p) << p);
             }
+            frm3.SetAppBoxImages(box, bid, fdrOn, micOn);
         }
 
         // Appearance buttons Routing .. SRC choose dispParam; Update redraws.
@@ -221,10 +215,10 @@ namespace LwcV3
         // Copies the unit picture with its visible channel labels.
         public void CopyLwbImg2ClipBoard()
         {
-            Image pic = frm3.pnlAppLwb.BackgroundImage;
-            if (SeldUnit == 0xEEEE || pic == null)
+            if (SeldUnit == 0xEEEE || Form3.lwbImg == null)
                 return;
-            Bitmap bmp = new Bitmap(pic);
+            Bitmap bmp = new Bitmap(frm3.pnlAppLwb.Width, frm3.pnlAppLwb.Height);
+            frm3.pnlAppLwb.DrawToBitmap(bmp, new Rectangle(Point.Empty, bmp.Size));
             using (Graphics g = Graphics.FromImage(bmp))
                 foreach (Control c in frm3.pnlAppLwb.Controls)
                     if (c.Visible && c is Label)
@@ -271,98 +265,23 @@ namespace LwcV3
         }
 
         //---------------------------------------------------------------------
-        //  出力chの設定のコピー/ペースト: listen routing numbers (LRN) and, with
-        //  menuPrefCpCpg, cross-point gains (CPG) of the selected device's output
-        //  channels, through Form3's CP_BUFF. Pasted values are staged (T) until Apply.
+        //  出力chの設定のコピー/ペースト: through Form3's CP_BUFF (Form3.CopyOutChSettings /
+        //  PasteOutChSettings, also reached by Ctrl+C / Ctrl+V); pasted values stay staged until Apply.
         //---------------------------------------------------------------------
-        private byte SeldOutChs(out int[] rt, out byte[] cpg, List<int> rIdx, List<int> gIdx)
-        {
-            rt = null;
-            cpg = null;
-            LwbUnit lu = SeldLwb();
-            if (lu == null)
-                return 0xFF;
-            if (frm3.tabControl2.SelectedIndex == 2 && SeldBoxIdx < lu.bNum)
-            {
-                CcsBox cb = lu.Boxes[SeldBoxIdx];
-                rt = cb.IntCmRtNoT;
-                cpg = cb.IntCmGainT;
-                for (int ch = 0; ch < (cb.ChNum >> 4) * 8 && ch < 64; ch++)
-                {
-                    rIdx.Add((ch >> 3) * 9 + ch % 8 + 1);
-                    gIdx.Add(ch);
-                }
-                return (byte)(50 + cb.Type);
-            }
-            if (frm3.tabControl2.SelectedIndex != 1 || SeldSlot >= lu.Nos || lu.LwbMod[SeldSlot] == null)
-                return 0xFF;
-            Module m = lu.LwbMod[SeldSlot];
-            byte ident = MdlType(m.type, m.hard);
-            if (ConstData.IOTYPE_TBL[ident] == 4)
-            {
-                rt = m.intcmRtnoT;
-                cpg = m.intcmGainT;
-                for (int e = 0; e < m.intcmRtno.Length; e++)
-                    if (e % 9 != 0)
-                    {
-                        rIdx.Add(e);
-                        gIdx.Add(e);
-                    }
-            }
-            else
-            {
-                rt = m.rtnoT;
-                for (byte ch = 0; ch < m.rtno.Length; ch++)
-                    if (GetChDirection(lu, 1, 0, ch) == 2)
-                        rIdx.Add(ch);
-            }
-            return ident;
-        }
-
         private void menuToolCopyOutCh_Click(object sender, EventArgs e)
         {
-            int[] rt;
-            byte[] cpg;
-            List<int> rIdx = new List<int>(), gIdx = new List<int>();
-            byte kind = SeldOutChs(out rt, out cpg, rIdx, gIdx);
-            if (kind == 0xFF || rIdx.Count == 0)
-                return;
-            Form3.CP_BUFF cp = frm3.CPbuff;
-            cp.ioType = kind;
-            cp.chNum = (byte)Math.Min(rIdx.Count, cp.LRN.Length);
-            for (int i = 0; i < cp.chNum; i++)
-            {
-                cp.LRN[i] = rt[rIdx[i]].ToString();
-                cp.CPG[i] = (cpg != null && menuPrefCpCpg.Checked) ? cpg[gIdx[i]].ToString() : "";
-            }
-            frm4.AddStatusComment(ConstData.CurrStsStrs[38], 17, "WhiteSmoke", false);
+            if (frm3.CopyOutChSettings())
+                frm4.AddStatusComment(ConstData.CurrStsStrs[38], 17, "WhiteSmoke", false);
         }
 
         private void menuToolPasteOutCh_Click(object sender, EventArgs e)
         {
-            int[] rt;
-            byte[] cpg;
-            List<int> rIdx = new List<int>(), gIdx = new List<int>();
-            byte kind = SeldOutChs(out rt, out cpg, rIdx, gIdx);
-            Form3.CP_BUFF cp = frm3.CPbuff;
-            if (kind == 0xFF || cp.ioType == 0xFF)
+            if (frm3.CPbuff.ioType == 0xFF)
                 return;
-            if (cp.ioType != kind)
-            {
-                ShowWarningDialog(ConstData.WarMsgs[32], 1, 1, false);
-                return;
-            }
-            for (int i = 0; i < cp.chNum && i < rIdx.Count; i++)
-            {
-                rt[rIdx[i]] = int.Parse(cp.LRN[i]);
-                if (cpg != null && cp.CPG[i] != "")
-                    cpg[gIdx[i]] = byte.Parse(cp.CPG[i]);
-            }
-            if (frm3.tabControl2.SelectedIndex == 2)
-                UpdateBoxParams();
+            if (frm3.PasteOutChSettings())
+                frm4.AddStatusComment(ConstData.CurrStsStrs[39], 17, "WhiteSmoke", false);
             else
-                UpdateModParams();
-            frm4.AddStatusComment(ConstData.CurrStsStrs[39], 17, "WhiteSmoke", false);
+                ShowWarningDialog(ConstData.WarMsgs[32], 1, 1, false);
         }
     }
 }

@@ -150,6 +150,7 @@ namespace LwcV3
         private void Form1_Load(object sender, EventArgs e)
         {
             ChkHaspKey();
+            InitPref();
 
             frm4 = (Form4)ShowInside(new Form4());
             frm2 = (Form2)ShowInside(new Form2());
