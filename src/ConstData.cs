@@ -275,11 +275,11 @@ namespace LwcV3
         public static string[] CurrStsStrs =
         {
             /*  0 */ "LWB-LWC started.",
-            /*  1 */ "",
-            /*  2 */ "",
-            /*  3 */ "",
-            /*  4 */ "",
-            /*  5 */ "",
+            /*  1 */ "Unit ABCDE was added.",
+            /*  2 */ "Unit ABCDE was deleted.",
+            /*  3 */ "Unit ID ABCDE was changed to FGHIJ.",
+            /*  4 */ "The module of ABCDE was changed to FGHIJ.",
+            /*  5 */ "The boxes of ABCDE were changed.",
             /*  6 */ "",
             /*  7 */ "",
             /*  8 */ "",
@@ -341,8 +341,8 @@ namespace LwcV3
         // Warning dialogs
         public static string[] WarMsgs =
         {
-            /*  0 */ "",
-            /*  1 */ "",
+            /*  0 */ "The unit ID ABCDE is already in use.",
+            /*  1 */ "Enter the unit ID as 1 to 4 hexadecimal digits (not EEEE or FFFF).",
             /*  2 */ "",
             /*  3 */ "",
             /*  4 */ "",

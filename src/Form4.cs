@@ -18,7 +18,7 @@ namespace LwcV3
         private static string[] RptStr;
 
         /// <summary>
-        /// Starts as "\r" so the first timestamped line adds no leading line break.
+        /// Starts as "\n" so the first timestamped line adds no leading line break.
         /// </summary>
         private static string lastStr;
 
@@ -99,13 +99,13 @@ namespace LwcV3
             {
                 RptStr[i] = "";
             }
-            lastStr = "\r";
-            lastStrDbg = "\r";
+            lastStr = "\n";
+            lastStrDbg = "\n";
         }
 
         /// <summary>
-        /// Mode bits: 32 indents with a tab, 16 prefixes a timestamp, 1 ends the line with "\r".
-        /// Mode 49 yields "\t(time) text\r".
+        /// Mode bits: 32 indents with a tab, 16 prefixes a timestamp, 1 ends the line with "\n" (Mono's RichTextBox breaks no line at "\r").
+        /// Mode 49 yields "\t(time) text\n".
         /// </summary>
         public void AddStatusComment(string comment, byte mode, string color, bool rpt)
         {
@@ -123,9 +123,9 @@ namespace LwcV3
             {
                 // Starts a new line before the timestamp when the previous entry left one open;
                 // this replaces any tab set above.
-                if (!lastStr.EndsWith("\r"))
+                if (!lastStr.EndsWith("\n"))
                 {
-                    text = "\r";
+                    text = "\n";
                 }
                 text += "(" + DateTime.Now.ToString() + ") ";
             }
@@ -133,7 +133,7 @@ namespace LwcV3
             text += comment.Replace("\r\n", " ");
             if ((mode & 1) != 0)
             {
-                text += "\r";
+                text += "\n";
             }
             try
             {
@@ -172,16 +172,16 @@ namespace LwcV3
             }
             if ((mode & 16) != 0)
             {
-                if (!lastStrDbg.EndsWith("\r"))
+                if (!lastStrDbg.EndsWith("\n"))
                 {
-                    text = "\r";
+                    text = "\n";
                 }
                 text += "(" + DateTime.Now.ToString() + ") ";
             }
             text += comment.Replace("\r\n", " ");
             if ((mode & 1) != 0)
             {
-                text += "\r";
+                text += "\n";
             }
             try
             {
