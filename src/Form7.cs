@@ -4048,6 +4048,23 @@ namespace LwcV3
             GC.KeepAlive(this);
         }
 
+        /// <summary>
+        /// The row under the cursor becomes the drop row and is shown selected. Outside the rows
+        /// nothing can be dropped.
+        /// </summary>
+        private void dgvRtLst_DragOver(object sender, DragEventArgs e)
+        {
+            Point pt = this.dgvRtLst.PointToClient(new Point(e.X, e.Y));
+            int row = this.dgvRtLst.HitTest(pt.X, pt.Y).RowIndex;
+            if (0 <= row)
+            {
+                this.rowIdx2Drp = row;
+                this.dgvRtLst.Rows[row].Cells["RtNo"].Selected = true;
+            }
+            e.Effect = (0 <= row) ? DragDropEffects.Copy : DragDropEffects.None;
+            GC.KeepAlive(this);
+        }
+
         private void dgvRtLst_CellClick(object sender, DataGridViewCellEventArgs e)
         {
             // Clicking the Routing No. header toggles the jump list.
