@@ -13,7 +13,7 @@ namespace LwcV3
     {
         private Label lblMicUnit;
         private Label lblMicPtn;
-        private Label lblMicCh;
+        private CheckBox chkMicAll;
         private DataGridView dgvMicPtn;
         private CheckedListBox clbMicCh;
         private CheckBox chkMic48;
@@ -33,7 +33,7 @@ namespace LwcV3
         {
             lblMicUnit = new Label();
             lblMicPtn = new Label();
-            lblMicCh = new Label();
+            chkMicAll = new CheckBox();
             dgvMicPtn = new DataGridView();
             clbMicCh = new CheckedListBox();
             chkMic48 = new CheckBox();
@@ -65,10 +65,11 @@ namespace LwcV3
                 c.SortMode = DataGridViewColumnSortMode.NotSortable;
             dgvMicPtn.CurrentCellDirtyStateChanged += new EventHandler(dgvMicPtn_CurrentCellDirtyStateChanged);
             dgvMicPtn.CellValueChanged += new DataGridViewCellEventHandler(dgvMicPtn_CellValueChanged);
-            lblMicCh.Location = new Point(8, 174);
-            lblMicCh.Name = "lblMicCh";
-            lblMicCh.Size = new Size(320, 16);
-            lblMicCh.Text = AcfrmMic.frmMicGetString(3);
+            chkMicAll.Location = new Point(8, 172);
+            chkMicAll.Name = "chkMicAll";
+            chkMicAll.Size = new Size(220, 20);
+            chkMicAll.Text = AcfrmMic.frmMicGetString(3);
+            chkMicAll.Click += new EventHandler(chkMicAll_Click);
             clbMicCh.CheckOnClick = true;
             clbMicCh.IntegralHeight = false;
             clbMicCh.Location = new Point(8, 192);
@@ -87,7 +88,7 @@ namespace LwcV3
             Controls.Add(btnMicApl);
             Controls.Add(chkMic48);
             Controls.Add(clbMicCh);
-            Controls.Add(lblMicCh);
+            Controls.Add(chkMicAll);
             Controls.Add(dgvMicPtn);
             Controls.Add(lblMicPtn);
             Controls.Add(lblMicUnit);
@@ -113,6 +114,7 @@ namespace LwcV3
             ptn = prms;
             lblMicUnit.Text = unitStr;
             clbMicCh.Items.Clear();
+            chkMicAll.Checked = false;
             for (int i = 0; i < loc.Length; i++)
                 clbMicCh.Items.Add(loc[i] + " " + names[i]);
             dgvMicPtn.Rows.Clear();
@@ -161,6 +163,13 @@ namespace LwcV3
             filling = true;
             c[4].Value = (g - 12).ToString();
             filling = false;
+        }
+
+        // Select All: every channel entry takes its state
+        private void chkMicAll_Click(object sender, EventArgs e)
+        {
+            for (int i = 0; i < clbMicCh.Items.Count; i++)
+                clbMicCh.SetItemChecked(i, chkMicAll.Checked);
         }
 
         private void btnMicApl_Click(object sender, EventArgs e)
