@@ -10,7 +10,7 @@ namespace LwcV3
     //  Without the key (DnglConn 0) going online and the firmware update are refused and Mode
     //  stays 0. With it: Mode 2, then the main loop (timer1) runs SysSts 0 = connect (read the
     //  units), 3 = polling; 15 = the firmware update window is open (16 = update refused and
-    //  20 up = its steps, both set through Acfrm19).
+    //  20 up = its steps belong to Form9's sequence, which Acfrm19 serves).
     //---------------------------------------------------------------------
     public partial class Form1
     {
