@@ -140,6 +140,8 @@ namespace LwcV3
 
         private static void Row(StringBuilder sb, int k, string id, string pl, string fld, params object[] v)
         {
+            if (v.Length == 1 && v[0] is Array && ((Array)v[0]).Length == 0)
+                return;     // an empty array (empty slot) has nothing to write
             sb.Append(KeyWd[k]).Append(',').Append(id).Append(',').Append(pl).Append(',').Append(fld);
             foreach (object x in v.Length == 1 && v[0] is Array ? (IEnumerable)v[0] : v)
             {

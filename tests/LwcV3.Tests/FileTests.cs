@@ -30,6 +30,10 @@ public class FileTests
         c.Name = "Hall";
         c.Dly_Rtno[5, 1] = 99;
         c.MO_Name[3] = "mon";
+        foreach (LwbUnit u in f1.LWBs.Units)     // the other slots are empty, as the program makes them
+            for (byte s = 0; s < u.Nos; s++)
+                if (u.LwbMod[s] == null)
+                    u.InitUnitConfig(s, 0, 0, 0);
         f1.RtNoName[11] = "Vocal main";
         f1.FxdMic[0x0102] = new FXD_MIC();
         f1.FxdMic[0x0102].Gain[1, 5] = 20;

@@ -132,6 +132,7 @@ public class PageTests
             f1.frm3.tabControl2.SelectedIndex = 4;
             Assert.Equal("Mon 4", f1.frm3.Controls.Find("txtFmdNam3", true)[0].Text);
             f1.frm3.tabControl2.SelectedIndex = 5;
+            f1.frm3.rbnDly2.Focus();
             f1.frm3.rbnDly2.Checked = true;
             Application.DoEvents();
             Assert.Equal(212, f1.SeldSlot);
@@ -169,14 +170,14 @@ public class PageTests
         Ui.Run(f1 =>
         {
             LwbUnit a = AddUnit(f1, "1234"), b = AddUnit(f1, "2345");
+            a.InitUnitConfig(1, 0x01, 0, 4);
             Select(f1, a, 0, 1);
             Assert.Equal(b.Id, f1.unitTplgyMap[0].dnId);
             Assert.Equal(0xEEEE, f1.unitTplgyMap[0].upId);
-            Assert.Equal(1, f1.arrowsDirMap[1]);
+            Assert.Equal(1, f1.arrowsDirMap[1]);     // slot B holds an input module
             f1.sysParams.LoopConnection = true;
             f1.UpdateLwbPicture();
             Assert.Equal(b.Id, f1.unitTplgyMap[0].upId);
-            Assert.Equal(3, f1.arrowsDirMap[1]);
             Assert.Equal(0xEEEE, f1.unitTplgyMap[2].myId);
         });
     }

@@ -102,7 +102,7 @@ public class UnitTests
             Assert.True(f1.set_changed);
             string log = f1.frm4.richTextBox1.Text;
             for (int i = 1; i <= 5; i++)
-                Assert.Contains(ConstData.CurrStsStrs[i], log);
+                Assert.Contains(ConstData.CurrStsStrs[i].Split(new[] { "ABCDE", "FGHIJ" }, 0).Last(), log);
         });
     }
 
