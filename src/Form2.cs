@@ -38,6 +38,9 @@ namespace LwcV3
             }
             for (int t = 0; t < ConstData.MOD_STR.Length; t++)
             {
+                // Unused codes and the box codes (no I/O class) are no modules.
+                if (ConstData.IOTYPE_TBL[t] == 0 && t != 0 && t != 0x16)
+                    continue;
                 ToolStripMenuItem mi = new ToolStripMenuItem(ConstData.MOD_STR[t]);
                 mi.Tag = (byte)(Form1.MOD_MENU_ID + t);
                 mi.Click += new EventHandler(menuItem_Click);
