@@ -111,7 +111,7 @@ namespace LwcV3
             return chg;
         }
 
-        // Redraws the lower Form3 page that shows the selected unit, marks included
+        // Redraws the lower Form3 page that shows the selected unit, marks included, and the unit picture
         private void RefreshPage()
         {
             if (SeldLu() == null)
@@ -128,6 +128,7 @@ namespace LwcV3
                 case 8: UpdateSerCOM_Params(0, true); break;
                 case 9: UpdateFxdGPI_Params(0); break;
             }
+            UpdateLwbPicture();
         }
 
         // Rebuilds the routing list and groups from the configuration and redraws the routing
