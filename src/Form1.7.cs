@@ -224,7 +224,7 @@ namespace LwcV3
             CcsBox cb = lu.Boxes[SeldBoxIdx];
             frm3.lblBoxUnm.Text = lu.Name;
             frm3.lblBoxId.Text = cb.Id.ToString("X");
-            frm3.lblBoxType.Text = BoxTypeStr(cb.Type);
+            frm3.lblBoxType.Text = ConstData.BOX_STR[BoxKind(cb)];
             // main channels: audio boxes all of BoxChMax, commentary boxes their 2 mics
             int nMain = (cb.Type >= 4) ? Math.Min((int)cb.BoxChMax(), 8) : (cb.Type == 1) ? 2 : 0;
             int nPnl = (cb.Type < 4) ? Math.Min(cb.ChNum >> 4, 8) : 0;

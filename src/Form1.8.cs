@@ -164,7 +164,7 @@ namespace LwcV3
                 {
                     g.Clear(Color.WhiteSmoke);
                     g.DrawRectangle((idx == SeldBoxIdx) ? SelPen : Pens.Gray, 1, 1, w - 3, AppBxH - 33);
-                    g.DrawString(BoxTypeStr(cb.Type) + " " + BoxIdStr(m.gain_bxi[p]), f, Brushes.Black, 20, 8);
+                    g.DrawString(ConstData.BOX_STR[BoxKind(cb)] + " " + BoxIdStr(m.gain_bxi[p]), f, Brushes.Black, 20, 8);
                 }
                 box[p] = bmp;
                 bid[p] = (byte)(cb.Id & 0x0F);
