@@ -400,6 +400,9 @@ namespace LwcV3
             CcsBox b = new CcsBox(type, id, slt, bcch);
             b.ChNum = chnum;
             b.NoFdr = noFdr;
+            // Head-amp gains start at the lowest step, as the channel initialisation sets them.
+            for (int ch = 0; ch < b.Gain.Length; ch++)
+                b.Gain[ch] = b.GainT[ch] = BoxGainMin;
             Blank(b.Name);
             Blank(b.NameT);
             return b;
