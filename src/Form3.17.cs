@@ -182,10 +182,11 @@ namespace LwcV3
 		//  Appearance ページ (unit picture)
 		//---------------------------------------------------------------------
 		// Place of a slot on pnlAppLwb: 5 slots (LWB-16 and the like), 6 (LWB-24) or 9 (LWB-64S,
-		// LWB-72) share the 720 pixels from x 40. Form1 puts the channel labels in these places.
+		// LWB-72) share the 600 pixels from x 40, left of the display buttons (pnlAppBtn).
+		// Form1 puts the channel labels in these places.
 		public static Rectangle AppSlotRect(int nos, int slot)
 		{
-			int w = 720 / ((nos > 6) ? 9 : (nos == 6) ? 6 : 5);
+			int w = 600 / ((nos > 6) ? 9 : (nos == 6) ? 6 : 5);
 			return new Rectangle(40 + slot * w, 20, w, 160);
 		}
 
