@@ -198,4 +198,41 @@ public class PageTests
             Assert.True(Clipboard.ContainsImage());
         });
     }
+
+    [Fact]
+    public void ApplyAndStepsRedrawThePictureOfSlotsAndAudioBoxes()
+    {
+        Ui.Run(f1 =>
+        {
+            LwbUnit u = AddUnit(f1, "1234");
+            u.InitUnitConfig(0, 1, 0, 4);
+            f1.SeldSlot = 1;
+            Assert.False(f1.ChgModule(Form1.MOD_MENU_ID + 0x16));
+            f1.AddDeleteBox(13, "3", 0, false);
+            f1.UpdateTreeView();
+            Select(f1, u, 0, 1);
+            Func<bool, int, Label> lbl = (bx, i) => (Label)f1.frm3.Controls.Find((bx ? "lblAppBxp" : "lblAppChp") + i, true)[0];
+            ((Button)f1.frm3.pnlAppBtn.Controls["btnAppRt"]).PerformClick();
+            Type(f1.frm3.txtModRt[1], "5");
+            Acfrm13.frm3ApplyPushedMod(1);
+            Assert.Equal("On", lbl(false, 1).Text);
+            ((Button)f1.frm3.pnlAppBtn.Controls["btnAppGan"]).PerformClick();
+            Acfrm13.frm3Chg1dBModGain(0);
+            Assert.Equal("-11", lbl(false, 0).Text);
+            // the picture leaves the display buttons free
+            Rectangle r = Form3.AppSlotRect(u.Nos, u.Nos - 1);
+            Assert.True(f1.frm3.pnlAppLwb.PointToScreen(new Point(r.Right, 0)).X < f1.frm3.pnlAppBtn.PointToScreen(Point.Empty).X);
+
+            f1.frm2.treeView1.SelectedNode = f1.lwbTreeUnit[0].Nodes[1].Nodes[0];
+            f1.frm3.tabControl2.SelectedIndex = 2;
+            Assert.Equal(ConstData.BOX_STR[3], f1.frm3.lblBoxType.Text);
+            Assert.Equal("29", f1.frm3.txtBoxGan[0].Text);  // a new box starts at the lowest step
+            Acfrm13.frm3Chg1dBBoxGain(1);
+            Assert.Equal(101, u.Boxes[0].Gain[0]);
+            ((Button)f1.frm3.pnlAppBtn.Controls["btnAppRt"]).PerformClick();
+            Type(f1.frm3.txtBoxArt[0], "6");
+            Acfrm13.frm3ApplyPushedBox();
+            Assert.Equal("On", lbl(true, 0).Text);
+        });
+    }
 }

@@ -118,6 +118,11 @@ public class UnitTests
             Assert.Equal(new[] { f1.AppNameWarning }, seen);
             Assert.Equal(1, f1.LWBs.uNum);
 
+            // the module menu offers modules only: no box kinds, no unnamed codes
+            ToolStripMenuItem mods = f1.frm2.treeView1.ContextMenuStrip.Items.OfType<ToolStripMenuItem>().First(i => (byte)i.Tag == 7);
+            Assert.DoesNotContain(mods.DropDownItems.Cast<ToolStripItem>(), i => i.Text == "" || ConstData.BOX_STR.Contains(i.Text));
+            Assert.Contains(mods.DropDownItems.Cast<ToolStripItem>(), i => (byte)i.Tag == Form1.MOD_MENU_ID + 0x16);
+
             Select(f1, 0x12, 255);
             seen = Dlg(null, () => Acfrm12.frm2AddDelNode(Form1.MOD_MENU_ID + 1));
             Assert.Equal(new[] { f1.AppName }, seen);
