@@ -216,6 +216,9 @@ public class PageTests
             Type(f1.frm3.txtModRt[1], "5");
             Acfrm13.frm3ApplyPushedMod(1);
             Assert.Equal("On", lbl(false, 1).Text);
+            Acfrm13.frm3ShowParamsSupplement(1);     // mouse down on the label: its routing as tooltip
+            var tip = (ToolTip)typeof(Form3).GetField("toolTip1", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(f1.frm3);
+            Assert.StartsWith("[ RtNo.: 5 ]", tip.GetToolTip(lbl(false, 1)));
             ((Button)f1.frm3.pnlAppBtn.Controls["btnAppGan"]).PerformClick();
             Acfrm13.frm3Chg1dBModGain(0);
             Assert.Equal("-11", lbl(false, 0).Text);
