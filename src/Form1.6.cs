@@ -172,9 +172,14 @@ namespace LwcV3
             cfgStsStr = null;
         }
 
-        // Unit added or deleted: the unit list of Form3's Unit page follows.
+        // Unit added or deleted: the unit list of Form3's Unit page follows. Offline the units are
+        // the program's own, of unit-information version 1; Form3's Fs boxes and option buttons
+        // are enabled by it.
         public void UpdateFPGAver_SeriFmtInfo(bool b)
         {
+            if (Mode == 0)
+                U_InfoVer = (byte)(LWBs.uNum != 0 ? 1 : 0);
+            frm3.ChangeEnabledStsFrm3(!GetFrm7Stts(), Mode);
             frm3.ClearAllUnitPanel();
             Acfrm13.frm3UpdateUnitStatus(false, false, false);
         }

@@ -314,8 +314,8 @@ namespace LwcV3
 			string nam = null;
 			pnlUnit[uidx].Visible = true;
 			lblUnit[uidx].Text = Acfrm13.frm3GetUnitIdNoName(uidx, ref id, ref nam).ToString("X4");
-			// A unit without communication has its ID shown in red.
-			lblUnit[uidx].ForeColor = (flag != 0) ? Color.Red : Color.Black;
+			// flag: its legacy-module Fs may be set (as ChangeEnabledStsFrm3Fs decides)
+			cbxLgcyFs[uidx].Enabled = (flag != 0);
 			txtUnit[uidx].Text = name;
 			cbxUntOck[uidx].SelectedIndex = (outClk < cbxUntOck[uidx].Items.Count) ? outClk : -1;
 			cbxLgcyFs[uidx].SelectedIndex = (lgcyFs < cbxLgcyFs[uidx].Items.Count) ? lgcyFs : -1;
