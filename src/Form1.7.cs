@@ -45,11 +45,11 @@ namespace LwcV3
             return stored - offset - ((frm3.PadAdded && padOn) ? 25 : 0);
         }
 
-        // Head-amp values of fixed MADI / embedded audio; null when the unit has none.
-        private FXD_MIC FxdMicOf(LwbUnit lu)
+        // Head-amp values of fixed MADI (pos 102) / embedded audio (104): each option brings its
+        // head amps (remote mics); null when the unit lacks it.
+        private FXD_MIC FxdMicOf(LwbUnit lu, int pos)
         {
-            FXD_MIC fm;
-            return FxdMic.TryGetValue(lu.Id, out fm) ? fm : null;
+            return ((lu.OptnBM & ((pos == 102) ? 2 : 8)) != 0) ? FxdMicOf(lu.Id) : null;
         }
 
         // Box type 1 commentary, 2 remote, 4.. audio boxes = BOX_STR 0, 1, 2..
@@ -311,13 +311,15 @@ namespace LwcV3
             if (lu == null)
                 return;
             MadiBtns(MadiBm(lu), 15, true);
+            // The input Fs box is enabled while SRC is on (Form3.ChangeEnabledStsFrm3Fs).
+            frm3.ChangeEnabledStsFrm3Fs(!GetFrm7Stts());
             if (mode == 1)
                 return;
             frm3.lblFmd3.Text = lu.Name;
             bool has = (lu.OptnBM & 2) != 0;
             frm3.pnlFmd2.Visible = frm3.pnlFmd3.Visible = frm3.chkFmd.Visible = has;
             frm3.lblFmd6.Visible = !has;
-            FXD_MIC fm = FxdMicOf(lu);
+            FXD_MIC fm = FxdMicOf(lu, 102);
             frm3.SetVisibleEnableDisableFmd(0, lu.MO_FsT, fm != null, new byte[] { 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF });
             for (int ch = 0; ch < 128; ch++)
             {
@@ -344,7 +346,7 @@ namespace LwcV3
         public void UpdateMicParamFxdMdl(byte uidx, byte pos, byte param, bool picture, byte[] chBm)
         {
             LwbUnit lu = LWBs.Units[uidx];
-            FXD_MIC fm = FxdMicOf(lu);
+            FXD_MIC fm = FxdMicOf(lu, pos);
             if (fm == null || lu.Id != SeldUnit)
                 return;
             int k = (pos == 102) ? 0 : 1;
@@ -410,7 +412,7 @@ namespace LwcV3
             if (kind != 0)
                 return;
             frm3.lblEmb3.Text = lu.Name;
-            bool has = (lu.OptnBM & 1) != 0;
+            bool has = (lu.OptnBM & 8) != 0;
             frm3.pnlEmb2.Visible = frm3.pnlEmb3.Visible = frm3.chkEmb.Visible = has;
             frm3.lblEmb10.Visible = !has;
             for (int ch = 0; ch < 64; ch++)
@@ -420,7 +422,7 @@ namespace LwcV3
                 ShowVal(frm3.txtEmbGrp, 26, ch, lu.Emb_GrpT[ch], lu.Emb_Grp[ch]);
             }
             SelIdx(frm3.cbxEmbFs, lu.EmbFsT);
-            bool mic = FxdMicOf(lu) != null;
+            bool mic = FxdMicOf(lu, 104) != null;
             for (int ch = 0; ch < 64; ch++)
                 frm3.btnEmb48[ch].Visible = frm3.btnEmbPad[ch].Visible = frm3.btnEmbLmt[ch].Visible = frm3.txtEmbGan[ch].Visible = mic;
             if (mic)
@@ -477,8 +479,9 @@ namespace LwcV3
             // RS-422 mode 1 WCP, 2 LAN6522 (shown as ON)
             frm3.btnSer422.BackColor = (lu.Rs422ModeT == 2) ? Color.OliveDrab : Color.Transparent;
             frm3.btnSer422.ForeColor = (lu.Rs422ModeT == 2) ? Color.Ivory : Color.Black;
+            // One termination setting (ExecuteChg485Term) for the RS-485 ports
             for (int p = 0; p < frm3.btnSer485.Length; p++)
-                frm3.btnSer485[p].Text = (Bit(lu.Rs485TrmT, p) != 0) ? "ON" : "OFF";
+                frm3.btnSer485[p].Text = (lu.Rs485TrmT != 0) ? "ON" : "OFF";
             if (!full)
                 return;
             frm3.lblSer3.Text = lu.Name;
@@ -487,6 +490,9 @@ namespace LwcV3
             frm3.lblSer6.Visible = !has;
             for (int p = 0; p < frm3.cbxSerFmt.Length && p < 2; p++)
             {
+                // The item index is the format code of SerialFmt (a new unit has 0x0C): codes 00-0F.
+                for (int f = frm3.cbxSerFmt[p].Items.Count; f < 16; f++)
+                    frm3.cbxSerFmt[p].Items.Add(f.ToString("X2"));
                 SelIdx(frm3.cbxSerFmt[p], lu.SerialFmtT[p]);
                 frm3.ChangeBackColorCbx(4, (byte)p, lu.SerialFmtT[p] != lu.SerialFmt[p], false);
             }
