@@ -664,6 +664,9 @@ namespace LwcV3
                         nameChanged = set_changed = true;
                     }
                 }
+                // The tree shows the names.
+                if (nameChanged)
+                    UpdateTreeView();
                 return 0;
             }
         }
@@ -949,6 +952,11 @@ namespace LwcV3
                     changed = set_changed = true;
                     if (target == 2)
                         UpdateRtLstGridView(false);
+                    else if (target == 0)
+                    {
+                        UpdateTreeView();
+                        Acfrm13.frm3UpdateUnitStatus(false, false, false);
+                    }
                     RefreshPage();
                 }
                 return 0;
