@@ -32,6 +32,8 @@ namespace LwcV3
             frm3.MonAppLblVisi(true, 255, false);
             LwbUnit lu = SeldLwb();
             frm3.pnlAppBtn.Visible = frm3.lblAppId.Visible = lu != null;
+            // The buttons lie over the upper pages: shown with the Appearance page only
+            frm3.pnlAppBtn.Visible &= frm3.tabControl1.SelectedIndex == 0;
             for (int p = 0; p < 4; p++)
                 frm3.pnlAppBx[p].Visible = false;
             if (lu == null)
@@ -262,6 +264,7 @@ namespace LwcV3
                 }
                 arrowsDirMap[i] = nu.opt;
             }
+            frm3.UpdateTopologyMap(unitTplgyMap, false, sysParams.LoopConnection, false);
         }
 
         //---------------------------------------------------------------------

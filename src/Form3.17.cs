@@ -20,6 +20,8 @@ namespace LwcV3
 		private void tabControl1_Selected(object sender, TabControlEventArgs e)
 		{
 			if (e.TabPage != null) e.TabPage.BackColor = Color.WhiteSmoke;
+			// The Appearance buttons lie over all upper pages; UpdateLwbPicture shows them again.
+			pnlAppBtn.Visible = false;
 			switch (e.TabPageIndex)
 			{
 				case 0:
