@@ -230,7 +230,10 @@ namespace LwcV3
                 FXD_MIC fm = FxdMicOf(lu.Id);
                 int i = tabIdx == 4 ? 0 : 1;
                 fm.Gain[i, ch] = fm.GainT[i, ch] = Step(fm.GainT[i, ch], btn);
-                RefreshPage();
+                // only the channel's gain box: the whole page takes seconds to lay out again
+                byte[] bm = new byte[ch / 8 + 1];
+                bm[ch / 8] = (byte)(1 << (ch % 8));
+                UpdateMicParamFxdMdl(IndexOfUnitId(lu.Id), (byte)(i == 0 ? 102 : 104), 0, false, bm);
             }
         }
 
@@ -956,6 +959,7 @@ namespace LwcV3
                     {
                         UpdateTreeView();
                         Acfrm13.frm3UpdateUnitStatus(false, false, false);
+                        UpdDispClkStt();
                     }
                     RefreshPage();
                 }

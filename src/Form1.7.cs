@@ -320,7 +320,11 @@ namespace LwcV3
             frm3.pnlFmd2.Visible = frm3.pnlFmd3.Visible = frm3.chkFmd.Visible = has;
             frm3.lblFmd6.Visible = !has;
             FXD_MIC fm = FxdMicOf(lu, 102);
-            frm3.SetVisibleEnableDisableFmd(0, lu.MO_FsT, fm != null, new byte[] { 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF });
+            // One remote head amp per channel of the second half (8 a byte); Form3 puts them on its rows
+            byte[] rmt = new byte[FxdMadiDly_ChNum(lu.MO_FsT) / 16];
+            for (int i = 0; i < rmt.Length; i++)
+                rmt[i] = 0xFF;
+            frm3.SetVisibleEnableDisableFmd(0, lu.MO_FsT, fm != null, rmt);
             for (int ch = 0; ch < 128; ch++)
             {
                 frm3.ChangeBackColor(18, ch, lu.MO_NameT[ch] != lu.MO_Name[ch], lu.MO_NameT[ch]);
@@ -382,7 +386,7 @@ namespace LwcV3
             int n = FxdMadiDly_ChNum(lu.Dly_FsT[bus]);
             for (int ch = 0; ch < 128; ch++)
             {
-                frm3.lblDlyCh[ch].Visible = frm3.txtDlyNam[ch].Visible = frm3.txtDlyRt[ch].Visible = (ch & 63) < n;
+                frm3.lblDlyCh[ch].Visible = frm3.txtDlyNam[ch].Visible = frm3.txtDlyRt[ch].Visible = (ch & 63) < n / 2;
                 frm3.txtDlyNam[ch].Text = lu.Dly_Name[ch, bus];
                 ShowVal(frm3.txtDlyRt, 23, ch, lu.Dly_RtnoT[ch, bus], lu.Dly_Rtno[ch, bus]);
             }
