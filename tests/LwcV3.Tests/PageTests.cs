@@ -174,6 +174,7 @@ public class PageTests
             Select(f1, a, 0, 1);
             Assert.Equal(b.Id, f1.unitTplgyMap[0].dnId);
             Assert.Equal(0xEEEE, f1.unitTplgyMap[0].upId);
+            Assert.Equal("2345", f1.frm3.Controls.Find("lblUnitId1", true)[0].Text);   // drawn on the topology page
             Assert.Equal(1, f1.arrowsDirMap[1]);     // slot B holds an input module
             f1.sysParams.LoopConnection = true;
             f1.UpdateLwbPicture();
@@ -190,7 +191,9 @@ public class PageTests
             LwbUnit a = AddUnit(f1, "1234");
             Select(f1, a, 0, 1);
             f1.frm3.tabControl1.SelectedIndex = 1;
+            Assert.False(f1.frm3.pnlAppBtn.Visible);     // it lies over the other upper pages
             f1.frm3.tabControl1.SelectedIndex = 0;
+            Assert.True(f1.frm3.pnlAppBtn.Visible);
             Assert.True(f1.menuToolCopyLWB.Enabled);
             Clipboard.Clear();
             f1.menuToolCopyLWB.PerformClick();
@@ -236,6 +239,60 @@ public class PageTests
             Type(f1.frm3.txtBoxArt[0], "6");
             Acfrm13.frm3ApplyPushedBox();
             Assert.Equal("On", lbl(true, 0).Text);
+        });
+    }
+
+    static T Fld<T>(Form3 f3, string n) => (T)typeof(Form3).GetField(n, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(f3);
+
+    [Fact]
+    public void FixedPagesFollowTheUnitOptionsAndTheirFs()
+    {
+        Ui.Run(f1 =>
+        {
+            LwbUnit u = AddUnit(f1, "1234");        // SDI, fixed MADI and COM, no embedded audio
+            f1.UpdateFPGAver_SeriFmtInfo(false);    // as the tree does after an add
+            Form3 f3 = f1.frm3;
+            Select(f1, u, 200, 3);
+            Assert.True(f3.cbxTgnFs[0].Enabled);
+            // 96 kHz: 32 inputs, the 32 remote head amps on the rows of the outputs
+            u.MO_Fs = u.MO_FsT = 1;
+            Select(f1, u, 201, 4);
+            Button[] b48 = Btns(f3, "btnFmd48");
+            Assert.True(b48[31].Visible);
+            Assert.False(b48[32].Visible);
+            Assert.Equal(Fld<Label[]>(f3, "lblFmdCh")[64].Top, b48[0].Top);
+            Assert.False(Fld<ComboBox>(f3, "cbxFmdInFs").Enabled);
+            Fld<Button>(f3, "btnFmdSRC").PerformClick();
+            Assert.True(Fld<ComboBox>(f3, "cbxFmdInFs").Enabled);
+            u.Dly_Fs[0] = u.Dly_FsT[0] = 1;
+            Select(f1, u, 202, 5);
+            Assert.True(f3.txtDlyRt[31].Visible);
+            Assert.False(f3.txtDlyRt[32].Visible);
+            f3.tabControl2.SelectedIndex = 6;
+            Assert.True(f3.lblEmb10.Visible);       // "Not detected"
+            f3.tabControl2.SelectedIndex = 8;
+            Assert.Equal(16, f3.cbxSerFmt[0].Items.Count);
+            Assert.Equal("0C", f3.cbxSerFmt[0].Text);
+        });
+    }
+
+    [Fact]
+    public void UnitNamesAppliedOrInitialisedShowInTheTree()
+    {
+        Ui.Run(f1 =>
+        {
+            LwbUnit u = AddUnit(f1, "1234");
+            f1.UpdateFPGAver_SeriFmtInfo(false);
+            Form3 f3 = f1.frm3;
+            f3.tabControl1.SelectedIndex = 3;
+            Type(Fld<TextBox[]>(f3, "txtUnit")[0], "Stage");
+            Fld<Button>(f3, "btnUntApply").PerformClick();
+            Assert.Equal("1234: Stage", f1.lwbTreeUnit[0].Text);
+            f3.tabControl1.SelectedIndex = 1;
+            Fld<CheckBox>(f3, "chkSysInmU").Checked = true;
+            Fld<Button>(f3, "btnSysInm").PerformClick();
+            Assert.Equal("1234: LWB-24", f1.lwbTreeUnit[0].Text);
+            Assert.Equal("1234 LWB-24", Fld<ComboBox>(f3, "cbxSysCmr").Items[0]);
         });
     }
 }
