@@ -230,7 +230,10 @@ namespace LwcV3
                 FXD_MIC fm = FxdMicOf(lu.Id);
                 int i = tabIdx == 4 ? 0 : 1;
                 fm.Gain[i, ch] = fm.GainT[i, ch] = Step(fm.GainT[i, ch], btn);
-                RefreshPage();
+                // only the channel's gain box: the whole page takes seconds to lay out again
+                byte[] bm = new byte[ch / 8 + 1];
+                bm[ch / 8] = (byte)(1 << (ch % 8));
+                UpdateMicParamFxdMdl(IndexOfUnitId(lu.Id), (byte)(i == 0 ? 102 : 104), 0, false, bm);
             }
         }
 
@@ -664,6 +667,9 @@ namespace LwcV3
                         nameChanged = set_changed = true;
                     }
                 }
+                // The tree shows the names.
+                if (nameChanged)
+                    UpdateTreeView();
                 return 0;
             }
         }
@@ -949,6 +955,12 @@ namespace LwcV3
                     changed = set_changed = true;
                     if (target == 2)
                         UpdateRtLstGridView(false);
+                    else if (target == 0)
+                    {
+                        UpdateTreeView();
+                        Acfrm13.frm3UpdateUnitStatus(false, false, false);
+                        UpdDispClkStt();
+                    }
                     RefreshPage();
                 }
                 return 0;
