@@ -177,6 +177,8 @@ namespace LwcV3
         // are enabled by it.
         public void UpdateFPGAver_SeriFmtInfo(bool b)
         {
+            // Offline no unit reports its information format: the configuration edited is taken as one of
+            // units with unit information (format 1), which lets Form3 offer their Fs settings.
             if (Mode == 0)
                 U_InfoVer = (byte)(LWBs.uNum != 0 ? 1 : 0);
             frm3.ChangeEnabledStsFrm3(!GetFrm7Stts(), Mode);
