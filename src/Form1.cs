@@ -210,7 +210,8 @@ namespace LwcV3
             int top = menuStrip1.Bottom;
             int bottom = statusStrip1.Visible ? statusStrip1.Top : area.Bottom;
             int h4 = frm4Hidden ? 0 : Math.Min(frm4.Height, Math.Max(0, bottom - top - 100));
-            frm4.Bounds = new Rectangle(0, bottom - h4, area.Width, h4);
+            if (!frm4Hidden)        // hidden, it keeps its height for when it is shown again
+                frm4.Bounds = new Rectangle(0, bottom - h4, area.Width, h4);
             int w2 = Math.Min(frm2.Width, area.Width / 2);
             frm2.Bounds = new Rectangle(0, top, w2, bottom - h4 - top);
             frm3.Bounds = new Rectangle(w2, top, area.Width - w2, bottom - h4 - top);

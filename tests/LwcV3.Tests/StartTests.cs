@@ -17,4 +17,19 @@ public class StartTests
             Assert.Equal(0, f1.DnglConn);
         });
     }
+
+    // Window > Status & Messages shows the closed status log again at its height
+    [Fact]
+    public void StatusLogClosedAndShownKeepsItsHeight()
+    {
+        Ui.Run(f1 =>
+        {
+            int h = f1.frm4.Height;
+            f1.frm4.Close();
+            Assert.False(f1.frm4.Visible);
+            f1.menuWinStatus.PerformClick();
+            Assert.True(f1.frm4.Visible);
+            Assert.Equal(h, f1.frm4.Height);
+        });
+    }
 }
