@@ -9,10 +9,6 @@ namespace LwcV3
         public const int UNIT_NUM = 24;         // units in a system
         public const int LBL_CHR_NUM = 8;
 
-        public ConstData()
-        {
-        }
-
         // Tree window context menu, by menu id (Acfrm12.frm2GetText4MyControl)
         public static string[] TextForFrm2 =
         {

@@ -280,13 +280,6 @@ namespace LwcV3
             }
         }
 
-        private static void Blank(string[] a)
-        {
-            if (a != null)
-                for (int i = 0; i < a.Length; i++)
-                    a[i] = "";
-        }
-
         // Deep copy of a unit: modules, boxes and every array.
         private static object Dup(object o)
         {
@@ -413,10 +406,11 @@ namespace LwcV3
             return b.CmmSlt * 4 + Array.IndexOf(u.LwbMod[b.CmmSlt].gain_bxi, b.Id);
         }
 
-        // Index of the box in BOX_STR (and in the tree window's add-box items).
+        // Index of the box in BOX_STR (and in the tree window's add-box items): audio boxes by their
+        // channels (ChNum = outputs << 4 | inputs).
         private static int BoxKind(CcsBox b)
         {
-            return b.Type < 4 ? b.Type - 1 : Math.Max(2, Array.IndexOf(BX_CHN, b.ChNum));
+            return b.Type < 4 ? b.Type - 1 : (b.ChNum & 0x0f) == 0 ? 4 : (b.ChNum >> 4) == 0 ? 3 : 2;
         }
 
         private static void ResetBoxOrder(Module m)

@@ -168,8 +168,7 @@ namespace LwcV3
                 return ConstData.ASCII_ABC[sltbx];
             }
             CcsBox b = RtBox(u, sltbx);
-            // BOX_STR: commentary, remote, in/out, in, out (ChNum = outputs << 4 | inputs)
-            typeStr = ConstData.BOX_STR[(b.Type < 4) ? b.Type - 1 : ((b.ChNum & 0x0f) == 0) ? 4 : ((b.ChNum >> 4) == 0) ? 3 : 2];
+            typeStr = ConstData.BOX_STR[BoxKind(b)];
             return b.Id.ToString("X1");
         }
 
@@ -509,26 +508,7 @@ namespace LwcV3
             byte target = (byte)((tabIdx == 5 && SeldSlot == 212) ? 15 : tabIdx);
             for (int ch = chFirst - 1; ch < chLast; ch++)
                 Acfrm13.frm3ChangingModRouting((byte)ch, (consecutive && rtno != 0) ? rtno + ch - chFirst + 1 : rtno, target);
-            UpdateSeldPage();
-        }
-
-        // Redraws the Form3 page of the selection.
-        private void UpdateSeldPage()
-        {
-            if (SeldUnit == 0xEEEE || SeldSlot == 255)
-                return;
-            if (SeldSlot == 200)
-                UpdateTgn_Params();
-            else if (SeldSlot == 201)
-                UpdateFmd_Params(0);
-            else if (SeldSlot == 202 || SeldSlot == 212)
-                UpdateDly_Params();
-            else if (SeldSlot == 203)
-                UpdateEmb_Params(SeldUnit, 0, 255);
-            else if (SeldBoxIdx != 255)
-                UpdateBoxParams();
-            else
-                UpdateModParams();
+            RefreshPage();
         }
 
         //---------------------------------------------------------------------
@@ -563,7 +543,7 @@ namespace LwcV3
             RestructRoutingList(LWBs, false, true);
             RestructRtGrpUserList(LWBs, false, false, ref grpRes);
             UpdateRtLstGridView(false);
-            UpdateSeldPage();
+            RefreshPage();
             frmGrp.RefreshGroupMonitor();
             return 0;
         }

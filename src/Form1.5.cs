@@ -44,7 +44,7 @@ namespace LwcV3
         // Index = Form8 check box = bit in the keyword masks (19 is unused)
         public static readonly string[] KeyWd = { "CFG", "CLK", "ART", "GPN", "MIC", "AIN", "IC4", "IC2", "CBX",
             "ABX", "GRP", "MAD", "NRN", "GPD", "DLY", "EMB", "SDI", "SER", "FGI", "", "AFS" };
-        public const int KEY_CFG = 1, KEY_ART = 4, KEY_NRN = 0x1000, KEY_ALL = 0x17FFFF;
+        public const int KEY_CFG = 1, KEY_NRN = 0x1000, KEY_ALL = 0x17FFFF;
         private const string PRM3 = " ptm_emp_pow_bxt pad_src_trm_nob lmt_dir_typ_rmt";
         private const string CsvFilter = "*.csv|*.csv|*.*|*.*";
         public int KeyBmSvd;            // Form8 "Keep this setting": the kept keywords
@@ -331,11 +331,11 @@ namespace LwcV3
             return ApplyConfig(lines, KEY_ALL, new CONF(), true);
         }
 
-        // keyBm < 0: the keywords are chosen in Form8. 0 = opened, 1 = cancelled, -1 = refused.
-        public int OpenConfigFile(string path, int keyBm)
+        // The keywords are chosen in Form8. 0 = opened, 1 = cancelled, -1 = refused.
+        public int OpenConfigFile(string path)
         {
             string[] lines;
-            int found;
+            int found, keyBm;
             try
             {
                 found = ReadConfig(path, out lines);
@@ -345,24 +345,21 @@ namespace LwcV3
                 ShowWarningDialog(ConstData.WarMsgs[24] + "\r\n" + ex.Message, 1, 2, false);
                 return -1;
             }
-            if (keyBm < 0)
+            using (Form8 f8 = new Form8())
             {
-                using (Form8 f8 = new Form8())
+                f8.Text = AppName;
+                f8.StartPosition = FormStartPosition.CenterParent;
+                f8.EnblDsblKeyWord(found, KeyBmSvd, KeyKept);
+                DialogResult r = f8.ShowDialog(this);
+                if (r == DialogResult.Yes)
+                    keyBm = KEY_NRN;        // btnKeyNRN: the routing-number names only
+                else if (r != DialogResult.OK)
+                    return 1;
+                else
                 {
-                    f8.Text = AppName;
-                    f8.StartPosition = FormStartPosition.CenterParent;
-                    f8.EnblDsblKeyWord(found, KeyBmSvd, KeyKept);
-                    DialogResult r = f8.ShowDialog(this);
-                    if (r == DialogResult.Yes)
-                        keyBm = KEY_NRN;        // btnKeyNRN: the routing-number names only
-                    else if (r != DialogResult.OK)
-                        return 1;
-                    else
-                    {
-                        keyBm = f8.GetChkBoxStatus(ref KeyKept);
-                        if (KeyKept)
-                            KeyBmSvd = keyBm;
-                    }
+                    keyBm = f8.GetChkBoxStatus(ref KeyKept);
+                    if (KeyKept)
+                        KeyBmSvd = keyBm;
                 }
             }
             keyBm &= found;
@@ -540,7 +537,7 @@ namespace LwcV3
             using (OpenFileDialog d = new OpenFileDialog { Filter = CsvFilter, InitialDirectory = FileDir })
             {
                 if (d.ShowDialog(this) == DialogResult.OK)
-                    OpenConfigFile(d.FileName, -1);
+                    OpenConfigFile(d.FileName);
             }
         }
 

@@ -7,8 +7,6 @@ namespace LwcV3
 {
     public partial class Form1
     {
-        public Point Frm5Pt;                    // last position of the error dialogs (Form5)
-
         //---------------------------------------------------------------------
         //  ツリー (Form2.treeView1): unit -> slots (-> boxes) and the fixed functions.
         //  TreeNode.Tag = (int)(unit Id << 16 | addable box kinds << 8 | code); code: 255 the unit,
@@ -234,10 +232,9 @@ namespace LwcV3
             return ret;
         }
 
-        // An error dialog was moved: the others follow, and new ones open there.
+        // An error dialog was moved: the others follow.
         public void Form5LocationChanged(Point topLeft)
         {
-            Frm5Pt = topLeft;
             List<Form5> dlgs = new List<Form5>();
             foreach (Form f in Application.OpenForms)
                 if (f is Form5 f5 && f5.Location != topLeft)

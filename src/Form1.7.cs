@@ -11,12 +11,6 @@ namespace LwcV3
         //  module, box or fixed function; staged T values that differ from the
         //  current ones are shown with Form3's "changed" mark.
         //---------------------------------------------------------------------
-        private LwbUnit SeldLwb()
-        {
-            byte uidx = IndexOfUnitId(SeldUnit);
-            return (uidx == 255) ? null : LWBs.Units[uidx];
-        }
-
         private static string NumStr(int v)
         {
             return (v == 0) ? "" : v.ToString();
@@ -69,7 +63,7 @@ namespace LwcV3
         //---------------------------------------------------------------------
         public void UpdateModParams()
         {
-            LwbUnit lu = SeldLwb();
+            LwbUnit lu = SeldLu();
             if (lu == null)
                 return;
             frm3.lblModUnam.Text = lu.Name;
@@ -218,7 +212,7 @@ namespace LwcV3
         //---------------------------------------------------------------------
         public void UpdateBoxParams()
         {
-            LwbUnit lu = SeldLwb();
+            LwbUnit lu = SeldLu();
             if (lu == null || SeldBoxIdx >= lu.bNum)
                 return;
             CcsBox cb = lu.Boxes[SeldBoxIdx];
@@ -292,7 +286,7 @@ namespace LwcV3
         //---------------------------------------------------------------------
         public void UpdateTgn_Params()
         {
-            LwbUnit lu = SeldLwb();
+            LwbUnit lu = SeldLu();
             if (lu == null)
                 return;
             frm3.lblTgn3.Text = lu.Name;
@@ -307,7 +301,7 @@ namespace LwcV3
         // mode 1: only the MADI parameter buttons changed (offline toggle); 0: the whole page.
         public void UpdateFmd_Params(byte mode)
         {
-            LwbUnit lu = SeldLwb();
+            LwbUnit lu = SeldLu();
             if (lu == null)
                 return;
             MadiBtns(MadiBm(lu), 15, true);
@@ -376,7 +370,7 @@ namespace LwcV3
 
         public void UpdateDly_Params()
         {
-            LwbUnit lu = SeldLwb();
+            LwbUnit lu = SeldLu();
             if (lu == null)
                 return;
             int bus = (SeldSlot == 212) ? 1 : 0;
@@ -452,7 +446,7 @@ namespace LwcV3
         //---------------------------------------------------------------------
         public void UpdateSdi_Params()
         {
-            LwbUnit lu = SeldLwb();
+            LwbUnit lu = SeldLu();
             if (lu == null)
                 return;
             frm3.lblSdi3.Text = lu.Name;
@@ -477,7 +471,7 @@ namespace LwcV3
         // full: also the protocol combos; otherwise only the RS-422 mode and RS-485 termination buttons.
         public void UpdateSerCOM_Params(byte mode, bool full)
         {
-            LwbUnit lu = SeldLwb();
+            LwbUnit lu = SeldLu();
             if (lu == null)
                 return;
             // RS-422 mode 1 WCP, 2 LAN6522 (shown as ON)
@@ -505,7 +499,7 @@ namespace LwcV3
         // Ports present (GpiO_Ins bit p = entries 4p..4p+3), direction (GpiO_DirT bit set = input), routing, status.
         public void UpdateFxdGPI_Params(byte mode)
         {
-            LwbUnit lu = SeldLwb();
+            LwbUnit lu = SeldLu();
             if (lu == null)
                 return;
             frm3.lblGpi3.Text = lu.Name;

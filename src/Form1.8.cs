@@ -30,7 +30,7 @@ namespace LwcV3
                 MakeTplgyMapOffLine();
             frm3.MonAppLblVisi(false, 255, false);
             frm3.MonAppLblVisi(true, 255, false);
-            LwbUnit lu = SeldLwb();
+            LwbUnit lu = SeldLu();
             frm3.pnlAppBtn.Visible = frm3.lblAppId.Visible = lu != null;
             // The buttons lie over the upper pages: shown with the Appearance page only
             frm3.pnlAppBtn.Visible &= frm3.tabControl1.SelectedIndex == 0;
@@ -238,14 +238,12 @@ namespace LwcV3
         //---------------------------------------------------------------------
         //  トポロジ (offline): the units form a chain in unit order, closed to a
         //  ring by LoopConnection; opt bit0 = up link, bit1 = down link.
-        //  arrowsDirMap[uidx] = the link bits of unit uidx.
         //---------------------------------------------------------------------
         private void MakeTplgyMapOffLine()
         {
             int n = LWBs.uNum;
             bool loop = sysParams.LoopConnection && n > 1;
             unitTplgyMap = new Form3.NEXT_UNIT[ConstData.UNIT_NUM];
-            arrowsDirMap = new byte[ConstData.UNIT_NUM];
             for (int i = 0; i < ConstData.UNIT_NUM; i++)
             {
                 Form3.NEXT_UNIT nu = unitTplgyMap[i] = new Form3.NEXT_UNIT();
@@ -262,7 +260,6 @@ namespace LwcV3
                     nu.dnId = LWBs.Units[(i + 1) % n].Id;
                     nu.opt |= 2;
                 }
-                arrowsDirMap[i] = nu.opt;
             }
             frm3.UpdateTopologyMap(unitTplgyMap, false, sysParams.LoopConnection, false);
         }

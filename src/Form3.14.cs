@@ -102,7 +102,7 @@ namespace LwcV3
 			int tabOrder = 0;
 			for (byte port = 0; port < 2; port++)
 			{
-				// No fixed protocol list: its items come with the unit's serial format information.
+				// No fixed protocol list: Form1.UpdateSerCOM_Params adds the format codes 00-0F.
 				cbxSerFmt[port] = NewGridCbx(pnlSer2, "cbxSerFmt", port, 45, port * 20 + 50, 110, new object[0], cbxSerFmt_SelectedIndexChanged, ref tabOrder);
 				btnSer485[port] = NewGridBtn(pnlSer2, "btnSer485", port, 190, port * 20 + 50, 60, btnSer485_Click, ref tabOrder);
 			}

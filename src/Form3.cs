@@ -578,7 +578,7 @@ namespace LwcV3
         private System.Windows.Forms.Button btnFmdSRC;
         internal System.Windows.Forms.ComboBox cbxFmdInFs;
         private System.Windows.Forms.Label lblFmd13;
-        internal System.Windows.Forms.ImageList imgLstB7s;
+        private System.Windows.Forms.ImageList imgLstB7s;
         #endregion
 
         #region 필드
@@ -627,9 +627,9 @@ namespace LwcV3
         /// Disposing one of them from a single form would affect all forms that use it.
         /// </summary>
         internal static Image lwbImg;
-        internal static Image[] modImg;
-        internal static Image[] boxImg;
-        internal static Image[] bIdImg;
+        private static Image[] modImg;
+        private static Image[] boxImg;
+        private static Image[] bIdImg;
         private static Image arrowImg;
         private byte mvPnlIdx;
         private bool loopConn;

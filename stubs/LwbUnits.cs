@@ -1,4 +1,4 @@
-// Stand-in for the unit hardware (no transport exists): units kept in memory; what is written is kept, reads answer from it.
+// Stand-in for the unit hardware (no transport exists): the units on the line are kept in memory and answer reads.
 // Only Form1's online path (behind the HASP key) makes one; it holds only the members Form1 calls.
 using System.Collections.Generic;
 
@@ -7,7 +7,6 @@ namespace LwcV3
     internal class LwbUnits
     {
         private readonly Dictionary<ushort, LwbUnit> units = new Dictionary<ushort, LwbUnit>();
-        private readonly Dictionary<ushort, int> meterCh = new Dictionary<ushort, int>();
 
         // The units on the line hold the configuration they are given.
         public LwbUnits(IEnumerable<LwbUnit> onLine)
@@ -23,13 +22,10 @@ namespace LwcV3
             return units.TryGetValue(uid, out u) ? u : null;
         }
 
-        // Keeps the level-meter channel select of a unit; false when it does not answer.
+        // Takes the level-meter channel select of a unit; false when it does not answer.
         public bool SelectCh(ushort uid, byte slot, ushort chMask, byte group)
         {
-            if (!units.ContainsKey(uid))
-                return false;
-            meterCh[uid] = slot << 24 | group << 16 | chMask;
-            return true;
+            return units.ContainsKey(uid);
         }
     }
 }

@@ -57,7 +57,9 @@ public class FileTests
             Assert.Equal(0, f1.LWBs.uNum);
             Assert.Equal("", f1.RtNoName[11]);
 
-            Assert.Equal(0, f1.OpenConfigFile(path, Form1.KEY_ALL));
+            f1.KeyKept = true;                      // Form8 comes up with the kept keywords
+            f1.KeyBmSvd = Form1.KEY_ALL;
+            Ui.Answer(DialogResult.OK, () => Assert.Equal(0, f1.OpenConfigFile(path)));
             Assert.Equal(text, f1.WriteConfig());
             LwbUnit a = f1.LWBs.Units[0];
             Assert.Equal(0x0101, a.Id);
@@ -101,7 +103,9 @@ public class FileTests
             m.name[0] = "X";
             f1.RtNoName[11] = "Y";
 
-            Assert.Equal(0, f1.OpenConfigFile(path, Form1.KEY_ART));
+            f1.KeyKept = true;
+            f1.KeyBmSvd = 1 << System.Array.IndexOf(Form1.KeyWd, "ART");
+            Ui.Answer(DialogResult.OK, () => Assert.Equal(0, f1.OpenConfigFile(path)));
             m = f1.LWBs.Units[0].LwbMod[0];
             Assert.Equal(12, m.rtno[0]);
             Assert.Equal(12, m.rtnoT[0]);
@@ -111,7 +115,7 @@ public class FileTests
             Assert.True(f1.set_changed);
 
             // Form8's NRN button takes the routing-number names only
-            Ui.Answer(DialogResult.Yes, () => f1.OpenConfigFile(path, -1));
+            Ui.Answer(DialogResult.Yes, () => f1.OpenConfigFile(path));
             Assert.Equal("Vocal main", f1.RtNoName[11]);
             Assert.Equal("X", f1.LWBs.Units[0].LwbMod[0].name[0]);
         });
@@ -131,13 +135,13 @@ public class FileTests
             string[] read;
             File.WriteAllText(path, "Unit,Name\r\n0101,Stage\r\n");
             Assert.Equal(ConstData.WarMsgs[25], Assert.Throws<System.FormatException>(() => f1.ReadConfig(path, out read)).Message);
-            Assert.Single(Ui.Answer(DialogResult.OK, () => Assert.Equal(-1, f1.OpenConfigFile(path, -1))));
+            Assert.Single(Ui.Answer(DialogResult.OK, () => Assert.Equal(-1, f1.OpenConfigFile(path))));
 
             lines[2] += ",1";           // one value too many
             File.WriteAllLines(path, lines);
             Assert.Equal(ConstData.WarMsgs[26] + "3", Assert.Throws<System.FormatException>(() => f1.ReadConfig(path, out read)).Message);
             f1.LWBs.Units[0].Name = "kept";
-            Assert.Single(Ui.Answer(DialogResult.OK, () => Assert.Equal(-1, f1.OpenConfigFile(path, Form1.KEY_ALL))));
+            Assert.Single(Ui.Answer(DialogResult.OK, () => Assert.Equal(-1, f1.OpenConfigFile(path))));
             Assert.Equal("kept", f1.LWBs.Units[0].Name);
             Assert.Equal(2, f1.LWBs.uNum);
         });
