@@ -159,7 +159,6 @@ public class CommandTests
     {
         Ui.Run(f1 =>
         {
-            f1.menuPrefABup.Checked = true;
             foreach (ushort id in new ushort[] { 0x1001, 0x1002 })
             {
                 LwbUnit u = AddUnit(f1, "LWB-24", id);
@@ -181,52 +180,56 @@ public class CommandTests
             LwbUnit u0 = f1.LWBs.Units[0], u1 = f1.LWBs.Units[1];
             Select(f1, 0x1001, 0);
 
-            Assert.Equal(0, Acfrm13.frm3DelAllRoutings(1));
-            Assert.Equal(7, u0.LwbMod[0].rtno[0]);
-            Assert.Equal(0, u1.LwbMod[0].rtnoT[0]);
-            Assert.Equal(0, Acfrm13.frm3DelAllRoutings(255));
-            Assert.Equal(0, u0.LwbMod[0].rtno[0]);
-            Assert.Equal(0, u0.LwbMod[0].grp_exslt_dir[0]);
-            Assert.Equal(0, u1.MO_Rtno[5]);
-            Assert.Equal(90, u1.LwbMod[0].gain_bxi[0]);
-
-            Assert.Equal(0, Acfrm13.frm3InitAllChParams(255, false));
-            Assert.Equal(0, u1.LwbMod[0].gain_bxi[0]);
-            Assert.Equal(0, u1.LwbMod[0].ptm_emp_pow_bxt);
-            Assert.Equal(0, u1.MO_Src);
-            Assert.Equal("A", u1.LwbMod[0].name[0]);
-
-            Assert.Equal(0, Acfrm13.frm3InitSdiVideo());
-            Assert.Equal(0, Acfrm13.frm3InitSerialCom());
-            Assert.Equal(0, Acfrm13.frm3InitFxdGPI());
-            Assert.Equal(0, Acfrm13.frm3PresetDefFs(2));
-            foreach (LwbUnit u in new[] { u0, u1 })
+            // each asks to save the unnamed configuration first: No
+            Ui.Answer(System.Windows.Forms.DialogResult.No, () =>
             {
-                Assert.Equal(0x0C, u.SdiFmt);
-                Assert.Equal(1, u.Rs422Mode);
-                Assert.Equal(0xFFFF, u.GpiO_DirT);
-                Assert.Equal(0, u.GpiO_Rtno[0]);
-                Assert.Equal(2, u.DefFs);
-            }
+                Assert.Equal(0, Acfrm13.frm3DelAllRoutings(1));
+                Assert.Equal(7, u0.LwbMod[0].rtno[0]);
+                Assert.Equal(0, u1.LwbMod[0].rtnoT[0]);
+                Assert.Equal(0, Acfrm13.frm3DelAllRoutings(255));
+                Assert.Equal(0, u0.LwbMod[0].rtno[0]);
+                Assert.Equal(0, u0.LwbMod[0].grp_exslt_dir[0]);
+                Assert.Equal(0, u1.MO_Rtno[5]);
+                Assert.Equal(90, u1.LwbMod[0].gain_bxi[0]);
 
-            bool chg = false;
-            f1.RtNoName[4] = "Mix";
-            Assert.Equal(0, Acfrm13.frm3InitNames(1, 0xFFFFFF, ref chg));
-            Assert.True(chg);
-            Assert.Equal("", u1.LwbMod[0].name[0]);
-            Acfrm13.frm3InitNames(0, 2, ref chg);
-            Assert.Equal("N4097", u0.Name);
-            Assert.Equal("LWB-24", u1.Name);
-            Acfrm13.frm3InitNames(2, 0, ref chg);
-            Assert.Equal("", f1.RtNoName[4]);
+                Assert.Equal(0, Acfrm13.frm3InitAllChParams(255, false));
+                Assert.Equal(0, u1.LwbMod[0].gain_bxi[0]);
+                Assert.Equal(0, u1.LwbMod[0].ptm_emp_pow_bxt);
+                Assert.Equal(0, u1.MO_Src);
+                Assert.Equal("A", u1.LwbMod[0].name[0]);
 
-            u1.SdiFmt = 1;
-            u1.LwbMod[0].gain_bxi[0] = 90;
-            Assert.Equal(0, Acfrm13.frm3InitDefaultSet());
-            Assert.Equal(0x0C, u1.SdiFmt);
-            Assert.Equal(0, u1.LwbMod[0].gain_bxi[0]);
-            Assert.Equal(1, u1.OptnBM);
-            Assert.Equal(2, u1.No_dot);
+                Assert.Equal(0, Acfrm13.frm3InitSdiVideo());
+                Assert.Equal(0, Acfrm13.frm3InitSerialCom());
+                Assert.Equal(0, Acfrm13.frm3InitFxdGPI());
+                Assert.Equal(0, Acfrm13.frm3PresetDefFs(2));
+                foreach (LwbUnit u in new[] { u0, u1 })
+                {
+                    Assert.Equal(0x0C, u.SdiFmt);
+                    Assert.Equal(1, u.Rs422Mode);
+                    Assert.Equal(0xFFFF, u.GpiO_DirT);
+                    Assert.Equal(0, u.GpiO_Rtno[0]);
+                    Assert.Equal(2, u.DefFs);
+                }
+
+                bool chg = false;
+                f1.RtNoName[4] = "Mix";
+                Assert.Equal(0, Acfrm13.frm3InitNames(1, 0xFFFFFF, ref chg));
+                Assert.True(chg);
+                Assert.Equal("", u1.LwbMod[0].name[0]);
+                Acfrm13.frm3InitNames(0, 2, ref chg);
+                Assert.Equal("N4097", u0.Name);
+                Assert.Equal("LWB-24", u1.Name);
+                Acfrm13.frm3InitNames(2, 0, ref chg);
+                Assert.Equal("", f1.RtNoName[4]);
+
+                u1.SdiFmt = 1;
+                u1.LwbMod[0].gain_bxi[0] = 90;
+                Assert.Equal(0, Acfrm13.frm3InitDefaultSet());
+                Assert.Equal(0x0C, u1.SdiFmt);
+                Assert.Equal(0, u1.LwbMod[0].gain_bxi[0]);
+                Assert.Equal(1, u1.OptnBM);
+                Assert.Equal(2, u1.No_dot);
+            });
         });
     }
 

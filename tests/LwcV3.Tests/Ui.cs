@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Runtime.ExceptionServices;
 using System.Threading;
 using System.Windows.Forms;
@@ -15,6 +16,7 @@ static class Ui
             Form1 f1 = null;
             try
             {
+                File.Delete(Form1.PrefPath);    // each test starts from the default settings
                 f1 = new Form1();
                 f1.Show();
                 Application.DoEvents();
@@ -31,6 +33,7 @@ static class Ui
                     f1.set_changed = false;
                     f1.Close();
                     f1.Dispose();
+                    File.Delete(Form1.PrefPath);
                 }
                 Application.DoEvents();
             }

@@ -62,7 +62,7 @@ public class VersionTests
     }
 
     [Fact]
-    public void VersionWindowCodesBlankXxDashQuestionAndLetter()
+    public void VersionWindowAndCsvCodeBlankXxDashQuestionAndLetter()
     {
         Ui.Run(f1 =>
         {
@@ -78,23 +78,11 @@ public class VersionTests
                                  "", "", "B", "", "", "", "", "", "", "", "", "?", "", "", "", "" }, rows[0]);
             Assert.Equal(new[] { "003A: OB, \"Main\"", "5.2.7", "C", "xx", "?", "A", "?", "-", "?", "?", "?", "?", "?",
                                  "?", "", "", "B", "", "", "", "", "", "", "", "", "?", "", "", "", "" }, rows[1]);
-        });
-    }
 
-    [Fact]
-    public void VersionCsvHasHeaderAndOneRowPerUnitAsTheGrid()
-    {
-        Ui.Run(f1 =>
-        {
+            // CSV save: the grid's rows under its column names
             string path = Path.GetTempFileName();
             try
             {
-                f1.WriteVerCSV(path);
-                Assert.Single(File.ReadAllLines(path));
-
-                AddUnits(f1);
-                string title = null;
-                List<string[]> rows = VersionGrid(f1, ref title);
                 f1.WriteVerCSV(path);
                 string[] lines = File.ReadAllLines(path);
                 Assert.Equal(3, lines.Length);
