@@ -115,7 +115,7 @@ namespace LwcV3
             idx = ch;
             if (!RtIsIn(u, sltbx, ch, 0))
                 return null;
-            if (sltbx < 50)
+            if (sltbx < 50 && u.LwbMod[sltbx].type != 0x07)     // wiring state there, not groups
                 g = t ? u.LwbMod[sltbx].grp_exslt_dirT : u.LwbMod[sltbx].grp_exslt_dir;
             else if (sltbx < 70)
                 g = t ? RtBox(u, sltbx).GrpT : RtBox(u, sltbx).Grp;

@@ -109,20 +109,7 @@ namespace LwcV3
             if (page != cur)
                 tc.SelectedIndex = page;
             if (page == cur || code == 212)
-            {
-                switch (page)
-                {
-                    case 1: Acfrm13.frm3UpdateModule(); break;
-                    case 2: Acfrm13.frm3UpdateBox(); break;
-                    case 3: Acfrm13.frm3UpdateToneGen(); break;
-                    case 4: Acfrm13.frm3UpdateFixedMadi(); break;
-                    case 5: Acfrm13.frm3UpdateDelayMdl(code != 212); break;
-                    case 6: Acfrm13.frm3UpdateEmbAud(); break;
-                    case 7: Acfrm13.frm3UpdateSdi(); break;
-                    case 8: Acfrm13.frm3UpdateSerCOM(); break;
-                    case 9: Acfrm13.frm3UpdateFixedGPI(); break;
-                }
-            }
+                frm3.UpdatePage(page, code != 212);
             if (page < 3 || 6 < page)
                 UpdateLwbPicture();
             return 0;

@@ -57,6 +57,13 @@ namespace LwcV3
 			pnlMADIblk.Visible = (idx == 4);
 			pnlEmbBlk.Visible = (idx == 6);
 			lblPn2Grp.Visible = (idx == 1 || idx == 2);
+			UpdatePage(idx, rbnDly1.Checked);
+			UpdateGain1And2Visible((byte)PADAdded_SetType.PADAdded_Search);
+		}
+
+		// Fills lower page idx through the bridges; dly1: the delay page shows delay 1.
+		public void UpdatePage(int idx, bool dly1)
+		{
 			switch (idx)
 			{
 				case 0:
@@ -75,7 +82,7 @@ namespace LwcV3
 					Acfrm13.frm3UpdateFixedMadi();
 					break;
 				case 5:
-					Acfrm13.frm3UpdateDelayMdl(rbnDly1.Checked);
+					Acfrm13.frm3UpdateDelayMdl(dly1);
 					break;
 				case 6:
 					Acfrm13.frm3UpdateEmbAud();
@@ -90,7 +97,6 @@ namespace LwcV3
 					Acfrm13.frm3UpdateFixedGPI();
 					break;
 			}
-			UpdateGain1And2Visible((byte)PADAdded_SetType.PADAdded_Search);
 		}
 
 		private void tabControl2_KeyDown(object sender, KeyEventArgs e)
