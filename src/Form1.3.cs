@@ -7,7 +7,7 @@ namespace LwcV3
     //  チャンネル・ユニット・システムのコマンド (channel, unit and system commands)
     //
     //  Each command makes its change in the configuration: the current value and its T twin, or
-    //  T -> current on Apply. Online the same change also goes to the units (online issue).
+    //  T -> current on Apply.
     //  Return 0 = done, NoCh = the channel/pair/port/unit does not exist, NoParam = unknown code.
     //
     //  Module toggles, one bit per channel (or pair), the T twin always equal:

@@ -157,13 +157,11 @@ namespace LwcV3
             cfgStsStr = null;
         }
 
-        // Unit added or deleted: the unit list of Form3's Unit page follows. Offline the units are
-        // the program's own, of unit-information version 1; Form3's Fs boxes and option buttons
-        // are enabled by it.
+        // Unit added or deleted: the unit list of Form3's Unit page follows. Offline no unit reports
+        // its information format: the units are taken as of version 1, which enables Form3's Fs
+        // boxes and option buttons.
         public void UpdateFPGAver_SeriFmtInfo(bool b)
         {
-            // Offline no unit reports its information format: the configuration edited is taken as one of
-            // units with unit information (format 1), which lets Form3 offer their Fs settings.
             if (Mode == 0)
                 U_InfoVer = (byte)(LWBs.uNum != 0 ? 1 : 0);
             frm3.ChangeEnabledStsFrm3(!GetFrm7Stts(), Mode);

@@ -91,7 +91,7 @@ namespace LwcV3
 
 			int iResult = ChkCnvt2ByteChar(ref sender);
 			if (iResult == 1048574 || iResult == 1048575) return;
-			// The helper stores gain + 72 (+ 25 with the PAD added), which must stay a byte.
+			// The bridge stores gain + 72 (+ 25 with the PAD added), which must stay a byte.
 			if (158 < iResult) iResult = 158;
 			if (iResult < 0) iResult = 0;
 			Acfrm13.frm3ChangingBoxGain((byte)txt.Tag, (byte)iResult);
