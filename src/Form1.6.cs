@@ -7,8 +7,6 @@ namespace LwcV3
 {
     public partial class Form1
     {
-        public Point Frm5Pt;                    // last position of the error dialogs (Form5)
-
         //---------------------------------------------------------------------
         //  ツリー (Form2.treeView1): unit -> slots (-> boxes) and the fixed functions.
         //  TreeNode.Tag = (int)(unit Id << 16 | addable box kinds << 8 | code); code: 255 the unit,
@@ -111,20 +109,7 @@ namespace LwcV3
             if (page != cur)
                 tc.SelectedIndex = page;
             if (page == cur || code == 212)
-            {
-                switch (page)
-                {
-                    case 1: Acfrm13.frm3UpdateModule(); break;
-                    case 2: Acfrm13.frm3UpdateBox(); break;
-                    case 3: Acfrm13.frm3UpdateToneGen(); break;
-                    case 4: Acfrm13.frm3UpdateFixedMadi(); break;
-                    case 5: Acfrm13.frm3UpdateDelayMdl(code != 212); break;
-                    case 6: Acfrm13.frm3UpdateEmbAud(); break;
-                    case 7: Acfrm13.frm3UpdateSdi(); break;
-                    case 8: Acfrm13.frm3UpdateSerCOM(); break;
-                    case 9: Acfrm13.frm3UpdateFixedGPI(); break;
-                }
-            }
+                frm3.UpdatePage(page, code != 212);
             if (page < 3 || 6 < page)
                 UpdateLwbPicture();
             return 0;
@@ -172,13 +157,11 @@ namespace LwcV3
             cfgStsStr = null;
         }
 
-        // Unit added or deleted: the unit list of Form3's Unit page follows. Offline the units are
-        // the program's own, of unit-information version 1; Form3's Fs boxes and option buttons
-        // are enabled by it.
+        // Unit added or deleted: the unit list of Form3's Unit page follows. Offline no unit reports
+        // its information format: the units are taken as of version 1, which enables Form3's Fs
+        // boxes and option buttons.
         public void UpdateFPGAver_SeriFmtInfo(bool b)
         {
-            // Offline no unit reports its information format: the configuration edited is taken as one of
-            // units with unit information (format 1), which lets Form3 offer their Fs settings.
             if (Mode == 0)
                 U_InfoVer = (byte)(LWBs.uNum != 0 ? 1 : 0);
             frm3.ChangeEnabledStsFrm3(!GetFrm7Stts(), Mode);
@@ -234,10 +217,9 @@ namespace LwcV3
             return ret;
         }
 
-        // An error dialog was moved: the others follow, and new ones open there.
+        // An error dialog was moved: the others follow.
         public void Form5LocationChanged(Point topLeft)
         {
-            Frm5Pt = topLeft;
             List<Form5> dlgs = new List<Form5>();
             foreach (Form f in Application.OpenForms)
                 if (f is Form5 f5 && f5.Location != topLeft)
