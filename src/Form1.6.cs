@@ -183,6 +183,7 @@ namespace LwcV3
                     idlst[num++] = id;
             using (Form6 f6 = new Form6())
             {
+                f6.Text = AppName;     // makeNewAddWindow appends " - Add ..." to the caption
                 f6.makeNewAddWindow(ctx, num, idlst, u == null ? "" : u.Name, u != null && u.bNum != 0, SeldUnit);
                 return f6.ShowDialog(this) == DialogResult.OK && !f6.InvalidId;
             }
