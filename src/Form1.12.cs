@@ -59,44 +59,23 @@ namespace LwcV3
         //---------------------------------------------------------------------
         //  グループモニタ: members of a group
         //---------------------------------------------------------------------
-        // Shows group grp (1-based; 255 = the group shown now): every input channel whose staged
-        // group is grp, by unit, module slot, box, fixed MADI and embedded audio. The staged (T)
-        // values equal the saved ones outside an edit.
+        // Shows group grp (1-based; 255 = the group shown now): the members of the staged group
+        // list (the staged values equal the saved ones outside an edit).
         public void UpdateGrpGridView(byte grp)
         {
+            int grpRes = 0;
             if (grp == 255)
                 grp = frmGrp.GrpNo;
+            RestructRtGrpUserList(LWBs, true, false, ref grpRes);
+            RtGroup g = RtGrps[grp - 1];
             List<string[]> rows = new List<string[]>();
-            foreach (LwbUnit u in LWBs.Units)
+            for (int i = 0; i < Math.Min((int)g.NumOfmem, g.Member.Length); i++)
             {
-                for (byte s = 0; s < u.Nos; s++)
-                {
-                    Module m = u.LwbMod[s];
-                    if (m != null && m.type != 0x07 && m.type != 0x16)  // wiring state / box data there
-                        AddGrpRows(rows, u, s, 0, m.grp_exslt_dirT, m.nameT, grp);
-                }
-                foreach (CcsBox cb in u.Boxes)
-                    AddGrpRows(rows, u, (byte)(cb.Id + 50), cb.Type, cb.GrpT, cb.NameT, grp);
-                AddGrpRows(rows, u, 71, 0, u.MO_GrpT, u.MO_NameT, grp);
-                AddGrpRows(rows, u, 73, 0, u.Emb_GrpT, u.Emb_NameT, grp);
+                GrpMem m = g.Member[i];
+                RT_CH c = new RT_CH { Uidx = IndexOfUnitId(m.uid), SltBx = m.slot, Ch = m.ch };
+                rows.Add(new string[] { (i + 1).ToString(), RtChLoc(c), RtChName(c, true), m.rtno != 0 ? m.rtno.ToString() : "" });
             }
             frmGrp.ShowGrpMembers(grp, rows);
-        }
-
-        // Rows of the channels of one slot, box (Id + 50) or fixed function (71 MO, 73 Emb) in grp
-        private void AddGrpRows(List<string[]> rows, LwbUnit u, byte sltbx, byte bxType, byte[] g, string[] names, byte grp)
-        {
-            bool input = false;
-            for (byte ch = 0; g != null && ch < g.Length; ch++)
-            {
-                if (g[ch] != grp)
-                    continue;
-                int rtno = Acfrm17.frm7GetRtNo(u.Id, sltbx, ch, 0, ref input);
-                if (input)
-                    rows.Add(new string[] { (rows.Count + 1).ToString(),
-                        StrUidSltCh(u.Id, sltbx < 70 ? sltbx : (byte)(sltbx + 130), ch, bxType),
-                        ch < names.Length ? names[ch] : "", rtno != 0 ? rtno.ToString() : "" });
-            }
         }
 
         //---------------------------------------------------------------------

@@ -172,22 +172,22 @@ namespace LwcV3
             return b.Id.ToString("X1");
         }
 
-        // Saved name of a channel.
-        private string RtChName(RT_CH c)
+        // Name of a channel, saved or staged (t; delay channels have no staged name).
+        private string RtChName(RT_CH c, bool t = false)
         {
             LwbUnit u = LWBs.Units[c.Uidx];
             string s;
             if (c.SltBx < 50)
             {
                 Module m = u.LwbMod[c.SltBx];
-                s = m.name[(m.type == 13) ? c.Ch * 2 + ((c.Subch != 0) ? 1 : 0) : c.Ch];
+                s = (t ? m.nameT : m.name)[(m.type == 13) ? c.Ch * 2 + ((c.Subch != 0) ? 1 : 0) : c.Ch];
             }
             else if (c.SltBx < 70)
-                s = RtBox(u, c.SltBx).Name[c.Ch];
+                s = (t ? RtBox(u, c.SltBx).NameT : RtBox(u, c.SltBx).Name)[c.Ch];
             else if (c.SltBx == 70)
                 s = "";
             else
-                s = (c.SltBx == 71) ? u.MO_Name[c.Ch] : (c.SltBx == 73) ? u.Emb_Name[c.Ch] : u.Dly_Name[c.Ch, (c.SltBx == 72) ? 0 : 1];
+                s = (c.SltBx == 71) ? (t ? u.MO_NameT : u.MO_Name)[c.Ch] : (c.SltBx == 73) ? (t ? u.Emb_NameT : u.Emb_Name)[c.Ch] : u.Dly_Name[c.Ch, (c.SltBx == 72) ? 0 : 1];
             return s ?? "";
         }
 

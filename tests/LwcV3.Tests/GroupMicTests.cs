@@ -18,6 +18,8 @@ public class GroupMicTests
             f1.LWBs.Insert("LWB-24", 0x1001);
             f1.LWBs.Insert("LWB-72", 0x1002);
             LwbUnit a = f1.LWBs.Units[0], b = f1.LWBs.Units[1];
+            a.OptnBM = 0b10;                            // fixed MADI
+            b.OptnBM = 0b1000;                          // embedded audio
             a.MO_GrpT[3] = 2;
             a.MO_NameT[3] = "Host";
             a.MO_RtnoT[3] = 17;
