@@ -795,9 +795,8 @@ namespace LwcV3
 				ctrl_obj = 13;
 				if ((target == 12))
 				{
-					// Intercom names follow the main channels: 2 of them, or 1 on a type-1 box of Rev 0
-					// (the numbering of frm7ChNameChanged).
-					idx = ch + ((cb_lin.Rev != 0 || cb_lin.Type == 2) ? 2 : 1);
+					// Intercom panel names follow the 2 main channels, as the routing window numbers them.
+					idx = ch + 2;
 					ctrl_obj = 14;
 				}
 				cb_lin.NameT[idx] = name;

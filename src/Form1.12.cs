@@ -59,14 +59,14 @@ namespace LwcV3
         //---------------------------------------------------------------------
         //  グループモニタ: members of a group
         //---------------------------------------------------------------------
-        // Shows group grp (1-based; 255 = the group shown now): the members of the staged group
-        // list (the staged values equal the saved ones outside an edit).
+        // Shows group grp (1-based; 255 = the group shown now): the members of the saved groups,
+        // or of the staged ones while the routing window is editing.
         public void UpdateGrpGridView(byte grp)
         {
             int grpRes = 0;
             if (grp == 255)
                 grp = frmGrp.GrpNo;
-            RestructRtGrpUserList(LWBs, true, false, ref grpRes);
+            RestructRtGrpUserList(LWBs, GetFrm7Stts(), false, ref grpRes);
             RtGroup g = RtGrps[grp - 1];
             List<string[]> rows = new List<string[]>();
             for (int i = 0; i < Math.Min((int)g.NumOfmem, g.Member.Length); i++)

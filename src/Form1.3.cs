@@ -910,6 +910,7 @@ namespace LwcV3
                     byte optn = lu.OptnBM, no = lu.No_dot, ins = lu.GpiO_Ins;
                     string[] ptnm = lu.TrnsvrPtNm;
                     lu.LwbUnitCommon();
+                    lu.DefFs = 0;                       // 48 kHz, as a new unit
                     lu.OptnBM = optn;
                     lu.No_dot = lu.No_dotT = no;
                     lu.GpiO_Ins = ins;

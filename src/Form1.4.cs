@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using System.Collections.Generic;
 
 namespace LwcV3
@@ -502,11 +502,15 @@ namespace LwcV3
         }
 
         // Form3's multi-channel routing panel: channels chFirst..chLast (from 1) of the page get
-        // rtno, rtno+1, ... (consecutive) or rtno each, staged as a typed number would be.
+        // rtno, rtno+1, ... (consecutive) or rtno each, staged as a typed number would be; the range
+        // ends at the last channel of the page's device.
         public void EnterMultiChRtngNo(int tabIdx, byte chFirst, byte chLast, ushort rtno, bool consecutive)
         {
             byte target = (byte)((tabIdx == 5 && SeldSlot == 212) ? 15 : tabIdx);
-            for (int ch = chFirst - 1; ch < chLast; ch++)
+            LwbUnit lu = SeldLu();
+            int last = (tabIdx == 1) ? lu.LwbMod[SeldSlot].rtnoT.Length : (tabIdx == 3) ? lu.Tg_RtnoT.Length
+                : (tabIdx == 4) ? lu.MO_RtnoT.Length : (tabIdx == 5) ? lu.Dly_RtnoT.GetLength(0) : lu.Emb_RtnoT.Length;
+            for (int ch = chFirst - 1; ch < Math.Min(chLast, last); ch++)
                 Acfrm13.frm3ChangingModRouting((byte)ch, (consecutive && rtno != 0) ? rtno + ch - chFirst + 1 : rtno, target);
             RefreshPage();
         }

@@ -49,6 +49,8 @@ namespace LwcV3
             // The selection comes back through NodeClicked.
             LwbUnit su = SeldUnit == 0xEEEE ? null : LWBs.Units[IndexOfUnitId(SeldUnit)];
             tv.SelectedNode = su == null ? null : NodeOfCode(SeldUnit, SeldBoxIdx != 255 ? 50 + su.Boxes[SeldBoxIdx].Id : SeldSlot);
+            // Units added or deleted: Tool > Copy LWB Picture needs one
+            Acfrm13.frm3UpperTabChanged(frm3.tabControl1.SelectedIndex);
         }
 
         private static TreeNode TreeNodeOf(LwbUnit u, int code, int kinds, string text)
@@ -105,10 +107,10 @@ namespace LwcV3
                 page = code == 200 ? 3 : code == 201 ? 4 : code == 203 ? 6 : 5;
             else if (1 <= cur && cur <= 6)
                 page = code < 50 ? 1 : 2;
-            // A page change fills the page through Form3; delay 2 needs its bus named.
+            // A page change fills the page through Form3; the delay page needs its bus named.
             if (page != cur)
                 tc.SelectedIndex = page;
-            if (page == cur || code == 212)
+            if (page == cur || page == 5)
                 frm3.UpdatePage(page, code != 212);
             if (page < 3 || 6 < page)
                 UpdateLwbPicture();

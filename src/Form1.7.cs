@@ -378,6 +378,7 @@ namespace LwcV3
             frm3.rbnDly1.Checked = bus == 0;
             frm3.rbnDly2.Checked = bus == 1;
             int n = FxdMadiDly_ChNum(lu.Dly_FsT[bus]);
+            frm3.pnlDly2.Height = n / 2 * 20 + 40;      // IN and OUT columns of n / 2 rows
             for (int ch = 0; ch < 128; ch++)
             {
                 frm3.lblDlyCh[ch].Visible = frm3.txtDlyNam[ch].Visible = frm3.txtDlyRt[ch].Visible = (ch & 63) < n / 2;

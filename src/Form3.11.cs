@@ -657,6 +657,7 @@ namespace LwcV3
 			}
 			gpxMod.Visible = false;
 			byte apmask5;
+			pnlMADIPrm.Visible = (mdlType_Ident == 23);
 			if (mdlType_Ident == 23)
 			{
 				Upd_pnlMADIPrmPosSiz(true);

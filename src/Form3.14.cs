@@ -58,6 +58,7 @@ namespace LwcV3
 			for (byte ch = 0; ch < 64; ch++)
 				imgEmbLvl[ch] = NewLvlImg(pnlEmb2, "imgEmbLvl", ch, 236, ch * 20 + 36, GetLvlImage("w"));
 			pnlEmb2.ResumeLayout(false);
+			pnlEmb2.Height = 64 * 20 + 40;
 			GC.KeepAlive(this);
 		}
 

@@ -216,8 +216,8 @@ namespace LwcV3
 			if (Acfrm13.frm3ChangeClockSetting(cbxSysCmr.SelectedIndex, clkfmt, ref clk_chg_bm) == 0)
 			{
 				Acfrm13.frm3UpdateSystemParams(false, true);
+				Acfrm13.frm3ApplyStaEnd(5, 2);
 			}
-			Acfrm13.frm3ApplyStaEnd(5, 2);
 		}
 
 		private void btnSysDfs_Click(object sender, EventArgs e)
@@ -225,24 +225,24 @@ namespace LwcV3
 			if (Acfrm13.frm3ChkBusy2(true)) return;
 			Acfrm13.frm3ApplyStaEnd(32, 0);
 			// "--" (3) or no selection sends nothing.
-			Acfrm13.frm3PresetDefFs((byte)cbxSysDfs.SelectedIndex);
-			Acfrm13.frm3ApplyStaEnd(32, 2);
+			if (Acfrm13.frm3PresetDefFs((byte)cbxSysDfs.SelectedIndex) == 0)
+				Acfrm13.frm3ApplyStaEnd(32, 2);
 		}
 
 		private void btnSysIrt_Click(object sender, EventArgs e)
 		{
 			if (Acfrm13.frm3ChkBusy2(true)) return;
 			Acfrm13.frm3ApplyStaEnd(4, 0);
-			Acfrm13.frm3DelAllRoutings(0xFF);	// all units
-			Acfrm13.frm3ApplyStaEnd(4, 2);
+			if (Acfrm13.frm3DelAllRoutings(0xFF) == 0)	// all units
+				Acfrm13.frm3ApplyStaEnd(4, 2);
 		}
 
 		private void btnSysIcp_Click(object sender, EventArgs e)
 		{
 			if (Acfrm13.frm3ChkBusy2(true)) return;
 			Acfrm13.frm3ApplyStaEnd(2, 0);
-			Acfrm13.frm3InitAllChParams(0xFF, true);	// all units
-			Acfrm13.frm3ApplyStaEnd(2, 2);
+			if (Acfrm13.frm3InitAllChParams(0xFF, true) == 0)	// all units
+				Acfrm13.frm3ApplyStaEnd(2, 2);
 		}
 
 		private void btnSysInm_Click(object sender, EventArgs e)
@@ -264,32 +264,35 @@ namespace LwcV3
 		{
 			if (Acfrm13.frm3ChkBusy2(true)) return;
 			Acfrm13.frm3ApplyStaEnd(28, 0);
-			Acfrm13.frm3InitSdiVideo();
-			Acfrm13.frm3ApplyStaEnd(28, 2);
+			if (Acfrm13.frm3InitSdiVideo() == 0)
+				Acfrm13.frm3ApplyStaEnd(28, 2);
 		}
 
 		private void btnSysIsc_Click(object sender, EventArgs e)
 		{
 			if (Acfrm13.frm3ChkBusy2(true)) return;
 			Acfrm13.frm3ApplyStaEnd(1, 0);
-			Acfrm13.frm3InitSerialCom();
-			Acfrm13.frm3ApplyStaEnd(1, 2);
+			if (Acfrm13.frm3InitSerialCom() == 0)
+				Acfrm13.frm3ApplyStaEnd(1, 2);
 		}
 
 		private void btnSysIgp_Click(object sender, EventArgs e)
 		{
 			if (Acfrm13.frm3ChkBusy2(true)) return;
 			Acfrm13.frm3ApplyStaEnd(33, 0);
-			Acfrm13.frm3InitFxdGPI();
-			Acfrm13.frm3ApplyStaEnd(33, 2);
+			if (Acfrm13.frm3InitFxdGPI() == 0)
+				Acfrm13.frm3ApplyStaEnd(33, 2);
 		}
 
 		private void btnSysIds_Click(object sender, EventArgs e)
 		{
 			if (Acfrm13.frm3ChkBusy2(true)) return;
 			Acfrm13.frm3ApplyStaEnd(29, 0);
-			Acfrm13.frm3InitDefaultSet();
-			Acfrm13.frm3ApplyStaEnd(29, 2);
+			if (Acfrm13.frm3InitDefaultSet() == 0)
+			{
+				Acfrm13.frm3UpdateSystemParams(true, false);	// the default Fs box
+				Acfrm13.frm3ApplyStaEnd(29, 2);
+			}
 		}
 
 		public void SetTextOfCbxSysDfs(byte defFs)

@@ -47,6 +47,7 @@ namespace LwcV3
 			this.lblDly5.Text = "Delay Time";
 			this.lblDly5.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
 			this.pnlDly2.BackColor = System.Drawing.Color.Transparent;
+			this.pnlDly2.BackgroundImage = ((System.Drawing.Image)(componentResourceManager.GetObject("pnlDly2.BackgroundImage")));
 			this.pnlDly2.Controls.Add(this.lblDly14);
 			this.pnlDly2.Controls.Add(this.lblDly13);
 			this.pnlDly2.Controls.Add(this.lblDly12);
@@ -271,6 +272,7 @@ namespace LwcV3
 			this.lblEmb6.Text = "Fs";
 			this.lblEmb6.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
 			this.pnlEmb2.BackColor = System.Drawing.Color.Transparent;
+			this.pnlEmb2.BackgroundImage = ((System.Drawing.Image)(componentResourceManager.GetObject("pnlEmb2.BackgroundImage")));
 			this.pnlEmb2.Controls.Add(this.lblEmb_src);
 			this.pnlEmb2.Controls.Add(this.lblEmb_io);
 			this.pnlEmb2.Controls.Add(this.lblEmb_PA);

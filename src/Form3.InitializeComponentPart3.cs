@@ -586,6 +586,7 @@ namespace LwcV3
             this.chkBox.MouseDown += this.chkBox_MouseDown;
             Color transparent42 = Color.Transparent;
             this.pnlBox3.BackColor = transparent42;
+            this.pnlBox3.BackgroundImage = (Image)componentResourceManager.GetObject("pnlBox3.BackgroundImage");
             this.pnlBox3.BackgroundImageLayout = ImageLayout.Center;
             this.pnlBox3.Controls.Add(this.lblBox26);
             this.pnlBox3.Controls.Add(this.lblBox25);
@@ -737,6 +738,7 @@ namespace LwcV3
             this.lblBox15.TextAlign = ContentAlignment.MiddleCenter;
             Color transparent55 = Color.Transparent;
             this.pnlBox2.BackColor = transparent55;
+            this.pnlBox2.BackgroundImage = (Image)componentResourceManager.GetObject("pnlBox2.BackgroundImage");
             this.pnlBox2.BackgroundImageLayout = ImageLayout.Center;
             this.pnlBox2.Controls.Add(this.lblBox_PA);
             this.pnlBox2.Controls.Add(this.lblBox14);

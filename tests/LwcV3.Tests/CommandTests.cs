@@ -1,3 +1,5 @@
+using System;
+using System.Windows.Forms;
 using LwcV3;
 using Xunit;
 
@@ -181,7 +183,7 @@ public class CommandTests
             Select(f1, 0x1001, 0);
 
             // each asks to save the unnamed configuration first: No
-            Ui.Answer(System.Windows.Forms.DialogResult.No, () =>
+            Ui.Answer(DialogResult.No, () =>
             {
                 Assert.Equal(0, Acfrm13.frm3DelAllRoutings(1));
                 Assert.Equal(7, u0.LwbMod[0].rtno[0]);
@@ -229,7 +231,29 @@ public class CommandTests
                 Assert.Equal(0, u1.LwbMod[0].gain_bxi[0]);
                 Assert.Equal(1, u1.OptnBM);
                 Assert.Equal(2, u1.No_dot);
+                Assert.Equal(0, u1.DefFs);
             });
+        });
+    }
+
+    [Fact]
+    public void SystemPageLogsCompletedOnlyForWorkDone()
+    {
+        Ui.Run(f1 =>
+        {
+            AddUnit(f1, "LWB-24", 0x1001);
+            f1.frm3.tabControl1.SelectedIndex = 1;
+            Application.DoEvents();
+            var log = ((Form4)Application.OpenForms["Form4"]).richTextBox1;
+            Func<string, Button> btn = n => (Button)f1.frm3.Controls.Find(n, true)[0];
+            int len = log.Text.Length;
+            // Cancel at "save first?", and a clock change with no master
+            Ui.Answer(DialogResult.Cancel, () => btn("btnSysIds").PerformClick());
+            f1.frm3.cbxSysCmr.SelectedIndex = -1;
+            btn("btnSysClk").PerformClick();
+            Assert.DoesNotContain(ConstData.CurrStsStrs[59], log.Text.Substring(len));
+            Ui.Answer(DialogResult.No, () => btn("btnSysIds").PerformClick());
+            Assert.Contains(ConstData.CurrStsStrs[59], log.Text.Substring(len));
         });
     }
 

@@ -81,6 +81,24 @@ public class Form3Tests
     }
 
     [Fact]
+    public void MultiChannelRoutingStopsAtTheLastChannelOfTheModule()
+    {
+        Ui.Run(f1 =>
+        {
+            LwbUnit u = Unit(f1, 0x0A05);
+            u.InitUnitConfig(0, 25, 0, 8);          // NM2200-IT
+            Form3 f3 = f1.frm3;
+            f3.tabControl2.SelectedIndex = 1;
+            Fld<Label>(f3, "lblMrtSch").Text = "4";
+            Fld<TextBox>(f3, "txtMrtEch").Text = "12";
+            Fld<TextBox>(f3, "txtMrtRno").Text = "201";
+            Fld<RadioButton>(f3, "rbnMrtCsc").Checked = true;
+            Call(f3, "btnMrt_Click", null, null);
+            Assert.Equal(new[] { 0, 0, 0, 201, 202, 203, 204, 205 }, u.LwbMod[0].rtnoT);
+        });
+    }
+
+    [Fact]
     public void TopologyFollowsTheLinksAndResetForgetsStoredPlaces()
     {
         Ui.Run(f1 =>

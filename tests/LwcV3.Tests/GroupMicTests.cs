@@ -20,14 +20,15 @@ public class GroupMicTests
             LwbUnit a = f1.LWBs.Units[0], b = f1.LWBs.Units[1];
             a.OptnBM = 0b10;                            // fixed MADI
             b.OptnBM = 0b1000;                          // embedded audio
-            a.MO_GrpT[3] = 2;
+            a.MO_Grp[3] = 2;
             a.MO_NameT[3] = "Host";
-            a.MO_RtnoT[3] = 17;
-            a.MO_GrpT[4] = 3;
+            a.MO_Rtno[3] = 17;
+            a.MO_Grp[4] = 3;
+            a.MO_GrpT[6] = 2;                           // typed, not applied: no member
             b.EmbDir = 1;                               // embedded ch 0-3 are inputs
-            b.Emb_GrpT[1] = 2;
+            b.Emb_Grp[1] = 2;
             b.Emb_NameT[1] = "Guest";
-            b.Emb_GrpT[5] = 2;                          // an output: no member
+            b.Emb_Grp[5] = 2;                           // an output: no member
             f1.UpdateGrpGridView(2);
             DataGridView g = Ctl<DataGridView>(f1.frmGrp, "dgvGrp");
             Assert.Equal(2, g.Rows.Count);

@@ -242,6 +242,47 @@ public class PageTests
         });
     }
 
+    [Fact]
+    public void DelayOnePickedAfterDelayTwoShowsDelayOne()
+    {
+        Ui.Run(f1 =>
+        {
+            LwbUnit u = AddUnit(f1, "0D01");
+            u.Dly_FsT[1] = 2;
+            foreach (int code in new[] { 212, 0, 202 })
+            {
+                f1.ModIdxOfTreeView(u.Id, code, false);
+                Application.DoEvents();
+            }
+            Assert.Equal(5, f1.frm3.tabControl2.SelectedIndex);
+            Assert.Equal(202, f1.SeldSlot);
+            Assert.True(f1.frm3.rbnDly1.Checked);
+            Assert.Equal(0, Fld<ComboBox>(f1.frm3, "cbxDlyFs").SelectedIndex);
+        });
+    }
+
+    [Fact]
+    public void IntercomNameTypedOnTheBoxPageIsThePanelsName()
+    {
+        Ui.Run(f1 =>
+        {
+            LwbUnit u = AddUnit(f1, "0D02");
+            f1.SeldSlot = 0;
+            Assert.False(f1.ChgModule(Form1.MOD_MENU_ID + 0x16));
+            f1.AddDeleteBox(10, "0", 2, false);     // commentary box, 2 intercom panels
+            f1.UpdateTreeView();
+            f1.frm2.treeView1.SelectedNode = f1.lwbTreeUnit[0].Nodes[0].Nodes[0];
+            f1.frm3.tabControl2.SelectedIndex = 2;
+            Application.DoEvents();
+            Type(f1.frm3.txtBoxInm[0], "ICM1");
+            Acfrm13.frm3ApplyPushedBox();
+            CcsBox b = u.Boxes[0];
+            Assert.Equal("ICM1", b.Name[2]);
+            Assert.Equal(b.Name[1], b.NameT[1]);
+            Assert.Equal("ICM1", f1.frm3.txtBoxInm[0].Text);
+        });
+    }
+
     static T Fld<T>(Form3 f3, string n) => (T)typeof(Form3).GetField(n, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(f3);
 
     [Fact]
