@@ -354,14 +354,7 @@ namespace LwcV3
                     }
                     else
                     {
-                        if (i == charChanged.Length - 1)
-                        {
-                            charHalfSized[i] = charChanged[0];
-                        }
-                        else
-                        {
-                            charHalfSized[i] = charChanged[i + 1];
-                        }
+                        charHalfSized[i] = charChanged[i];
                     }
                 }
 

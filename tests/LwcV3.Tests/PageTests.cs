@@ -81,6 +81,9 @@ public class PageTests
             Assert.Equal(42, u.LwbMod[0].gain_bxi[0]);
             Assert.False(Marked(t));
             Assert.Equal("30", t.Text);
+            Type(t, "３１");                                    // full-width digits
+            Assert.Equal("31", t.Text);
+            Assert.Equal(43, u.LwbMod[0].gain_bxiT[0]);
         });
     }
 
