@@ -139,6 +139,8 @@ namespace LwcV3
             {
                 if (color != "")
                 {
+                    richTextBox1.SelectionStart = richTextBox1.TextLength;
+                    richTextBox1.SelectionLength = 0;
                     // Color.FromName gives an unknown name as a color with ARGB 0 rather than
                     // throwing.
                     richTextBox1.SelectionColor = Color.FromName(color);
