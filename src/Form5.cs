@@ -142,6 +142,7 @@ namespace LwcV3
 			// The OK button returns to its centred spot first, since a reused dialog may still
 			// hold the shifted position from an earlier code.
 			btnErrOK.Location = new Point(203, btnErrOK.Location.Y);
+			btnErrOptn.Visible = false;
 			// An empty tagStr throws here, and a 'W' tag of one character throws at tagStr[1].
 			switch (tagStr[0])
 			{
