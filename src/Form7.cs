@@ -1973,21 +1973,26 @@ namespace LwcV3
                 }
             }
 
-            // These returns skip the handler re-attach and status refresh at the end of the
-            // method.
+            // These returns skip the name push and bandwidth update at the end of the method.
             if (stopMsg == 15)
             {
                 Acfrm17.frm7ShowWarDialog(Acfrm17.frm7GetWarMsg(15, ref warTitle, false), 1, 2, true);
+                this.UpdateStatusOfEachRow();
+                this.AddDelCellValueChgdHdlr(true);
                 return;
             }
             if (stopMsg == 16)
             {
                 Acfrm17.frm7ShowWarDialog(Acfrm17.frm7GetWarMsg(16, ref warTitle, false), 1, 2, true);
+                this.UpdateStatusOfEachRow();
+                this.AddDelCellValueChgdHdlr(true);
                 return;
             }
             if (stopMsg == 7)
             {
                 Acfrm17.frm7ShowWarDialog(Acfrm17.frm7GetWarMsg(7, ref warTitle, false), 1, 4, false);
+                this.UpdateStatusOfEachRow();
+                this.AddDelCellValueChgdHdlr(true);
                 return;
             }
 
@@ -2314,6 +2319,7 @@ namespace LwcV3
             if (0 < this.dgvRtLst.Rows.Count)
             {
                 while (this.dgvRtLst.Rows[rows].Cells["RtNo"].Value == (object)""
+                    || this.dgvRtLst.Rows[rows].Cells["RtNo"].Value == (object)"--"
                     || ((int)this.dgvRtLst.Rows[rows].Cells["RtNo"].Value) - 1 != rtno)
                 {
                     rows++;
@@ -3269,6 +3275,10 @@ namespace LwcV3
             {
                 this.splist.Refresh();
             }
+            if (ret == (-17))
+            {
+                this.AddDelCellValueChgdHdlr(true);
+            }
             if (sts == true)
             {
                 this.SetOrBackWaitCursorFrm7(false, ref csr);
@@ -3939,13 +3949,21 @@ namespace LwcV3
                     }
                     try
                     {
-                        grpNo = ((byte)(int.Parse(grpCell)));
-                        if (((grpNo < 1) || (12 < grpNo)))
+                        int grpVal = int.Parse(grpCell);
+                        if (((grpVal < 1) || (12 < grpVal)))
                         {
                             flag = true;
                         }
+                        else
+                        {
+                            grpNo = (byte)grpVal;
+                        }
                     }
                     catch (System.FormatException)
+                    {
+                        flag = true;
+                    }
+                    catch (System.OverflowException)
                     {
                         flag = true;
                     }
@@ -4621,6 +4639,7 @@ namespace LwcV3
             if (0 < this.dgvRtLst.RowCount)
             {
                 while ((this.dgvRtLst.Rows[trgRow].Cells["RtNo"].Value == (object)"") 
+                       || (this.dgvRtLst.Rows[trgRow].Cells["RtNo"].Value == (object)"--")
                        || (((int)this.dgvRtLst.Rows[trgRow].Cells["RtNo"].Value) != trg_rtno))
                 {
                     trgRow++;

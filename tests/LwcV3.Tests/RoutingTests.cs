@@ -165,6 +165,11 @@ public class RoutingTests
             Assert.Equal(Color.LightGray, dgv.Rows[2].DefaultCellStyle.BackColor);
 
             Priv(f7, "BtnRtMode_Clicked");
+            dgv.Rows[2].Cells["Grp"].Value = "257";             // no group above 12
+            dgv.Rows[2].Cells["Grp"].Value = "99999999999";
+            Assert.Equal(0, u.LwbMod[0].grp_exslt_dirT[0]);
+            dgv.Rows[2].Cells["Grp"].Value = "5";
+            Assert.Equal(5, u.LwbMod[0].grp_exslt_dirT[0]);
             seen = Ui.Answer(DialogResult.OK, () => drop(1, new[] { 1 }, 6));          // output B-2 again
             Assert.Single(seen);
             Assert.Equal("", dgv.Rows[6].Cells["DsnUid"].Value);
