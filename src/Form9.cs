@@ -311,10 +311,10 @@ namespace LwcV3
                     if (rcvLen <= bufStr.Length)
                     {
                         // Length 15 is the full "rc\r\n0000 0000\r\n" line, so a chunk arriving
-                        // here starts the check-code line and must begin with "rc".
+                        // here starts the check-code line and must begin with "rc", or be "r" alone.
                         if (bufStr.Length == 15)
                         {
-                            if (txtFirmRcv.Text.Substring(0, 2) == "rc")
+                            if (txtFirmRcv.Text.StartsWith("rc", StringComparison.Ordinal) || (rcvLen > 0 && "rc".StartsWith(txtFirmRcv.Text, StringComparison.Ordinal)))
                             {
                                 bufStr2 = txtFirmRcv.Text;
                                 if (bufStr.Length - rcvLen == 0)
