@@ -101,13 +101,14 @@ public class LwbUnit
 	private List<CcsBox> boxes; //Lsi create List<CcsBox> inside
 
 	/// <summary>
-	/// The parameterless constructor never creates boxes, so bNum, Clear, Add and Remove fail until
-	/// a list is supplied. Id 0xEEEE marks a unit with no id assigned.
+	/// The parameterless constructor starts with an empty box list. Id 0xEEEE marks a unit with no
+	/// id assigned.
 	/// </summary>
 	public LwbUnit()
 	{
 		this.type = "";
 		this.id = 0xEEEE;
+		this.boxes = new List<CcsBox>();
 		LwbUnitCommon();
 	}
 
