@@ -536,7 +536,7 @@ namespace LwcV3
         Verse = 8,
     }
 
-    // Ids of Form3's indicator buttons (Form3C.TargetButton)
+    // Ids of Form3's indicator buttons (Form3.TargetButton)
     public enum ButtonNo : byte
     {
         btn48ID, btnPadID, btnLmtID, btnSrcID, btnBox48, btnBoxPad, btnBoxLmt, btnMiOLgcy, btnMiOOpt, btnMiOSRC,

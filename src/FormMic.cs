@@ -5,9 +5,9 @@ using System.Windows.Forms;
 namespace LwcV3
 {
     /// <summary>
-    /// HA Control: the head-amp patterns (Form1.usrSetMicParams, coded as Form1.12.cs says) and
-    /// the mic channels of one unit (4 per type-1 module); Apply sets the chosen pattern on the
-    /// checked channels.
+    /// HA Control: the head-amp patterns (Form1.usrSetMicParams, coded as Form1.GroupAndMicWindows.cs
+    /// says) and the mic channels of one unit (4 per type-1 module); Apply sets the chosen pattern on
+    /// the checked channels.
     /// </summary>
     public class FormMic : Form
     {
