@@ -144,7 +144,7 @@ namespace LwcV3
                 bool status2;
                 byte index = Form1obj.IndexOfUnitId(Form1obj.SeldUnit);
                 _Unit_ = Form1obj.LWBs.Units[index];
-                Index_ = (byte)index;
+                Index_ = index;
                 // The flag is set only when no comm interface exists for the unit, U_InfoVer is
                 // non-zero and GetFrm7Stts is false.
                 if (!Form1obj.CommIfExist(Index_) && 0 != Form1obj.U_InfoVer && !Form1obj.GetFrm7Stts())

@@ -151,7 +151,7 @@ namespace LwcV3
 					byte num = sltbx = form1.SeldSlot;
 					if (num < 200)
 					{
-						typ = form1.LWBs.Units[(int)form1.IndexOfUnitId(form1.SeldUnit)].LwbMod[(int)form1.SeldSlot].type;
+						typ = form1.LWBs.Units[form1.IndexOfUnitId(form1.SeldUnit)].LwbMod[form1.SeldSlot].type;
 						return;
 					}
 					// Positions from 200 up have no module entry; their type is derived as slot -
@@ -163,8 +163,8 @@ namespace LwcV3
 				{
 					// Box entries are reported with 50 added to the box Id, to keep them apart
 					// from the module slot numbers.
-					sltbx = (byte)(form1.LWBs.Units[(int)form1.IndexOfUnitId(form1.SeldUnit)].Boxes[(int)form1.SeldBoxIdx].Id + 50);
-					typ = form1.LWBs.Units[(int)form1.IndexOfUnitId(form1.SeldUnit)].Boxes[(int)form1.SeldBoxIdx].Type;
+					sltbx = (byte)(form1.LWBs.Units[form1.IndexOfUnitId(form1.SeldUnit)].Boxes[form1.SeldBoxIdx].Id + 50);
+					typ = form1.LWBs.Units[form1.IndexOfUnitId(form1.SeldUnit)].Boxes[form1.SeldBoxIdx].Type;
 					return;
 				}
 			}
@@ -192,7 +192,7 @@ namespace LwcV3
 			LwbUnit lwbUnit = new LwbUnit();
 			if (form1.SeldUnit != 61166)
 			{
-				lwbUnit = form1.LWBs.Units[(int)form1.IndexOfUnitId(form1.SeldUnit)];
+				lwbUnit = form1.LWBs.Units[form1.IndexOfUnitId(form1.SeldUnit)];
 				if (!((lwbUnit.Type == "LWB-64S") | (lwbUnit.Type == "LWB-72")))
 				{
 					if ((lwbUnit.Type == "LWB-24"))
@@ -230,10 +230,10 @@ namespace LwcV3
 			LwbUnit lwbUnit = new LwbUnit();
 			if (form1.SeldUnit != 61166 && form1.SeldSlot != 255)
 			{
-				lwbUnit = form1.LWBs.Units[(int)form1.IndexOfUnitId(form1.SeldUnit)];
-				if ((200 > form1.SeldSlot && lwbUnit.LwbMod[(int)form1.SeldSlot].type == 22))
+				lwbUnit = form1.LWBs.Units[form1.IndexOfUnitId(form1.SeldUnit)];
+				if ((200 > form1.SeldSlot && lwbUnit.LwbMod[form1.SeldSlot].type == 22))
 				{
-					if (lwbUnit.LwbMod[(int)form1.SeldSlot].ptm_emp_pow_bxt == 1)
+					if (lwbUnit.LwbMod[form1.SeldSlot].ptm_emp_pow_bxt == 1)
 					{
 						// The box type picks which of the three panel numbers applies: 1 uses
 						// boxCmm, 2 uses boxRmt, 4 and up use boxAud. Numbers outside 0 to 3 are
@@ -246,7 +246,7 @@ namespace LwcV3
 					}
 					else
 					{
-						if (lwbUnit.LwbMod[(int)form1.SeldSlot].ptm_emp_pow_bxt == 2)
+						if (lwbUnit.LwbMod[form1.SeldSlot].ptm_emp_pow_bxt == 2)
 						{
 							if ((uint)boxRmt > 3u)
 							{
@@ -256,7 +256,7 @@ namespace LwcV3
 						}
 						else
 						{
-							if (4 <= lwbUnit.LwbMod[(int)form1.SeldSlot].ptm_emp_pow_bxt)
+							if (4 <= lwbUnit.LwbMod[form1.SeldSlot].ptm_emp_pow_bxt)
 							{
 								if ((uint)boxAud > 3u)
 								{
@@ -271,7 +271,7 @@ namespace LwcV3
 					// 255, 7, …} and index 2, the box is tree entry 1.
 					for (int i = 0; i < index; i++)
 					{
-						if (lwbUnit.LwbMod[(int)form1.SeldSlot].gain_bxi[i] != 255)
+						if (lwbUnit.LwbMod[form1.SeldSlot].gain_bxi[i] != 255)
 						{
 							++slt_no;
 						}
@@ -294,7 +294,7 @@ namespace LwcV3
 			Form3 form2 = (Form3)Application.OpenForms["Form3"];
 			if (form1.SeldUnit != 61166)
 			{
-				lwbUnit2 = form1.LWBs.Units[(int)form1.IndexOfUnitId(form1.SeldUnit)];
+				lwbUnit2 = form1.LWBs.Units[form1.IndexOfUnitId(form1.SeldUnit)];
 				byte ts;
 				if ((lwbUnit2.Type == "LWB-64S"))
 				{
@@ -310,21 +310,21 @@ namespace LwcV3
 				// 4-channel unit is slot 3, channel 1.
 				rtn_slt = (byte)(lbl_idx / tn);
 				ch_idx = (byte)(lbl_idx % tn);
-				if (ConstData.IOTYPE_TBL[(int)lwbUnit2.LwbMod[(int)rtn_slt].type] == 4)
+				if (ConstData.IOTYPE_TBL[lwbUnit2.LwbMod[rtn_slt].type] == 4)
 				{
 					// These modules keep the routing at the panel-level entry, ch × 9, rather than
 					// in rtno.
-					rtno = (int)lwbUnit2.LwbMod[(int)rtn_slt].intcmRtno[(int)(ch_idx * 9)];
-					grp_slt = lwbUnit2.LwbMod[(int)rtn_slt].grp_exslt_dir[(int)ch_idx];
+					rtno = lwbUnit2.LwbMod[rtn_slt].intcmRtno[ch_idx * 9];
+					grp_slt = lwbUnit2.LwbMod[rtn_slt].grp_exslt_dir[ch_idx];
 				}
 				else
 				{
-					rtno = (int)lwbUnit2.LwbMod[(int)rtn_slt].rtno[(int)ch_idx];
+					rtno = lwbUnit2.LwbMod[rtn_slt].rtno[ch_idx];
 					// Only the first half of a type-3 module's channels carry a group; type-1
 					// modules carry one on every channel.
-					if ((ConstData.IOTYPE_TBL[(int)lwbUnit2.LwbMod[(int)rtn_slt].type] == 3 && (uint)ch_idx < (uint)(lwbUnit2.LwbMod[(int)rtn_slt].chnum >> 1)) || ConstData.IOTYPE_TBL[(int)lwbUnit2.LwbMod[(int)rtn_slt].type] == 1)
+					if ((ConstData.IOTYPE_TBL[lwbUnit2.LwbMod[rtn_slt].type] == 3 && ch_idx < (uint)(lwbUnit2.LwbMod[rtn_slt].chnum >> 1)) || ConstData.IOTYPE_TBL[lwbUnit2.LwbMod[rtn_slt].type] == 1)
 					{
-						grp_slt = lwbUnit2.LwbMod[(int)rtn_slt].grp_exslt_dir[(int)ch_idx];
+						grp_slt = lwbUnit2.LwbMod[rtn_slt].grp_exslt_dir[ch_idx];
 					}
 				}
 				// Display parameter 1 hides channels without routing and parameter 2 hides
@@ -361,9 +361,9 @@ namespace LwcV3
 			LwbUnit lwbUnit = new LwbUnit();
 			LwbUnit lwbUnit2 = new LwbUnit();
 			CcsBox ccsBox = new CcsBox();
-			lwbUnit2 = form1.LWBs.Units[(int)form1.IndexOfUnitId(form1.SeldUnit)];
+			lwbUnit2 = form1.LWBs.Units[form1.IndexOfUnitId(form1.SeldUnit)];
 			byte patch_ext_type;
-			patch_ext_type = lwbUnit2.LwbMod[(int)form1.SeldSlot].ptm_emp_pow_bxt;
+			patch_ext_type = lwbUnit2.LwbMod[form1.SeldSlot].ptm_emp_pow_bxt;
 			byte b_idx;
 			b_idx = 0;
 			byte slt;
@@ -374,15 +374,15 @@ namespace LwcV3
 				// also stops at the unit's module count.
 				while ((slt != form1.SeldSlot))
 				{
-					if ((lwbUnit2.LwbMod[(int)slt].type == 22))
+					if ((lwbUnit2.LwbMod[slt].type == 22))
 					{
 						// Boxes of all type-22 modules sit in one array. This sums the box counts
 						// of the type-22 modules in earlier slots to find where this module's
 						// boxes start.
-						b_idx = (byte)((uint)lwbUnit2.LwbMod[(int)slt].pad_src_trm_nob + (uint)b_idx);
+						b_idx = (byte)(lwbUnit2.LwbMod[slt].pad_src_trm_nob + (uint)b_idx);
 					}
 					++slt;
-					if (((uint)slt >= (uint)lwbUnit2.Nos))
+					if ((slt >= (uint)lwbUnit2.Nos))
 						break;
 				}
 			}
@@ -392,7 +392,7 @@ namespace LwcV3
 			// not 255) own a box. bx counts the occupied positions before the label's one.
 			for (i = 0; 4 > i; ++i)
 			{
-				if (lwbUnit2.LwbMod[(int)form1.SeldSlot].gain_bxi[i] != 255)
+				if (lwbUnit2.LwbMod[form1.SeldSlot].gain_bxi[i] != 255)
 				{
 					if (((byte)(lbl_idx / 9) == i))
 					{
@@ -410,8 +410,8 @@ namespace LwcV3
 				ch = (byte)(lbl_idx % 9);
 				if ((4u <= patch_ext_type))
 				{
-					rtno = (int)lwbUnit2.Boxes[(int)b_idx].RtNo[(int)ch];
-					grp = lwbUnit2.Boxes[(int)b_idx].Grp[(int)ch];
+					rtno = lwbUnit2.Boxes[b_idx].RtNo[ch];
+					grp = lwbUnit2.Boxes[b_idx].Grp[ch];
 				}
 				else if ((patch_ext_type == 1))
 				{
@@ -419,13 +419,13 @@ namespace LwcV3
 					// on take panel entries: channel 3 reads IntCmRtNo[9].
 					if ((1u < ch))
 					{
-						rtno = (int)lwbUnit2.Boxes[(int)b_idx].IntCmRtNo[(ch - 2) * 9];
+						rtno = lwbUnit2.Boxes[b_idx].IntCmRtNo[(ch - 2) * 9];
 					}
 					else
 					{
-						rtno = (int)lwbUnit2.Boxes[(int)b_idx].RtNo[(int)ch];
+						rtno = lwbUnit2.Boxes[b_idx].RtNo[ch];
 					}
-					grp = lwbUnit2.Boxes[(int)b_idx].Grp[(int)ch];
+					grp = lwbUnit2.Boxes[b_idx].Grp[ch];
 				}
 				else
 				{
@@ -433,8 +433,8 @@ namespace LwcV3
 					// entry (ch - 1) × 9 and group ch + 1.
 					if ((ch != 0))
 					{
-						rtno = (int)lwbUnit2.Boxes[(int)b_idx].IntCmRtNo[ch * 9 - 9];
-						grp = lwbUnit2.Boxes[(int)b_idx].Grp[ch + 1];
+						rtno = lwbUnit2.Boxes[b_idx].IntCmRtNo[ch * 9 - 9];
+						grp = lwbUnit2.Boxes[b_idx].Grp[ch + 1];
 					}
 				}
 				if (((rtno != 0 || (grp != 0))))
@@ -469,13 +469,13 @@ namespace LwcV3
 			Form1 form1 = (Form1)Application.OpenForms["Form1"];
 			LwbUnit lwbUnit = new LwbUnit();
 			LwbUnit lwbUnit2 = new LwbUnit();
-			lwbUnit2 = form1.LWBs.Units[(int)form1.IndexOfUnitId(form1.SeldUnit)];
+			lwbUnit2 = form1.LWBs.Units[form1.IndexOfUnitId(form1.SeldUnit)];
 			// Only type-22 modules keep a box order. bxodr must hold at least 4 entries.
-			if ((lwbUnit2.LwbMod[(int)form1.SeldSlot].type == 22))
+			if ((lwbUnit2.LwbMod[form1.SeldSlot].type == 22))
 			{
 				for (byte i = 0; 4 > i; ++i)
 				{
-					lwbUnit2.LwbMod[(int)form1.SeldSlot].bxodr[(int)i] = bxodr[(int)i];
+					lwbUnit2.LwbMod[form1.SeldSlot].bxodr[i] = bxodr[i];
 				}
 			}
 		}
@@ -485,7 +485,7 @@ namespace LwcV3
 			ConstData constData = new ConstData();
 			LwbUnit lwbUnit = new LwbUnit();
 			byte box_idx;
-			box_idx = form1.LWBs.Units[(int)form1.IndexOfUnitId(form1.SeldUnit)].LwbMod[(int)form1.SeldSlot].gain_bxi[(int)pnlid];
+			box_idx = form1.LWBs.Units[form1.IndexOfUnitId(form1.SeldUnit)].LwbMod[form1.SeldSlot].gain_bxi[pnlid];
 			return form1.BoxIdStr(box_idx);
 		}
 		public static int frm3ClickBtnAppBx(byte pnl)
@@ -502,13 +502,13 @@ namespace LwcV3
 			{
 				return 0;
 			}
-			LwbUnit lu_lin = form1.LWBs.Units[(int)form1.IndexOfUnitId(form1.SeldUnit)];
+			LwbUnit lu_lin = form1.LWBs.Units[form1.IndexOfUnitId(form1.SeldUnit)];
 			byte lin_idx;
-			lin_idx = lu_lin.LwbMod[(int)form1.SeldSlot].gain_bxi[(int)pnl];
+			lin_idx = lu_lin.LwbMod[form1.SeldSlot].gain_bxi[pnl];
 			byte cir;
 			// The command sends the opposite of panel pnl's current bit in lmt_dir_typ_rmt: 1 when
 			// the bit is clear, 0 when it is set.
-			if (((lu_lin.LwbMod[(int)form1.SeldSlot].lmt_dir_typ_rmt & 1 << pnl) == 0))
+			if (((lu_lin.LwbMod[form1.SeldSlot].lmt_dir_typ_rmt & 1 << pnl) == 0))
 			{
 				cir = 1;
 			}
@@ -529,7 +529,7 @@ namespace LwcV3
 			ushort TmpUId;
 			Form1 form1 = (Form1)Application.OpenForms["Form1"];
 			int dis_bm;
-			TmpUId = (ushort)form1.LWBs.Units[(int)uidx].Id;
+			TmpUId = form1.LWBs.Units[uidx].Id;
 			if ((form1.LWBs.uNum <= uidx))
 			{
 				return 61166;
@@ -543,8 +543,8 @@ namespace LwcV3
 				// Bit 7 flags that units are shown by number, so No_dot 5 is returned as 133.
 				dis_bm = 128;
 			}
-			Id = (byte)((uint)form1.LWBs.Units[(int)uidx].No_dot | (uint)(byte)dis_bm);
-			Name = form1.LWBs.Units[(int)uidx].Name;
+			Id = (byte)(form1.LWBs.Units[uidx].No_dot | (uint)(byte)dis_bm);
+			Name = form1.LWBs.Units[uidx].Name;
 			return TmpUId;
 		}
 		public static void frm3UpdateModule()
@@ -578,7 +578,7 @@ namespace LwcV3
 				if ((target != 1 || form1.SeldSlot != 255))
 				{
 					LwbUnit lwbUnit2 = new LwbUnit();
-					lwbUnit2 = form1.LWBs.Units[(int)form1.IndexOfUnitId(form1.SeldUnit)];
+					lwbUnit2 = form1.LWBs.Units[form1.IndexOfUnitId(form1.SeldUnit)];
 					byte amp_lug_typ;
 					byte i_o;
 					i_o = 0;
@@ -586,13 +586,13 @@ namespace LwcV3
 					{
 						case 1:
 							{
-								amp_lug_typ = form1.MdlType(lwbUnit2.LwbMod[(int)form1.SeldSlot].type, lwbUnit2.LwbMod[(int)form1.SeldSlot].hard);
+								amp_lug_typ = form1.MdlType(lwbUnit2.LwbMod[form1.SeldSlot].type, lwbUnit2.LwbMod[form1.SeldSlot].hard);
 								if (((amp_lug_typ != 6) && ((amp_lug_typ != 12) && (amp_lug_typ != 13))))
 								{
 									// The T field holds the edited value. It is compared with the
 									// applied field, and the control is marked when they differ.
-									lwbUnit2.LwbMod[(int)form1.SeldSlot].rtnoT[(int)ch] = rtno;
-									lohngain = (int)lwbUnit2.LwbMod[(int)form1.SeldSlot].rtno[(int)ch];
+									lwbUnit2.LwbMod[form1.SeldSlot].rtnoT[ch] = rtno;
+									lohngain = lwbUnit2.LwbMod[form1.SeldSlot].rtno[ch];
 								}
 								else
 								{
@@ -601,23 +601,23 @@ namespace LwcV3
 									// panel-level entry, ch × 9. The 8 channel entries that follow
 									// it are not touched.
 									pnl_shft = ch * 9;
-									lwbUnit2.LwbMod[(int)form1.SeldSlot].intcmRtnoT[(int)pnl_shft] = rtno;
-									lohngain = (int)lwbUnit2.LwbMod[(int)form1.SeldSlot].intcmRtno[(int)pnl_shft];
+									lwbUnit2.LwbMod[form1.SeldSlot].intcmRtnoT[pnl_shft] = rtno;
+									lohngain = lwbUnit2.LwbMod[form1.SeldSlot].intcmRtno[pnl_shft];
 								}
 								i_o = 0;
 							}
 							break;
 						case 3:
 							{
-								lwbUnit2.Tg_RtnoT[(int)ch] = rtno;
-								lohngain = (int)lwbUnit2.Tg_Rtno[(int)ch];
+								lwbUnit2.Tg_RtnoT[ch] = rtno;
+								lohngain = lwbUnit2.Tg_Rtno[ch];
 								i_o = 21;
 							}
 							break;
 						case 4:
 							{
-								lwbUnit2.MO_RtnoT[(int)ch] = rtno;
-								lohngain = (int)lwbUnit2.MO_Rtno[(int)ch];
+								lwbUnit2.MO_RtnoT[ch] = rtno;
+								lohngain = lwbUnit2.MO_Rtno[ch];
 								i_o = 19;
 							}
 							break;
@@ -636,16 +636,16 @@ namespace LwcV3
 									{
 										bus_idx = 1;
 									}
-									lwbUnit2.Dly_RtnoT[(int)ch, (int)bus_idx] = rtno;
-									lohngain = (int)lwbUnit2.Dly_Rtno[(int)ch, (int)bus_idx];
+									lwbUnit2.Dly_RtnoT[ch, bus_idx] = rtno;
+									lohngain = lwbUnit2.Dly_Rtno[ch, bus_idx];
 									i_o = 23;
 								}
 								else
 								{
 									if ((target == 6))
 									{
-										lwbUnit2.Emb_RtnoT[(int)ch] = rtno;
-										lohngain = (int)lwbUnit2.Emb_Rtno[(int)ch];
+										lwbUnit2.Emb_RtnoT[ch] = rtno;
+										lohngain = lwbUnit2.Emb_Rtno[ch];
 										i_o = 25;
 									}
 								}
@@ -654,11 +654,11 @@ namespace LwcV3
 					}
 					if ((rtno == lohngain))
 					{
-						form2.ChangeBackColor(i_o, (int)ch, false);
+						form2.ChangeBackColor(i_o, ch, false);
 					}
 					else
 					{
-						form2.ChangeBackColor(i_o, (int)ch, true);
+						form2.ChangeBackColor(i_o, ch, true);
 					}
 				}
 			}
@@ -673,61 +673,61 @@ namespace LwcV3
 			ConstData constData = new ConstData();
 			Form1 form1 = (Form1)Application.OpenForms["Form1"];
 			LwbUnit lwbUnit = new LwbUnit();
-			lwbUnit = form1.LWBs.Units[(int)form1.IndexOfUnitId(form1.SeldUnit)];
+			lwbUnit = form1.LWBs.Units[form1.IndexOfUnitId(form1.SeldUnit)];
 			int org = 0;
 			byte amp_lug_typ;
-			amp_lug_typ = form1.MdlType(lwbUnit.LwbMod[(int)form1.SeldSlot].type, lwbUnit.LwbMod[(int)form1.SeldSlot].hard);
+			amp_lug_typ = form1.MdlType(lwbUnit.LwbMod[form1.SeldSlot].type, lwbUnit.LwbMod[form1.SeldSlot].hard);
 			// Only type-4 I/O modules store a listen routing. For others org stays 0, so any
 			// non-zero rtno is marked as changed.
-			if ((ConstData.IOTYPE_TBL[(int)amp_lug_typ] == 4))
+			if ((ConstData.IOTYPE_TBL[amp_lug_typ] == 4))
 			{
 				byte pnl_shft;
 				// Each panel owns 9 entries: entry 0 is the panel-level value and entries 1 to 8
 				// are its channels. So channel 10 maps to 1 × 9 + 2 + 1 = 12.
 				pnl_shft = (byte)(((uint)ch >> 3) * 9u + (uint)(ch % 8) + 1u);
-				lwbUnit.LwbMod[(int)form1.SeldSlot].intcmRtnoT[(int)pnl_shft] = rtno;
-				org = (int)lwbUnit.LwbMod[(int)form1.SeldSlot].intcmRtno[(int)pnl_shft];
+				lwbUnit.LwbMod[form1.SeldSlot].intcmRtnoT[pnl_shft] = rtno;
+				org = lwbUnit.LwbMod[form1.SeldSlot].intcmRtno[pnl_shft];
 			}
 			Form3 form2 = (Form3)Application.OpenForms["Form3"];
 			if ((rtno == org))
 			{
-				form2.ChangeBackColor(1, (int)ch, false);
+				form2.ChangeBackColor(1, ch, false);
 				return;
 			}
-			form2.ChangeBackColor(1, (int)ch, true);
+			form2.ChangeBackColor(1, ch, true);
 		}
 		public static void frm3ChangingModGroup(byte ch, int grp, byte target)
 		{
 			LwbUnit lwbUnit = new LwbUnit();
 			Form1 form1 = (Form1)Application.OpenForms["Form1"];
-			lwbUnit = form1.LWBs.Units[(int)form1.IndexOfUnitId(form1.SeldUnit)];
+			lwbUnit = form1.LWBs.Units[form1.IndexOfUnitId(form1.SeldUnit)];
 			byte ctrl_obj = 0;
 			int org = 0;
 			if ((target == 1))
 			{
-				lwbUnit.LwbMod[(int)form1.SeldSlot].grp_exslt_dirT[(int)ch] = (byte)grp;
-				org = (int)lwbUnit.LwbMod[(int)form1.SeldSlot].grp_exslt_dir[(int)ch];
+				lwbUnit.LwbMod[form1.SeldSlot].grp_exslt_dirT[ch] = (byte)grp;
+				org = lwbUnit.LwbMod[form1.SeldSlot].grp_exslt_dir[ch];
 				ctrl_obj = 7;
 			}
 			else if ((target == 4))
 			{
-				lwbUnit.MO_GrpT[(int)ch] = (byte)grp;
-				org = (int)lwbUnit.MO_Grp[(int)ch];
+				lwbUnit.MO_GrpT[ch] = (byte)grp;
+				org = lwbUnit.MO_Grp[ch];
 				ctrl_obj = 20;
 			}
 			else if ((target == 6))
 			{
-				lwbUnit.Emb_GrpT[(int)ch] = (byte)grp;
-				org = (int)lwbUnit.Emb_Grp[(int)ch];
+				lwbUnit.Emb_GrpT[ch] = (byte)grp;
+				org = lwbUnit.Emb_Grp[ch];
 				ctrl_obj = 26;
 			}
 			Form3 form2 = (Form3)Application.OpenForms["Form3"];
 			if ((grp == org))
 			{
-				form2.ChangeBackColor(ctrl_obj, (int)ch, false);
+				form2.ChangeBackColor(ctrl_obj, ch, false);
 				return;
 			}
-			form2.ChangeBackColor(ctrl_obj, (int)ch, true);
+			form2.ChangeBackColor(ctrl_obj, ch, true);
 		}
 		public static string frm3ChangingModChName(byte ch, string name, byte target, int selStart, ref int sel)
 		{
@@ -765,32 +765,32 @@ namespace LwcV3
 				return name;
 			}
 			LwbUnit lu_lin;
-			lu_lin = form1.LWBs.Units[(int)form1.IndexOfUnitId(form1.SeldUnit)];
+			lu_lin = form1.LWBs.Units[form1.IndexOfUnitId(form1.SeldUnit)];
 			string org;
 			byte ctrl_obj;
 			// target is the page: 1 module, 4 fixed MADI, 6 embedded audio, 2 box, 12 box intercom
 			if ((target == 4))
 			{
-				lu_lin.MO_NameT[(int)ch] = name;
-				org = lu_lin.MO_Name[(int)ch];
+				lu_lin.MO_NameT[ch] = name;
+				org = lu_lin.MO_Name[ch];
 				ctrl_obj = 18;
 			}
 			else if ((target == 6))
 			{
-				lu_lin.Emb_NameT[(int)ch] = name;
-				org = lu_lin.Emb_Name[(int)ch];
+				lu_lin.Emb_NameT[ch] = name;
+				org = lu_lin.Emb_Name[ch];
 				ctrl_obj = 24;
 			}
 			else if ((target == 1))
 			{
-				lu_lin.LwbMod[(int)form1.SeldSlot].nameT[(int)ch] = name;
-				org = lu_lin.LwbMod[(int)form1.SeldSlot].name[(int)ch];
+				lu_lin.LwbMod[form1.SeldSlot].nameT[ch] = name;
+				org = lu_lin.LwbMod[form1.SeldSlot].name[ch];
 				ctrl_obj = 12;
 			}
 			else
 			{
 				CcsBox cb_lin;
-				cb_lin = lu_lin.Boxes[(int)form1.SeldBoxIdx];
+				cb_lin = lu_lin.Boxes[form1.SeldBoxIdx];
 				int idx = ch;
 				ctrl_obj = 13;
 				if ((target == 12))
@@ -802,7 +802,7 @@ namespace LwcV3
 				cb_lin.NameT[idx] = name;
 				org = cb_lin.Name[idx];
 			}
-			form2.ChangeBackColor(ctrl_obj, (int)ch, name != org);
+			form2.ChangeBackColor(ctrl_obj, ch, name != org);
 			return name;
 		}
 		public static void frm3ContMicParamMod(byte param, byte ch)
@@ -819,11 +819,11 @@ namespace LwcV3
 			cont_bm[bm_idx] = (byte)(1u << ch % 8);
 			uidx = form1.IndexOfUnitId(form1.SeldUnit);
 			LwbUnit lu_lin;
-			lu_lin = form1.LWBs.Units[(int)uidx];
+			lu_lin = form1.LWBs.Units[uidx];
 			form1.SaveFileAuto(true, false);
-			if ((form1.ContMicParamMod((byte)param, lu_lin, form1.SeldSlot, ch) == 0))
+			if ((form1.ContMicParamMod(param, lu_lin, form1.SeldSlot, ch) == 0))
 			{
-				form1.UpdateMicParamMod(uidx, form1.SeldSlot, (byte)param, true, cont_bm);
+				form1.UpdateMicParamMod(uidx, form1.SeldSlot, param, true, cont_bm);
 			}
 		}
 		public static bool frm3ChangingModGain(byte ch, byte gain)
@@ -843,21 +843,21 @@ namespace LwcV3
 			Form1 form1 = (Form1)Application.OpenForms["Form1"];
 			LwbUnit lwbUnit = new LwbUnit();
 			LwbUnit lwbUnit2 = new LwbUnit();
-			lwbUnit2 = form1.LWBs.Units[(int)form1.IndexOfUnitId(form1.SeldUnit)];
+			lwbUnit2 = form1.LWBs.Units[form1.IndexOfUnitId(form1.SeldUnit)];
 			byte amp_lug_typ;
-			amp_lug_typ = form1.MdlType(lwbUnit2.LwbMod[(int)form1.SeldSlot].type, lwbUnit2.LwbMod[(int)form1.SeldSlot].hard);
+			amp_lug_typ = form1.MdlType(lwbUnit2.LwbMod[form1.SeldSlot].type, lwbUnit2.LwbMod[form1.SeldSlot].hard);
 			if ((amp_lug_typ == 6 || (amp_lug_typ == 12) || (amp_lug_typ == 13)))
 			{
 				byte pnl_shft;
 				pnl_shft = (byte)(((uint)ch >> 3) * 9u + (uint)(ch % 8) + 1u);
-				lwbUnit2.LwbMod[(int)form1.SeldSlot].intcmGainT[(int)pnl_shft] = gain;
-				org = (int)lwbUnit2.LwbMod[(int)form1.SeldSlot].intcmGain[(int)pnl_shft];
+				lwbUnit2.LwbMod[form1.SeldSlot].intcmGainT[pnl_shft] = gain;
+				org = lwbUnit2.LwbMod[form1.SeldSlot].intcmGain[pnl_shft];
 			}
 			Form3 form2 = (Form3)Application.OpenForms["Form3"];
 			// Returns true only when the gain is back at its applied value and that value is 0.
 			if ((gain == org))
 			{
-				form2.ChangeBackColor((byte)6, (int)ch, false);
+				form2.ChangeBackColor(6, ch, false);
 				if ((gain == 0))
 				{
 					return true;
@@ -865,7 +865,7 @@ namespace LwcV3
 			}
 			else
 			{
-				form2.ChangeBackColor((byte)6, (int)ch, true);
+				form2.ChangeBackColor(6, ch, true);
 			}
 			return false;
 		}
@@ -874,12 +874,12 @@ namespace LwcV3
 			Form1 form1 = (Form1)Application.OpenForms["Form1"];
 			LwbUnit lwbUnit = new LwbUnit();
 			LwbUnit lwbUnit2 = new LwbUnit();
-			lwbUnit2 = form1.LWBs.Units[(int)form1.IndexOfUnitId(form1.SeldUnit)];
+			lwbUnit2 = form1.LWBs.Units[form1.IndexOfUnitId(form1.SeldUnit)];
 			byte slt;
 			slt = form1.SeldSlot;
 			byte tmpx;
 			byte amp_lug_typ;
-			amp_lug_typ = form1.MdlType(lwbUnit2.LwbMod[(int)slt].type, lwbUnit2.LwbMod[(int)slt].hard);
+			amp_lug_typ = form1.MdlType(lwbUnit2.LwbMod[slt].type, lwbUnit2.LwbMod[slt].hard);
 			if ((amp_lug_typ == 6 || (amp_lug_typ == 12) || (amp_lug_typ == 13)))
 			{
 				byte idx;
@@ -894,13 +894,13 @@ namespace LwcV3
 				idx = (byte)(btn % 2);
 				// Same button encoding as the box gains: odd steps down to a floor of 0, even
 				// steps up to a ceiling of 60.
-				if ((idx != 0 && (lwbUnit2.LwbMod[(int)slt].intcmGainT[(int)tmpx] != 0)))
+				if ((idx != 0 && (lwbUnit2.LwbMod[slt].intcmGainT[tmpx] != 0)))
 				{
-					lwbUnit2.LwbMod[(int)slt].intcmGainT[(int)tmpx]--;
+					lwbUnit2.LwbMod[slt].intcmGainT[tmpx]--;
 				}
-				else if ((idx == 0 && (lwbUnit2.LwbMod[(int)slt].intcmGainT[(int)tmpx] != 60)))
+				else if ((idx == 0 && (lwbUnit2.LwbMod[slt].intcmGainT[tmpx] != 60)))
 				{
-					lwbUnit2.LwbMod[(int)slt].intcmGainT[(int)tmpx]++;
+					lwbUnit2.LwbMod[slt].intcmGainT[tmpx]++;
 				}
 				form1.ApplyIntcmGainChgMod(lwbUnit2, slt, true, ~(1 << pnl));
 			}
@@ -914,7 +914,7 @@ namespace LwcV3
 			if ((uidx != 255))
 			{
 				LwbUnit lu_lin;
-				lu_lin = form1.LWBs.Units[(int)uidx];
+				lu_lin = form1.LWBs.Units[uidx];
 				form1.SaveFileAuto(true, false);
 				// Source 100 selects the fixed MADI path with parameter 8. A type-23 module uses
 				// its MADI parameter 8. All others change the module source.
@@ -929,14 +929,14 @@ namespace LwcV3
 						form1.UpdateFmd_Params(fmd);
 					}
 				}
-				else if ((form1.MdlType(lu_lin.LwbMod[(int)form1.SeldSlot].type, lu_lin.LwbMod[(int)form1.SeldSlot].hard) == 23))
+				else if ((form1.MdlType(lu_lin.LwbMod[form1.SeldSlot].type, lu_lin.LwbMod[form1.SeldSlot].hard) == 23))
 				{
 					if ((form1.ExecuteChgMADI_Params(lu_lin, form1.SeldSlot, 8, false) == 0))
 					{
 						form1.UpdateMADI_Params(uidx, form1.SeldSlot, 8);
 					}
 				}
-				else if ((form1.ExecuteChgSrcMod(lu_lin, (byte)form1.SeldSlot, src, false) == 0))
+				else if ((form1.ExecuteChgSrcMod(lu_lin, form1.SeldSlot, src, false) == 0))
 				{
 					form1.UpdateSrcDirMod(uidx, form1.SeldSlot);
 				}
@@ -949,7 +949,7 @@ namespace LwcV3
 			byte uidx;
 			uidx = form1.IndexOfUnitId(form1.SeldUnit);
 			LwbUnit lu_lin;
-			lu_lin = form1.LWBs.Units[(int)uidx];
+			lu_lin = form1.LWBs.Units[uidx];
 			if ((form1.ExecuteChgAes3Dir(lu_lin, form1.SeldSlot, dir, false) == 0))
 			{
 				form1.UpdateAES3_Dir(uidx, form1.SeldSlot, dir);
@@ -965,7 +965,7 @@ namespace LwcV3
 			if (uidx != 255)
 			{
 				LwbUnit lu_lin;
-				lu_lin = form1.LWBs.Units[(int)uidx];
+				lu_lin = form1.LWBs.Units[uidx];
 				form1.SaveFileAuto(true, false);
 				if (fixedMadi)
 				{
@@ -1031,7 +1031,7 @@ namespace LwcV3
 			{
 				slt = slot;
 			}
-			if ((form1.LWBs.Units[(int)form1.IndexOfUnitId(uid)].LwbMod[(int)slt].type == 24))
+			if ((form1.LWBs.Units[form1.IndexOfUnitId(uid)].LwbMod[slt].type == 24))
 			{
 				return 1;
 			}
@@ -1046,7 +1046,7 @@ namespace LwcV3
 				chg = 1;
 			}
 			byte target_bx;
-			if ((form1.LWBs.Units[(int)form1.IndexOfUnitId(uid)].LwbMod[(int)slt].type == 23))
+			if ((form1.LWBs.Units[form1.IndexOfUnitId(uid)].LwbMod[slt].type == 23))
 			{
 				// Modules of type 23 need two selections: first the 8-channel group ch / 8 with
 				// mask 4096, then bit ch % 8 inside it. Channel 21 selects group 2, bit 5.
@@ -1081,7 +1081,7 @@ namespace LwcV3
 			if ((form1.SeldUnit != 61166 && (form1.SeldSlot != 255) && (form2.tabControl2.SelectedIndex == 1)))
 			{
 				Module lm_slt;
-				lm_slt = form1.LWBs.Units[(int)form1.IndexOfUnitId(form1.SeldUnit)].LwbMod[(int)form1.SeldSlot];
+				lm_slt = form1.LWBs.Units[form1.IndexOfUnitId(form1.SeldUnit)].LwbMod[form1.SeldSlot];
 				byte slttyp;
 				slttyp = lm_slt.type;
 				if ((slttyp == 23))
@@ -1106,7 +1106,7 @@ namespace LwcV3
 				{
 					sld = false;
 				}
-				form2.IndicateSeldCh(sld, (byte)form1.LvlCh, chnum);
+				form2.IndicateSeldCh(sld, form1.LvlCh, chnum);
 			}
 		}
 		public static byte frm3GetSrcChStrs(int kind, string[] strs)
@@ -1125,11 +1125,11 @@ namespace LwcV3
 			}
 			int rtno;
 			LwbUnit lu_lin;
-			lu_lin = form1.LWBs.Units[(int)form1.IndexOfUnitId(form1.SeldUnit)];
+			lu_lin = form1.LWBs.Units[form1.IndexOfUnitId(form1.SeldUnit)];
 			if (((kind == 2) && form1.SeldBoxIdx != 255))
 			{
 				CcsBox bx;
-				bx = lu_lin.Boxes[(int)form1.SeldBoxIdx];
+				bx = lu_lin.Boxes[form1.SeldBoxIdx];
 				if ((bx.Type < 4))
 				{
 					// ChNum / 16 gives the panel count, for example ChNum 32 gives 2 panels. Eight
@@ -1145,7 +1145,7 @@ namespace LwcV3
 						// channel gets the TextForFrm3[22] text.
 						if ((chnum % 9 != 0))
 						{
-							rtno = (int)bx.IntCmRtNo[(int)chnum];
+							rtno = bx.IntCmRtNo[chnum];
 							if ((rtno != 0))
 							{
 								tmpname = form1.strRtLst4Tip(rtno, true);
@@ -1158,7 +1158,7 @@ namespace LwcV3
 							{
 								tmpname = ConstData.TextForFrm3[22];
 							}
-							strs[(int)jy_jx] = tmpname;
+							strs[jy_jx] = tmpname;
 							++jy_jx;
 						}
 						++chnum;
@@ -1175,16 +1175,16 @@ namespace LwcV3
 			{
 				try
 				{
-					if ((ConstData.IOTYPE_TBL[(int)lu_lin.LwbMod[(int)form1.SeldSlot].type] == 4))
+					if ((ConstData.IOTYPE_TBL[lu_lin.LwbMod[form1.SeldSlot].type] == 4))
 					{
-						seldix = lu_lin.LwbMod[(int)form1.SeldSlot].chnum;
+						seldix = lu_lin.LwbMod[form1.SeldSlot].chnum;
 						jy_jx = 0;
 						chnum = 0;
 						while ((chnum < seldix * 9))
 						{
 							if ((chnum % 9 != 0))
 							{
-								rtno = (int)lu_lin.LwbMod[(int)form1.SeldSlot].intcmRtno[(int)chnum];
+								rtno = lu_lin.LwbMod[form1.SeldSlot].intcmRtno[chnum];
 								if ((rtno != 0))
 								{
 									tmpname = form1.strRtLst4Tip(rtno, true);
@@ -1197,7 +1197,7 @@ namespace LwcV3
 								{
 									tmpname = ConstData.TextForFrm3[22];
 								}
-								strs[(int)jy_jx] = tmpname;
+								strs[jy_jx] = tmpname;
 								++jy_jx;
 							}
 							++chnum;
@@ -1231,7 +1231,7 @@ namespace LwcV3
 			LwbUnit lwbUnit = new LwbUnit();
 			byte chnum;
 			// Units with a non-zero LgcyMdlFs report 64 MADI channels, others 128.
-			if ((form1.LWBs.Units[(int)form1.IndexOfUnitId(form1.SeldUnit)].LgcyMdlFs != 0))
+			if ((form1.LWBs.Units[form1.IndexOfUnitId(form1.SeldUnit)].LgcyMdlFs != 0))
 			{
 				chnum = 64;
 			}
@@ -1256,7 +1256,7 @@ namespace LwcV3
 			Form1 form1 = (Form1)Application.OpenForms["Form1"];
 			LwbUnit lwbUnit = new LwbUnit();
 			LwbUnit lu_lin;
-			lu_lin = form1.LWBs.Units[(int)form1.IndexOfUnitId(form1.SeldUnit)];
+			lu_lin = form1.LWBs.Units[form1.IndexOfUnitId(form1.SeldUnit)];
 			return form1.GetMdlType(lu_lin, form1.SeldSlot, ref micNew, ref dir);
 		}
 		public static byte frm3GetChDirection(byte tab_id, byte ch)
@@ -1264,7 +1264,7 @@ namespace LwcV3
 			Form1 form1 = (Form1)Application.OpenForms["Form1"];
 			LwbUnit lwbUnit = new LwbUnit();
 			LwbUnit lu_lin;
-			lu_lin = form1.LWBs.Units[(int)form1.IndexOfUnitId(form1.SeldUnit)];
+			lu_lin = form1.LWBs.Units[form1.IndexOfUnitId(form1.SeldUnit)];
 			return form1.GetChDirection(lu_lin, tab_id, 0, ch);
 		}
 		public static void frm3FmdFs_InFsChanged(byte fs, bool infs)
@@ -1279,7 +1279,7 @@ namespace LwcV3
 			if ((uidx != 255))
 			{
 				LwbUnit lu_lin;
-				lu_lin = form1.LWBs.Units[(int)uidx];
+				lu_lin = form1.LWBs.Units[uidx];
 				if (infs)
 				{
 					// infs selects the input-rate combo, 9, otherwise the output-rate combo, 8.
@@ -1302,10 +1302,10 @@ namespace LwcV3
 			Form3 form2 = (Form3)Application.OpenForms["Form3"];
 			LwbUnit lwbUnit = new LwbUnit();
 			Module mm_lin = new Module();
-			mm_lin = form1.LWBs.Units[(int)form1.IndexOfUnitId(form1.SeldUnit)].LwbMod[(int)form1.SeldSlot];
+			mm_lin = form1.LWBs.Units[form1.IndexOfUnitId(form1.SeldUnit)].LwbMod[form1.SeldSlot];
 			bool weng;
-			weng = ((mm_lin.fs[(int)ch] != fs) ? true : false);
-			mm_lin.fsT[(int)ch] = fs;
+			weng = ((mm_lin.fs[ch] != fs) ? true : false);
+			mm_lin.fsT[ch] = fs;
 			form2.ChangeBackColorCbx(12, ch, weng, true);
 		}
 		public static void frm3TgnFsChanged(byte fs, byte ch)
@@ -1315,14 +1315,14 @@ namespace LwcV3
 			Form3 form2 = (Form3)Application.OpenForms["Form3"];
 			LwbUnit lwbUnit = new LwbUnit();
 			LwbUnit lu_lin;
-			lu_lin = form1.LWBs.Units[(int)form1.IndexOfUnitId(form1.SeldUnit)];
+			lu_lin = form1.LWBs.Units[form1.IndexOfUnitId(form1.SeldUnit)];
 			// Each channel owns two bits of tg_Fs, so channel 3 uses bits 6 and 7. Only those bits
 			// are cleared and replaced.
 			fs_bit = ch * 2;
 			bool weng;
 			weng = (((lu_lin.tg_Fs >> (ushort)fs_bit & 3) != fs) ? true : false);
 			// fs must fit in two bits; a larger value would also set bits of the next channel.
-			lu_lin.tg_FsT = (ushort)((int)(lu_lin.tg_FsT & (~(3 << fs_bit))) | fs << fs_bit);
+			lu_lin.tg_FsT = (ushort)(lu_lin.tg_FsT & (~(3 << fs_bit)) | fs << fs_bit);
 			form2.ChangeBackColorCbx(10, ch, weng, true);
 		}
 		public static void frm3DlyFsChanged(byte fs, byte dlymdl)
@@ -1331,10 +1331,10 @@ namespace LwcV3
 			Form3 form2 = (Form3)Application.OpenForms["Form3"];
 			LwbUnit lwbUnit = new LwbUnit();
 			LwbUnit lu_lin;
-			lu_lin = form1.LWBs.Units[(int)form1.IndexOfUnitId(form1.SeldUnit)];
+			lu_lin = form1.LWBs.Units[form1.IndexOfUnitId(form1.SeldUnit)];
 			bool weng;
-			weng = ((lu_lin.Dly_Fs[(int)dlymdl] != fs) ? true : false);
-			lu_lin.Dly_FsT[(int)dlymdl] = fs;
+			weng = ((lu_lin.Dly_Fs[dlymdl] != fs) ? true : false);
+			lu_lin.Dly_FsT[dlymdl] = fs;
 			form2.ChangeBackColorCbx(11, 0, weng, true);
 		}
 		public static void frm3UpdateBox()
@@ -1361,20 +1361,20 @@ namespace LwcV3
 			LwbUnit lwbUnit = new LwbUnit();
 			CcsBox ccsBox2 = new CcsBox();
 			CcsBox cb_lin;
-			cb_lin = form1.LWBs.Units[(int)form1.IndexOfUnitId(form1.SeldUnit)].Boxes[(int)form1.SeldBoxIdx];
+			cb_lin = form1.LWBs.Units[form1.IndexOfUnitId(form1.SeldUnit)].Boxes[form1.SeldBoxIdx];
 			Form3 form2 = (Form3)Application.OpenForms["Form3"];
 			switch ((target))
 			{
 				case 0:
 					{
-						cb_lin.RtNoT[(int)ch] = rtno;
-						if ((cb_lin.RtNo[(int)ch] == rtno))
+						cb_lin.RtNoT[ch] = rtno;
+						if ((cb_lin.RtNo[ch] == rtno))
 						{
-							form2.ChangeBackColor(2, (int)ch, false);
+							form2.ChangeBackColor(2, ch, false);
 						}
 						else
 						{
-							form2.ChangeBackColor(2, (int)ch, true);
+							form2.ChangeBackColor(2, ch, true);
 						}
 					}
 					break;
@@ -1382,14 +1382,14 @@ namespace LwcV3
 					{
 						int pnl_shft;
 						pnl_shft = ch * 9;
-						cb_lin.IntCmRtNoT[(int)pnl_shft] = rtno;
-						if ((cb_lin.IntCmRtNo[(int)pnl_shft] == rtno))
+						cb_lin.IntCmRtNoT[pnl_shft] = rtno;
+						if ((cb_lin.IntCmRtNo[pnl_shft] == rtno))
 						{
-							form2.ChangeBackColor(3, (int)ch, false);
+							form2.ChangeBackColor(3, ch, false);
 						}
 						else
 						{
-							form2.ChangeBackColor(3, (int)ch, true);
+							form2.ChangeBackColor(3, ch, true);
 						}
 					}
 					break;
@@ -1397,14 +1397,14 @@ namespace LwcV3
 					{
 						int i;
 						i = ch + 2;
-						cb_lin.RtNoT[(int)i] = rtno;
-						if ((cb_lin.RtNo[(int)i] == rtno))
+						cb_lin.RtNoT[i] = rtno;
+						if ((cb_lin.RtNo[i] == rtno))
 						{
-							form2.ChangeBackColor(16, (int)ch, false);
+							form2.ChangeBackColor(16, ch, false);
 						}
 						else
 						{
-							form2.ChangeBackColor(16, (int)ch, true);
+							form2.ChangeBackColor(16, ch, true);
 						}
 					}
 					break;
@@ -1416,19 +1416,19 @@ namespace LwcV3
 			LwbUnit lwbUnit = new LwbUnit();
 			CcsBox ccsBox = new CcsBox();
 			CcsBox cb_lin;
-			cb_lin = form1.LWBs.Units[(int)form1.IndexOfUnitId(form1.SeldUnit)].Boxes[(int)form1.SeldBoxIdx];
+			cb_lin = form1.LWBs.Units[form1.IndexOfUnitId(form1.SeldUnit)].Boxes[form1.SeldBoxIdx];
 			byte pnl_shft;
 			// Same 9-per-panel layout as the module case: channel 10 maps to entry 12, and entries
 			// 0, 9, 18 and so on are panel-level.
 			pnl_shft = (byte)(((uint)ch >> 3) * 9u + (uint)(ch % 8) + 1u);
-			cb_lin.IntCmRtNoT[(int)pnl_shft] = rtno;
+			cb_lin.IntCmRtNoT[pnl_shft] = rtno;
 			Form3 form2 = (Form3)Application.OpenForms["Form3"];
-			if ((cb_lin.IntCmRtNo[(int)pnl_shft] == rtno))
+			if ((cb_lin.IntCmRtNo[pnl_shft] == rtno))
 			{
-				form2.ChangeBackColor(4, (int)ch, false);
+				form2.ChangeBackColor(4, ch, false);
 				return;
 			}
-			form2.ChangeBackColor(4, (int)ch, true);
+			form2.ChangeBackColor(4, ch, true);
 		}
 		public static void frm3ChangingBoxGroup(byte ch, int grp, bool isMain)
 		{
@@ -1438,31 +1438,31 @@ namespace LwcV3
 			LwbUnit lwbUnit = new LwbUnit();
 			CcsBox ccsBox2 = new CcsBox();
 			CcsBox cb_lin;
-			cb_lin = form1.LWBs.Units[(int)form1.IndexOfUnitId(form1.SeldUnit)].Boxes[(int)form1.SeldBoxIdx];
+			cb_lin = form1.LWBs.Units[form1.IndexOfUnitId(form1.SeldUnit)].Boxes[form1.SeldBoxIdx];
 			if ((isMain))
 			{
-				cb_lin.GrpT[(int)ch] = (byte)grp;
-				if ((cb_lin.Grp[(int)ch] == grp))
+				cb_lin.GrpT[ch] = (byte)grp;
+				if ((cb_lin.Grp[ch] == grp))
 				{
-					form2.ChangeBackColor(10, (int)ch, false);
+					form2.ChangeBackColor(10, ch, false);
 				}
 				else
 				{
-					form2.ChangeBackColor(10, (int)ch, true);
+					form2.ChangeBackColor(10, ch, true);
 				}
 			}
 			else
 			{
 				int i;
 				i = ch + 2;
-				cb_lin.GrpT[(int)i] = (byte)grp;
-				if ((cb_lin.Grp[(int)i] == grp))
+				cb_lin.GrpT[i] = (byte)grp;
+				if ((cb_lin.Grp[i] == grp))
 				{
-					form2.ChangeBackColor(11, (int)ch, false);
+					form2.ChangeBackColor(11, ch, false);
 				}
 				else
 				{
-					form2.ChangeBackColor(11, (int)ch, true);
+					form2.ChangeBackColor(11, ch, true);
 				}
 			}
 		}
@@ -1472,13 +1472,13 @@ namespace LwcV3
 			LwbUnit lwbUnit = new LwbUnit();
 			CcsBox ccsBox = new CcsBox();
 			LwbUnit lu_lin;
-			lu_lin = form1.LWBs.Units[(int)form1.IndexOfUnitId(form1.SeldUnit)];
+			lu_lin = form1.LWBs.Units[form1.IndexOfUnitId(form1.SeldUnit)];
 			CcsBox cb_lin;
-			cb_lin = lu_lin.Boxes[(int)form1.SeldBoxIdx];
+			cb_lin = lu_lin.Boxes[form1.SeldBoxIdx];
 			form1.SaveFileAuto(true, false);
-			if ((form1.ContMicParamBox(lu_lin, cb_lin, ch, (byte)param) == 0))
+			if ((form1.ContMicParamBox(lu_lin, cb_lin, ch, param) == 0))
 			{
-				form1.UpdateParamDisplay_BOX(lu_lin, cb_lin, (byte)param, 0, 0, 1);
+				form1.UpdateParamDisplay_BOX(lu_lin, cb_lin, param, 0, 0, 1);
 			}
 		}
 		public static void frm3ChangingBoxGain(byte ch, byte gain)
@@ -1489,23 +1489,23 @@ namespace LwcV3
 			LwbUnit lwbUnit = new LwbUnit();
 			CcsBox ccsBox2 = new CcsBox();
 			CcsBox cb_lin;
-			cb_lin = form1.LWBs.Units[(int)form1.IndexOfUnitId(form1.SeldUnit)].Boxes[(int)form1.SeldBoxIdx];
+			cb_lin = form1.LWBs.Units[form1.IndexOfUnitId(form1.SeldUnit)].Boxes[form1.SeldBoxIdx];
 			if (form2.PadAdded && (cb_lin.Pad & 1 << ch) != 0)
 			{
 				gain = (byte)(gain + 25);
 			}
 			// The stored gain carries an offset of 72, plus 25 more when the pad is added and this
 			// channel's pad bit is set. Gain 10 with pad is stored as 10 + 25 + 72 = 107.
-			cb_lin.GainT[(int)ch] = (byte)(gain + 72);
+			cb_lin.GainT[ch] = (byte)(gain + 72);
 			// The comparison subtracts the same 72 offset, so a padded entry compares with the
 			// padded value.
-			if (((byte)(cb_lin.Gain[(int)ch] - 72) == gain))
+			if (((byte)(cb_lin.Gain[ch] - 72) == gain))
 			{
-				form2.ChangeBackColor(8, (int)ch, false);
+				form2.ChangeBackColor(8, ch, false);
 			}
 			else
 			{
-				form2.ChangeBackColor(8, (int)ch, true);
+				form2.ChangeBackColor(8, ch, true);
 			}
 		}
 		public static void frm3Chg1dBBoxGain(byte btn)
@@ -1515,22 +1515,22 @@ namespace LwcV3
 			CcsBox ccsBox = new CcsBox();
 			form1.SaveFileAuto(true, false);
 			LwbUnit lu_lin;
-			lu_lin = form1.LWBs.Units[(int)form1.IndexOfUnitId(form1.SeldUnit)];
+			lu_lin = form1.LWBs.Units[form1.IndexOfUnitId(form1.SeldUnit)];
 			CcsBox cb_lin;
-			cb_lin = lu_lin.Boxes[(int)form1.SeldBoxIdx];
+			cb_lin = lu_lin.Boxes[form1.SeldBoxIdx];
 			byte ch;
 			ch = (byte)((uint)btn >> 1);
 			int idx;
 			idx = btn % 2;
 			// Each channel has two buttons: btn / 2 is the channel and an odd btn steps down. The
 			// stored value is held within 101 to 156.
-			if ((idx != 0 && cb_lin.GainT[(int)ch] != 101))
+			if ((idx != 0 && cb_lin.GainT[ch] != 101))
 			{
-				cb_lin.GainT[(int)ch]--;
+				cb_lin.GainT[ch]--;
 			}
-			else if ((idx == 0 && cb_lin.GainT[(int)ch] != 156))
+			else if ((idx == 0 && cb_lin.GainT[ch] != 156))
 			{
-				cb_lin.GainT[(int)ch]++;
+				cb_lin.GainT[ch]++;
 			}
 			// The mask has every bit set except the edited channel's bit, for example channel 3
 			// gives all bits but bit 3.
@@ -1543,11 +1543,11 @@ namespace LwcV3
 			LwbUnit lwbUnit = new LwbUnit();
 			CcsBox ccsBox = new CcsBox();
 			CcsBox cb_lin;
-			cb_lin = form1.LWBs.Units[(int)form1.IndexOfUnitId(form1.SeldUnit)].Boxes[(int)form1.SeldBoxIdx];
-			cb_lin.IntCmGainT[(int)ch] = gain;
-			if ((cb_lin.IntCmGain[(int)ch] == gain))
+			cb_lin = form1.LWBs.Units[form1.IndexOfUnitId(form1.SeldUnit)].Boxes[form1.SeldBoxIdx];
+			cb_lin.IntCmGainT[ch] = gain;
+			if ((cb_lin.IntCmGain[ch] == gain))
 			{
-				form2.ChangeBackColor((byte)9, (int)ch, false);
+				form2.ChangeBackColor(9, ch, false);
 				// Same rule as the module version: true only for an unchanged gain of 0.
 				if ((gain == 0))
 				{
@@ -1556,7 +1556,7 @@ namespace LwcV3
 			}
 			else
 			{
-				form2.ChangeBackColor((byte)9, (int)ch, true);
+				form2.ChangeBackColor(9, ch, true);
 			}
 			return false;
 		}
@@ -1573,21 +1573,21 @@ namespace LwcV3
 			pnl_bm[3] = 65535;
 			form1.SaveFileAuto(true, false);
 			LwbUnit lu_lin;
-			lu_lin = form1.LWBs.Units[(int)form1.IndexOfUnitId(form1.SeldUnit)];
+			lu_lin = form1.LWBs.Units[form1.IndexOfUnitId(form1.SeldUnit)];
 			CcsBox cb_lin;
-			cb_lin = lu_lin.Boxes[(int)form1.SeldBoxIdx];
+			cb_lin = lu_lin.Boxes[form1.SeldBoxIdx];
 			byte ch;
 			ch = (byte)((uint)btn >> 1);
 			int idx;
 			idx = btn % 2;
 			// Odd btn lowers and even btn raises the gain, which is held within 0 to 60.
-			if ((idx != 0 && cb_lin.IntCmGainT[(int)ch] != 0))
+			if ((idx != 0 && cb_lin.IntCmGainT[ch] != 0))
 			{
-				cb_lin.IntCmGainT[(int)ch]--;
+				cb_lin.IntCmGainT[ch]--;
 			}
-			else if ((idx == 0 && cb_lin.IntCmGainT[(int)ch] != 60))
+			else if ((idx == 0 && cb_lin.IntCmGainT[ch] != 60))
 			{
-				cb_lin.IntCmGainT[(int)ch]++;
+				cb_lin.IntCmGainT[ch]++;
 			}
 			// Only the word holding this channel gets a cleared bit; the other three stay 65535.
 			// Channel 18 sets pnl_bm[1] to ~(1 << 2), which also sets the int's upper bits.
@@ -1653,7 +1653,7 @@ namespace LwcV3
 			cont_bm[bm_idx] = (byte)(1u << ch % 8);
 			uidx = form1.IndexOfUnitId(form1.SeldUnit);
 			LwbUnit lu_lin;
-			lu_lin = form1.LWBs.Units[(int)uidx];
+			lu_lin = form1.LWBs.Units[uidx];
 			if ((form1.ContMicParamFxdMdl(param, lu_lin, slt, ch) == 0))
 			{
 				form1.UpdateMicParamFxdMdl(uidx, slt, param, true, cont_bm);
@@ -1742,15 +1742,15 @@ namespace LwcV3
 					form2.SetTxtDlyTim("5460");
 				}
 				LwbUnit lu_lin;
-				lu_lin = form1.LWBs.Units[(int)form1.IndexOfUnitId(form1.SeldUnit)];
-				lu_lin.Dly_TimeT[(int)dly_idx] = dly_val;
+				lu_lin = form1.LWBs.Units[form1.IndexOfUnitId(form1.SeldUnit)];
+				lu_lin.Dly_TimeT[dly_idx] = dly_val;
 				ushort org;
-				org = lu_lin.Dly_Time[(int)dly_idx];
+				org = lu_lin.Dly_Time[dly_idx];
 				// A frame-mode entry shorter than one frame is always marked as changed, even when
 				// the stored value is unchanged.
 				if ((inFrames != 0 && dly_time < 20.83))
 				{
-					form2.ChangeBackColor((byte)28, 0, true);
+					form2.ChangeBackColor(28, 0, true);
 				}
 				else if ((org == dly_val))
 				{
@@ -1761,11 +1761,11 @@ namespace LwcV3
 						float disp_time = (float)(dly_val * (double)20.83f);
 						form2.SetTxtDlyTim(disp_time.ToString("F2"));
 					}
-					form2.ChangeBackColor((byte)28, 0, false);
+					form2.ChangeBackColor(28, 0, false);
 				}
 				else
 				{
-					form2.ChangeBackColor((byte)28, 0, true);
+					form2.ChangeBackColor(28, 0, true);
 				}
 			}
 		}
@@ -1788,7 +1788,7 @@ namespace LwcV3
 			byte uidx;
 			uidx = form1.IndexOfUnitId(form1.SeldUnit);
 			LwbUnit lu_lin;
-			lu_lin = form1.LWBs.Units[(int)uidx];
+			lu_lin = form1.LWBs.Units[uidx];
 			if ((form1.ExecuteChgEmbIo(lu_lin, io, false) == 0))
 			{
 				form1.UpdateEmb_Params(form1.SeldUnit, 1, io);
@@ -1802,7 +1802,7 @@ namespace LwcV3
 			byte uidx;
 			uidx = form1.IndexOfUnitId(form1.SeldUnit);
 			LwbUnit lu_lin;
-			lu_lin = form1.LWBs.Units[(int)uidx];
+			lu_lin = form1.LWBs.Units[uidx];
 			if ((form1.ExecuteChgEmbSrc(lu_lin, src) == 0))
 			{
 				form1.UpdateEmb_Params(form1.SeldUnit, 1, src);
@@ -1829,7 +1829,7 @@ namespace LwcV3
 			if ((form1.SeldUnit != 61166))
 			{
 				LwbUnit lu_lin;
-				lu_lin = form1.LWBs.Units[(int)form1.IndexOfUnitId(form1.SeldUnit)];
+				lu_lin = form1.LWBs.Units[form1.IndexOfUnitId(form1.SeldUnit)];
 				if ((param == 0))
 				{
 					lu_lin.SdiChNumT = val;
@@ -1884,7 +1884,7 @@ namespace LwcV3
 			byte uidx;
 			uidx = form1.IndexOfUnitId(form1.SeldUnit);
 			LwbUnit lu_lin;
-			lu_lin = form1.LWBs.Units[(int)uidx];
+			lu_lin = form1.LWBs.Units[uidx];
 			form1.SaveFileAuto(true, false);
 			if ((form1.ExecuteChg422Mode(lu_lin) == 0))
 			{
@@ -1900,7 +1900,7 @@ namespace LwcV3
 			byte uidx;
 			uidx = form1.IndexOfUnitId(form1.SeldUnit);
 			LwbUnit lu_lin;
-			lu_lin = form1.LWBs.Units[(int)uidx];
+			lu_lin = form1.LWBs.Units[uidx];
 			form1.SaveFileAuto(true, false);
 			if ((form1.ExecuteChg485Term(lu_lin) == 0))
 			{
@@ -1918,9 +1918,9 @@ namespace LwcV3
 			if ((form1.SeldUnit != 61166))
 			{
 				LwbUnit lu_lin;
-				lu_lin = form1.LWBs.Units[(int)form1.IndexOfUnitId(form1.SeldUnit)];
-				lu_lin.SerialFmtT[(int)port] = fmt;
-				if ((lu_lin.SerialFmt[(int)port] == fmt))
+				lu_lin = form1.LWBs.Units[form1.IndexOfUnitId(form1.SeldUnit)];
+				lu_lin.SerialFmtT[port] = fmt;
+				if ((lu_lin.SerialFmt[port] == fmt))
 				{
 					form2.ChangeBackColorCbx(4, port, false, true);
 				}
@@ -1935,7 +1935,7 @@ namespace LwcV3
 			Form1 form1 = (Form1)Application.OpenForms["Form1"];
 			LwbUnit lwbUnit = new LwbUnit();
 			LwbUnit lu_lin;
-			lu_lin = form1.LWBs.Units[(int)form1.IndexOfUnitId(form1.SeldUnit)];
+			lu_lin = form1.LWBs.Units[form1.IndexOfUnitId(form1.SeldUnit)];
 			if (add)
 			{
 				lu_lin.GpiO_Ins = (byte)(lu_lin.GpiO_Ins | 1 << port);
@@ -1974,7 +1974,7 @@ namespace LwcV3
 				return 0;
 			}
 			LwbUnit lu_lin;
-			lu_lin = form1.LWBs.Units[(int)uidx];
+			lu_lin = form1.LWBs.Units[uidx];
 			mode = form1.Mode;
 			return lu_lin.GpiO_Ins;
 		}
@@ -1989,7 +1989,7 @@ namespace LwcV3
 			LwbUnit lwbUnit = new LwbUnit();
 			form1.SaveFileAuto(true, false);
 			LwbUnit lu_lin;
-			lu_lin = form1.LWBs.Units[(int)form1.IndexOfUnitId(form1.SeldUnit)];
+			lu_lin = form1.LWBs.Units[form1.IndexOfUnitId(form1.SeldUnit)];
 			byte fgi = 0;
 			if ((form1.ExecuteChgFgiIo(lu_lin, io, ref fgi, false) == 0))
 			{
@@ -2006,15 +2006,15 @@ namespace LwcV3
 			if ((form1.SeldUnit != 61166))
 			{
 				LwbUnit lu_lin;
-				lu_lin = form1.LWBs.Units[(int)form1.IndexOfUnitId(form1.SeldUnit)];
-				lu_lin.GpiO_RtnoT[(int)ch] = (byte)rtno;
-				if ((lu_lin.GpiO_Rtno[(int)ch] == rtno))
+				lu_lin = form1.LWBs.Units[form1.IndexOfUnitId(form1.SeldUnit)];
+				lu_lin.GpiO_RtnoT[ch] = (byte)rtno;
+				if ((lu_lin.GpiO_Rtno[ch] == rtno))
 				{
-					form2.ChangeBackColor((byte)29, (int)ch, false);
+					form2.ChangeBackColor(29, ch, false);
 				}
 				else
 				{
-					form2.ChangeBackColor((byte)29, (int)ch, true);
+					form2.ChangeBackColor(29, ch, true);
 				}
 			}
 		}
@@ -2044,7 +2044,7 @@ namespace LwcV3
 				while ((i < form1.LWBs.uNum))
 				{
 					LwbUnit lu_lin;
-					lu_lin = form1.LWBs.Units[(int)i];
+					lu_lin = form1.LWBs.Units[i];
 					if ((i != 0))
 					{
 						if ((lu_lin.DefFs != def_fs))
@@ -2308,7 +2308,7 @@ namespace LwcV3
 			if ((form1.SeldUnit != 61166))
 			{
 				LwbUnit lu_lin;
-				lu_lin = form1.LWBs.Units[(int)form1.IndexOfUnitId(form1.SeldUnit)];
+				lu_lin = form1.LWBs.Units[form1.IndexOfUnitId(form1.SeldUnit)];
 				// mo_on is true only when option bit 1 is set and MO_Src is non-zero.
 				if (((lu_lin.OptnBM & 2) != 0))
 				{
@@ -2338,7 +2338,7 @@ namespace LwcV3
 		public static string frm3GetTrnsvrPtNm(byte uidx)
 		{
 			Form1 form1 = (Form1)Application.OpenForms["Form1"];
-			return form1.LWBs.Units[(int)uidx].TrnsvrPtNm[0] + " / " + form1.LWBs.Units[(int)uidx].TrnsvrPtNm[1];
+			return form1.LWBs.Units[uidx].TrnsvrPtNm[0] + " / " + form1.LWBs.Units[uidx].TrnsvrPtNm[1];
 		}
 		public static void frm3UpdateUnitStatus(bool uno_chg, bool rd_uconf, bool fs_chg)
 		{
@@ -2353,7 +2353,7 @@ namespace LwcV3
 				for (byte i = 0; i < form1.LWBs.uNum; ++i)
 				{
 					LwbUnit lu_lin;
-					lu_lin = form1.LWBs.Units[(int)i];
+					lu_lin = form1.LWBs.Units[i];
 					byte no_comm;
 					// No communication is flagged only when unit info exists, Mode is not 1 and
 					// the form-7 status is false.
@@ -2369,7 +2369,7 @@ namespace LwcV3
 					locked = (lu_lin.Lock != 0);
 					form2.updateUnitStsDisplay(i, lu_lin.Name, lu_lin.OutClkFmt, lu_lin.LgcyMdlFs, lu_lin.No_dot, locked, no_comm);
 					// Redrawing from the units clears every change mark in their rows.
-					form2.ChangeBackColor((byte)15, (int)i, false);
+					form2.ChangeBackColor(15, i, false);
 					form2.ChangeBackColorCbx(5, i, false, false);
 					form2.ChangeBackColorCbx(6, i, false, false);
 					form2.ChangeBackColorCbx(7, i, false, false);
@@ -2404,8 +2404,8 @@ namespace LwcV3
 			Form1 form1 = (Form1)Application.OpenForms["Form1"];
 			Form3 form2 = (Form3)Application.OpenForms["Form3"];
 			// The name is staged in NameT; frm3ExecuteChangeUnitStatus applies it.
-			form1.LWBs.Units[(int)uidx].NameT = name;
-			form2.ChangeBackColor((byte)15, (int)uidx, form1.LWBs.Units[(int)uidx].Name != name);
+			form1.LWBs.Units[uidx].NameT = name;
+			form2.ChangeBackColor(15, uidx, form1.LWBs.Units[uidx].Name != name);
 		}
 		public static void frm3UntOutClkChanged(byte uidx, byte oclk_fmt)
 		{
@@ -2423,9 +2423,9 @@ namespace LwcV3
 			byte no;
 			// The combo index is one less than the unit number: index 0 stores 1.
 			no = (byte)(oclk_fmt + 1);
-			form1.LWBs.Units[(int)uidx].No_dotT = no;
+			form1.LWBs.Units[uidx].No_dotT = no;
 			bool weng;
-			weng = ((form1.LWBs.Units[(int)uidx].No_dot != no) ? true : false);
+			weng = ((form1.LWBs.Units[uidx].No_dot != no) ? true : false);
 			form2.ChangeBackColorCbx(7, uidx, weng, true);
 		}
 		public static void frm3UntLgcyMdlFsChanged(byte uidx, byte oclk_fmt)
@@ -2433,9 +2433,9 @@ namespace LwcV3
 			Form1 form1 = (Form1)Application.OpenForms["Form1"];
 			Form3 form2 = (Form3)Application.OpenForms["Form3"];
 			LwbUnit lwbUnit = new LwbUnit();
-			form1.LWBs.Units[(int)uidx].LgcyMdlFsT = oclk_fmt;
+			form1.LWBs.Units[uidx].LgcyMdlFsT = oclk_fmt;
 			bool weng;
-			weng = ((form1.LWBs.Units[(int)uidx].LgcyMdlFs != oclk_fmt) ? true : false);
+			weng = ((form1.LWBs.Units[uidx].LgcyMdlFs != oclk_fmt) ? true : false);
 			form2.ChangeBackColorCbx(6, uidx, weng, true);
 		}
 		public static void frm3UntChkBoxChanged(byte idx, bool @checked)
@@ -2455,7 +2455,7 @@ namespace LwcV3
 		{
 			Form1 form1 = (Form1)Application.OpenForms["Form1"];
 			Form2 form2 = (Form2)Application.OpenForms["Form2"];
-			form2.treeView1.SelectedNode = form1.lwbTreeUnit[(int)uidx];
+			form2.treeView1.SelectedNode = form1.lwbTreeUnit[uidx];
 		}
 		public static void frm3ResetUnitPos()
 		{
@@ -2478,7 +2478,7 @@ namespace LwcV3
 			{
 				return 0;
 			}
-			return dir_map[(int)idx];
+			return dir_map[idx];
 		}
 	}
 }

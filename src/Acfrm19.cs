@@ -100,7 +100,7 @@ namespace LwcV3
             Form1 form1 = (Form1)Application.OpenForms["Form1"];
             ConstData constData = new ConstData();
             // msgId must be a valid index into FrmUpMsg.
-            return ConstData.FrmUpMsg[(int)msgId];
+            return ConstData.FrmUpMsg[msgId];
         }
 
         public static void frm9RefreshMainForms()
