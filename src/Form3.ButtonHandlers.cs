@@ -578,15 +578,15 @@ namespace LwcV3
 			if (OnOffTgl == ((byte)PADAdded_SetType.PADAdded_Search)) on_Off = padAdded ? false : true;
 			else on_Off = OnOffTgl == (byte)PADAdded_SetType.PADAdded_on;
 
-			if (tabControl2.SelectedIndex == (byte)Form3.TABINDEX_MODEL)
+			if (tabControl2.SelectedIndex == TABINDEX_MODEL)
 			{
 				UpdatePadAddedVisual(lblMod_PA, on_Off);
 			}
-			else if(tabControl2.SelectedIndex == (byte)Form3.TABINDEX_MADI)
+			else if(tabControl2.SelectedIndex == TABINDEX_MADI)
 			{
 				UpdatePadAddedVisual(lblFmd_PA, on_Off);
 			}
-			else if (tabControl2.SelectedIndex == (byte)Form3.TABINDEX_EMBEDDED)
+			else if (tabControl2.SelectedIndex == TABINDEX_EMBEDDED)
 			{
 				UpdatePadAddedVisual(lblEmb_PA, on_Off);
 			}
@@ -604,7 +604,7 @@ namespace LwcV3
 			int dbVal;
 			byte Type;
 
-			if (tabControl2.SelectedIndex == (byte)Form3.TABINDEX_MODEL)
+			if (tabControl2.SelectedIndex == TABINDEX_MODEL)
 			{
 				byte Ext = 0;
 				byte ptr = Acfrm13.frm3GetSeldModType(ref am, ref Ext);
@@ -620,15 +620,15 @@ namespace LwcV3
 				}
 				Type = ptr;
 			}
-			else if (tabControl2.SelectedIndex == (byte)Form3.TABINDEX_BOXPLUG)
+			else if (tabControl2.SelectedIndex == TABINDEX_BOXPLUG)
 			{
 				Type = (byte)STA_PARATYP.MIC_BOX;
 			}
-			else if (tabControl2.SelectedIndex == (byte)Form3.TABINDEX_MADI)
+			else if (tabControl2.SelectedIndex == TABINDEX_MADI)
 			{
 				Type = (byte)STA_PARATYP.MIC_FMDL;
 			}
-			else if (tabControl2.SelectedIndex == (byte)Form3.TABINDEX_EMBEDDED)
+			else if (tabControl2.SelectedIndex == TABINDEX_EMBEDDED)
 			{
 				Type = (byte)STA_PARATYP.MIC_STD;
 			}
@@ -722,7 +722,7 @@ namespace LwcV3
 					if (btnBoxPad[i].Text == "ON")
 					{
 						// Convert.ToInt32 throws if a gain box holds text that is not an integer.
-						txtBoxGan[i].Text = Convert.ToString(Convert.ToInt32(txtBoxGan[i].Text) + (int)dbVal);
+						txtBoxGan[i].Text = Convert.ToString(Convert.ToInt32(txtBoxGan[i].Text) + dbVal);
 					}
 				}
 			}

@@ -36,7 +36,7 @@ namespace LwcV3
       // digits.
       if ((bPid & 0x80) != 0)  /* physical port */
       {
-         iPid = (int)(bPid & 0x7f);
+         iPid = bPid & 0x7f;
          lblTpg.Text = iPid.ToString();
       }
       else

@@ -50,15 +50,15 @@ namespace LwcV3
                 this.tabUnitInitializeComponent();
                 this.tabTopologyInitializeComponent();
                 this.lblPn2Grp.BackgroundImage = (Image)Form3.rmImg.GetObject("slv74x20.gif");
-                Form3.currId = (ushort)61166;
+                Form3.currId = 61166;
                 // Box id and slot both start at byte.MaxValue, so nothing is selected.
                 Form3.currBxId = byte.MaxValue;
                 Form3.currSlt = Form3.currBxId;
-                Form3.currBxNum = (byte)0;
+                Form3.currBxNum = 0;
                 Form3.currLwb = "Clear";
                 this.mvPnlIdx = byte.MaxValue;
-                Form3.fdrOnBM = (byte)0;
-                Form3.fdrPOnBM = (byte)0;
+                Form3.fdrOnBM = 0;
+                Form3.fdrPOnBM = 0;
                 Form3.currBxType = new byte[4];
                 // Sized to match the 24 unit entries, one topology position per unit.
                 Form3.pnlTpgPos = new Point[24];
@@ -83,7 +83,7 @@ namespace LwcV3
             IContainer components = this.components;
             if (components != null)
                 components.Dispose();
-            GC.KeepAlive((object)this);
+            GC.KeepAlive(this);
         }
     }
 }

@@ -247,7 +247,7 @@ namespace LwcV3
 										// (560, 610, 655).
 										if (pnlHeight == 195)
 										{
-											if (ConstData.IOTYPE_TBL[(int)mdlType_Ident] == 3)
+											if (ConstData.IOTYPE_TBL[mdlType_Ident] == 3)
 											{
 												if (mdlType_Ident == 27)
 												{
@@ -286,7 +286,7 @@ namespace LwcV3
 												{
 													if (micRmt)
 													{
-														if (ConstData.IOTYPE_TBL[(int)mdlType_Ident] == 3)
+														if (ConstData.IOTYPE_TBL[mdlType_Ident] == 3)
 														{
 															pnlMod2.BackgroundImage = (Image)rmImg.GetObject("rmt560x115IO.gif");
 														}
@@ -332,7 +332,7 @@ namespace LwcV3
 			// pnlMod4 lives inside a scrolled tab, so its Y position subtracts the current scroll
 			// offset to keep it at the same content position. With scrollPos 40 and type 13 it
 			// lands at 233.
-			if (ConstData.IOTYPE_TBL[(int)mdlType_Ident] == 4)
+			if (ConstData.IOTYPE_TBL[mdlType_Ident] == 4)
 			{
 				scrollPos = tabIoMod.VerticalScroll.Value;
 				if (mdlType_Ident == 13)
@@ -373,7 +373,7 @@ namespace LwcV3
 			if (mdlType_Ident != 22 && mdlType_Ident != 0)
 			{
 				btnModApply.Visible = true;
-				if (ConstData.IOTYPE_TBL[(int)mdlType_Ident] != 1 && ConstData.IOTYPE_TBL[(int)mdlType_Ident] != 0 && ConstData.IOTYPE_TBL[(int)mdlType_Ident] != 5)
+				if (ConstData.IOTYPE_TBL[mdlType_Ident] != 1 && ConstData.IOTYPE_TBL[mdlType_Ident] != 0 && ConstData.IOTYPE_TBL[mdlType_Ident] != 5)
 				{
 					// For type 27, chkMod is hidden when every channel's pair bit is set in
 					// sp_inch_bm. Channels 2k and 2k+1 share bit k. Example: chnum 4 and
@@ -383,7 +383,7 @@ namespace LwcV3
 						byte apmask_ch = 0;
 						if (apmask_ch < chnum)
 						{
-							while (((int)(1 << ((int)apmask_ch / 2 & 31) & (int)sp_inch_bm)) != 0)
+							while ((1 << (apmask_ch / 2 & 31) & sp_inch_bm) != 0)
 							{
 								apmask_ch += 1;
 								if (apmask_ch >= chnum)
@@ -468,49 +468,49 @@ namespace LwcV3
 			// arrays have 4. The bounds checks below follow those sizes.
 			for (apmask = 0; apmask < 128; apmask += 1)
 			{
-				btnModGan[(int)apmask].Visible = false;
+				btnModGan[apmask].Visible = false;
 				if (mid < 25)
 				{
 					// Gain buttons sit two per channel at 10-pixel steps, which is half the
 					// 20-pixel row pitch. Slot 0 is at y 30, slot 1 at y 40.
-					btnModGan[(int)apmask].Location = new Point(530, ((int)apmask + 3) * 10);
+					btnModGan[apmask].Location = new Point(530, (apmask + 3) * 10);
 				}
 				else
 				{
-					btnModGan[(int)apmask].Location = new Point(580, ((int)apmask + 3) * 10);
+					btnModGan[apmask].Location = new Point(580, (apmask + 3) * 10);
 				}
 				if (apmask < 64)
 				{
-					txtModGrp[(int)apmask].Visible = false;
-					int ypos = (int)apmask * 20 + 34;
-					txtModGrp[(int)apmask].Location = new Point(265, ypos);
+					txtModGrp[apmask].Visible = false;
+					int ypos = apmask * 20 + 34;
+					txtModGrp[apmask].Location = new Point(265, ypos);
 					ContBtnVisible(7, apmask, false);
-					txtModGan[(int)apmask].Visible = false;
+					txtModGan[apmask].Visible = false;
 					if (mid < 25)
 					{
-						txtModGan[(int)apmask].Location = new Point(495, ypos);
+						txtModGan[apmask].Location = new Point(495, ypos);
 					}
 					else
 					{
-						txtModGan[(int)apmask].Location = new Point(545, ypos);
+						txtModGan[apmask].Location = new Point(545, ypos);
 					}
 					if (apmask < 4)
 					{
 						ContBtnVisible(1032, apmask, false);
-						lblModEmp[(int)apmask].Visible = false;
-						lblMod2wt[(int)apmask].Visible = false;
-						cbxModFs[(int)apmask].Visible = false;
+						lblModEmp[apmask].Visible = false;
+						lblMod2wt[apmask].Visible = false;
+						cbxModFs[apmask].Visible = false;
 						if (mid == 27)
 						{
-							int apos = (int)apmask * 40;
-							btnModSrc[(int)apmask].Location = new Point(422, apos + 30);
-							lblModEmp[(int)apmask].Location = new Point(462, apos + 40);
+							int apos = apmask * 40;
+							btnModSrc[apmask].Location = new Point(422, apos + 30);
+							lblModEmp[apmask].Location = new Point(462, apos + 40);
 						}
 						else
 						{
-							int apos2 = (int)apmask * 40;
-							btnModSrc[(int)apmask].Location = new Point(372, apos2 + 30);
-							lblModEmp[(int)apmask].Location = new Point(412, apos2 + 40);
+							int apos2 = apmask * 40;
+							btnModSrc[apmask].Location = new Point(372, apos2 + 30);
+							lblModEmp[apmask].Location = new Point(412, apos2 + 40);
 						}
 					}
 					ChangeBtnSize(0, apmask, 35, 20);
@@ -537,37 +537,37 @@ namespace LwcV3
 			byte apmask2;
 			for (apmask2 = 0; apmask2 < 128; apmask2 += 1)
 			{
-				imgModLvl[(int)apmask2].Image = GetLvlImage("w");
+				imgModLvl[apmask2].Image = GetLvlImage("w");
 				// Type 23 at a nonzero Fs shows alternating 32-channel blocks: 0 to 31 and 64 to
 				// 95 are visible, 32 to 63 and 96 to 127 are hidden.
 				if (mdlType_Ident == 23 && Fs != 0)
 				{
-					if ((int)((int)apmask2 >> 5 & 7) % 2 == 0)
+					if ((apmask2 >> 5 & 7) % 2 == 0)
 					{
-						lblModCh[(int)apmask2].Visible = true;
-						txtModNam[(int)apmask2].Visible = true;
-						imgModLvl[(int)apmask2].Visible = true;
+						lblModCh[apmask2].Visible = true;
+						txtModNam[apmask2].Visible = true;
+						imgModLvl[apmask2].Visible = true;
 					}
 					else
 					{
-						lblModCh[(int)apmask2].Visible = false;
-						txtModNam[(int)apmask2].Visible = false;
-						imgModLvl[(int)apmask2].Visible = false;
+						lblModCh[apmask2].Visible = false;
+						txtModNam[apmask2].Visible = false;
+						imgModLvl[apmask2].Visible = false;
 					}
 				}
 				else
 				{
 					if (apmask2 < pch)
 					{
-						lblModCh[(int)apmask2].Visible = true;
-						txtModNam[(int)apmask2].Visible = true;
-						imgModLvl[(int)apmask2].Visible = true;
+						lblModCh[apmask2].Visible = true;
+						txtModNam[apmask2].Visible = true;
+						imgModLvl[apmask2].Visible = true;
 					}
 					else
 					{
-						lblModCh[(int)apmask2].Visible = false;
-						txtModNam[(int)apmask2].Visible = false;
-						imgModLvl[(int)apmask2].Visible = false;
+						lblModCh[apmask2].Visible = false;
+						txtModNam[apmask2].Visible = false;
+						imgModLvl[apmask2].Visible = false;
 					}
 				}
 			}
@@ -578,71 +578,71 @@ namespace LwcV3
 			}
 			else
 			{
-				pch2 = (int)chnum;
+				pch2 = chnum;
 			}
 			byte apmask3;
 			for (apmask3 = 0; apmask3 < 128; apmask3 += 1)
 			{
 				if (apmask3 < 4)
 				{
-					txtModRt[(int)apmask3].Location = new Point(315, (int)apmask3 * 20 + 34);
+					txtModRt[apmask3].Location = new Point(315, apmask3 * 20 + 34);
 				}
 				if (mdlType_Ident == 23 && Fs != 0)
 				{
-					if ((int)((int)apmask3 >> 5 & 7) % 2 != 0)
+					if ((apmask3 >> 5 & 7) % 2 != 0)
 					{
 						// Hidden rows also have their routing and group text cleared, so stale
 						// values do not reappear when Fs changes back.
-						txtModRt[(int)apmask3].Text = "";
-						txtModRt[(int)apmask3].Visible = false;
+						txtModRt[apmask3].Text = "";
+						txtModRt[apmask3].Visible = false;
 						if (apmask3 < 64)
 						{
-							txtModGrp[(int)apmask3].Text = "";
+							txtModGrp[apmask3].Text = "";
 						}
 					}
 					else
 					{
-						txtModRt[(int)apmask3].Visible = true;
+						txtModRt[apmask3].Visible = true;
 					}
 				}
 				else
 				{
 					if (apmask3 < pch2)
 					{
-						txtModRt[(int)apmask3].Visible = true;
+						txtModRt[apmask3].Visible = true;
 					}
 					else
 					{
-						txtModRt[(int)apmask3].Visible = false;
+						txtModRt[apmask3].Visible = false;
 					}
 				}
 			}
 			byte apmask4;
 			for (apmask4 = 0; apmask4 < 64; apmask4 += 1)
 			{
-				int midCntrY = (int)apmask4 * 20 + 30;
+				int midCntrY = apmask4 * 20 + 30;
 				if (mid < 25)
 				{
-					btnMod48[(int)apmask4].Location = new Point(372, midCntrY);
-					btnModPad[(int)apmask4].Location = new Point(412, midCntrY);
-					btnModLmt[(int)apmask4].Location = new Point(452, midCntrY);
+					btnMod48[apmask4].Location = new Point(372, midCntrY);
+					btnModPad[apmask4].Location = new Point(412, midCntrY);
+					btnModLmt[apmask4].Location = new Point(452, midCntrY);
 				}
 				else
 				{
-					btnMod48[(int)apmask4].Location = new Point(422, midCntrY);
-					btnModPad[(int)apmask4].Location = new Point(462, midCntrY);
-					btnModLmt[(int)apmask4].Location = new Point(502, midCntrY);
+					btnMod48[apmask4].Location = new Point(422, midCntrY);
+					btnModPad[apmask4].Location = new Point(462, midCntrY);
+					btnModLmt[apmask4].Location = new Point(502, midCntrY);
 					// The Fs combo box is one per channel pair, so only the first chnum/2 entries
 					// are shown.
-					byte pchHalf = (byte)((int)chnum >> 1);
-					if ((int)apmask4 < (int)pchHalf)
+					byte pchHalf = (byte)(chnum >> 1);
+					if (apmask4 < pchHalf)
 					{
-						cbxModFs[(int)apmask4].Visible = true;
+						cbxModFs[apmask4].Visible = true;
 					}
 				}
 				if (apmask4 < 4)
 				{
-					int midCntrY2 = (int)apmask4 * 40 + 30;
+					int midCntrY2 = apmask4 * 40 + 30;
 					int iooff;
 					if (micRmt)
 					{
@@ -652,7 +652,7 @@ namespace LwcV3
 					{
 						iooff = 499;
 					}
-					btnModIo[(int)apmask4].Location = new Point(iooff, midCntrY2);
+					btnModIo[apmask4].Location = new Point(iooff, midCntrY2);
 				}
 			}
 			gpxMod.Visible = false;
@@ -676,26 +676,26 @@ namespace LwcV3
 				}
 				do
 				{
-					txtModGrp[(int)apmask5].Visible = true;
-					if (micRmt && ((int)rmtAvail[(int)apmask5 >> 3] & 1 << (apmask5 % 8)) != 0)
+					txtModGrp[apmask5].Visible = true;
+					if (micRmt && (rmtAvail[apmask5 >> 3] & 1 << (apmask5 % 8)) != 0)
 					{
 						// Remote controls go below the ch2 local rows. Input i is drawn on row
 						// ch2+i, so with ch2 32 and i 0, gyPos is 32*20+35 = 675.
-						int gnum = (int)ch2 + (int)apmask5;
+						int gnum = ch2 + apmask5;
 						int gyPos = gnum * 20 + 35;
 						// This check always passes because the loop already stops at ch2.
 						if (apmask5 < ch2)
 						{
-							txtModGan[(int)apmask5].Location = new Point(495, gyPos + 4);
-							txtModGan[(int)apmask5].Visible = true;
-							btnMod48[(int)apmask5].Location = new Point(372, gyPos);
-							btnModPad[(int)apmask5].Location = new Point(412, gyPos);
-							btnModLmt[(int)apmask5].Location = new Point(452, gyPos);
+							txtModGan[apmask5].Location = new Point(495, gyPos + 4);
+							txtModGan[apmask5].Visible = true;
+							btnMod48[apmask5].Location = new Point(372, gyPos);
+							btnModPad[apmask5].Location = new Point(412, gyPos);
+							btnModLmt[apmask5].Location = new Point(452, gyPos);
 							ContBtnVisible(7, apmask5, true);
 						}
 						var chpanout = 0;
 						var chadd = gnum * 2;
-						var chdnc = (int)apmask5 * 2;
+						var chdnc = apmask5 * 2;
 						do
 						{
 							// Each remote input has two gain buttons, 10 pixels apart, at indices
@@ -717,16 +717,16 @@ namespace LwcV3
 					int apos3;
 					if (Fs != 0)
 					{
-						apos3 = (int)apmask6 * 20 + 675;
+						apos3 = apmask6 * 20 + 675;
 					}
 					else
 					{
-						apos3 = (int)apmask6 * 20 + 1315;
+						apos3 = apmask6 * 20 + 1315;
 					}
-					lblModCh[(int)apmask6 + 64].Location = new Point(10, apos3);
-					txtModNam[(int)apmask6 + 64].Location = new Point(60, apos3 + 4);
-					imgModLvl[(int)apmask6 + 64].Location = new Point(236, apos3 + 6);
-					txtModRt[(int)apmask6 + 64].Location = new Point(315, apos3 + 4);
+					lblModCh[apmask6 + 64].Location = new Point(10, apos3);
+					txtModNam[apmask6 + 64].Location = new Point(60, apos3 + 4);
+					imgModLvl[apmask6 + 64].Location = new Point(236, apos3 + 6);
+					txtModRt[apmask6 + 64].Location = new Point(315, apos3 + 4);
 				}
 			}
 			else
@@ -737,7 +737,7 @@ namespace LwcV3
 					{
 						for (apmask5 = 0; apmask5 < chnum; apmask5 += 1)
 						{
-							txtModGrp[(int)apmask5].Visible = true;
+							txtModGrp[apmask5].Visible = true;
 						}
 					}
 					else
@@ -780,7 +780,7 @@ namespace LwcV3
 											}
 											if (apmask5 < 2)
 											{
-												txtModGrp[(int)apmask5].Visible = true;
+												txtModGrp[apmask5].Visible = true;
 												if (mdlType_Ident == 12)
 												{
 													ContBtnVisible(2, apmask5, true);
@@ -793,9 +793,9 @@ namespace LwcV3
 											}
 											else
 											{
-												lblModCh[(int)apmask5].Visible = false;
-												txtModNam[(int)apmask5].Visible = false;
-												imgModLvl[(int)apmask5].Visible = false;
+												lblModCh[apmask5].Visible = false;
+												txtModNam[apmask5].Visible = false;
+												imgModLvl[apmask5].Visible = false;
 											}
 											apmask5 += 1;
 										}
@@ -813,17 +813,17 @@ namespace LwcV3
 													// Type 13 buttons are grouped in pairs with a
 													// one-slot gap. Indices 0 to 3 map to slots 3, 4, 6
 													// and 7, which are y 30, 40, 60 and 70.
-													btnModGan[(int)apmask5].Location = new Point(410, (((int)apmask5 >> 1) * 2 + (int)apmask5 + 3) * 10);
-													btnModGan[(int)apmask5].Visible = true;
+													btnModGan[apmask5].Location = new Point(410, ((apmask5 >> 1) * 2 + apmask5 + 3) * 10);
+													btnModGan[apmask5].Visible = true;
 												}
 												if (apmask5 < 2)
 												{
-													var chpanout2 = (int)apmask5 * 40;
-													txtModGrp[(int)apmask5].Location = new Point(265, chpanout2 + 44);
-													txtModGrp[(int)apmask5].Visible = true;
-													txtModGan[(int)apmask5].Location = new Point(375, chpanout2 + 34);
-													txtModGan[(int)apmask5].Visible = true;
-													txtModRt[(int)apmask5].Location = new Point(315, chpanout2 + 34);
+													var chpanout2 = apmask5 * 40;
+													txtModGrp[apmask5].Location = new Point(265, chpanout2 + 44);
+													txtModGrp[apmask5].Visible = true;
+													txtModGan[apmask5].Location = new Point(375, chpanout2 + 34);
+													txtModGan[apmask5].Visible = true;
+													txtModRt[apmask5].Location = new Point(315, chpanout2 + 34);
 												}
 												apmask5 += 1;
 											}
@@ -844,7 +844,7 @@ namespace LwcV3
 												}
 												for (apmask5 = 0; apmask5 < lmtCount; apmask5 += 1)
 												{
-													btnModLmt[(int)apmask5].Location = new Point(265, (int)apmask5 * 20 + 30);
+													btnModLmt[apmask5].Location = new Point(265, apmask5 * 20 + 30);
 													ContBtnVisible(4, apmask5, true);
 												}
 												gpxMod.Visible = true;
@@ -861,20 +861,20 @@ namespace LwcV3
 					// The loop bound is 2*chnum, but only indices below chnum pass the test.
 					// Availability is read from the bits of rmtAvail[0] alone, so it is effective
 					// for only the first 8 channels.
-					int rowCount = (int)chnum * 2;
+					int rowCount = chnum * 2;
 					for (apmask5 = 0; apmask5 < rowCount; apmask5 += 1)
 					{
-						if (apmask5 < chnum && ((int)rmtAvail[0] & 1 << apmask5) != 0)
+						if (apmask5 < chnum && (rmtAvail[0] & 1 << apmask5) != 0)
 						{
 							if (mdlType_Ident == 27)
 							{
 								// Type 27 channels whose pair bit is set in sp_inch_bm get no gain
 								// controls.
-								if (((1 << ((int)apmask5 >> 1)) & (int)sp_inch_bm) == 0)
+								if (((1 << (apmask5 >> 1)) & sp_inch_bm) == 0)
 								{
-									txtModGan[(int)apmask5].Visible = true;
+									txtModGan[apmask5].Visible = true;
 									ContBtnVisible(7, apmask5, true);
-									int gnum2 = (int)apmask5 * 2;
+									int gnum2 = apmask5 * 2;
 									btnModGan[gnum2].Visible = true;
 									btnModGan[gnum2 + 1].Visible = true;
 								}
@@ -883,15 +883,15 @@ namespace LwcV3
 							{
 								if (mdlType_Ident == 1)
 								{
-									txtModGrp[(int)apmask5].Visible = true;
+									txtModGrp[apmask5].Visible = true;
 								}
 								// For IO type 3, only the upper half of the channels (index
 								// chnum/2 and above) get gain controls.
-								if (ConstData.IOTYPE_TBL[(int)mdlType_Ident] != 3 || (int)((byte)(chnum >> 1)) <= (int)apmask5)
+								if (ConstData.IOTYPE_TBL[mdlType_Ident] != 3 || (byte)(chnum >> 1) <= apmask5)
 								{
-									txtModGan[(int)apmask5].Visible = true;
+									txtModGan[apmask5].Visible = true;
 									ContBtnVisible(7, apmask5, true);
-									int gnum3 = (int)apmask5 * 2;
+									int gnum3 = apmask5 * 2;
 									btnModGan[gnum3].Visible = true;
 									btnModGan[gnum3 + 1].Visible = true;
 								}
@@ -933,15 +933,15 @@ namespace LwcV3
 				{
 					// Channels 2k and 2k+1 share bit k. The first channel whose bit is clear stops
 					// the scan early.
-					if (((int)(1 << ((int)apmask_ch >> 1 & 31) & (int)sp_inch_bm)) == 0)
+					if ((1 << (apmask_ch >> 1 & 31) & sp_inch_bm) == 0)
 					{
 						break;
 					}
 					apmask_ch += 1;
 				}
-				while ((int)apmask_ch < (int)chnum);
+				while (apmask_ch < chnum);
 			}
-			if ((int)apmask_ch == (int)chnum)
+			if (apmask_ch == chnum)
 			{
 				chkMod.Visible = false;
 				Acfrm13.frm3DisableCpyPstMenu(false, false);
@@ -953,14 +953,14 @@ namespace LwcV3
 			}
 			byte apmask_ch2;
 			apmask_ch2 = 0;
-			int pgnum = (int)ch * 2;
+			int pgnum = ch * 2;
 			do
 			{
 				// Hides the two group boxes of pair ch, at indices 2ch and 2ch+1.
-				txtModGrp[(int)apmask_ch2 + pgnum].Visible = false;
+				txtModGrp[apmask_ch2 + pgnum].Visible = false;
 				apmask_ch2 += 1;
 			}
-			while ((int)apmask_ch2 < 2);
+			while (apmask_ch2 < 2);
 			ContBtnVisible(1032, ch, false);
 			ContAesInParamVisible(chnum, sp_inch_bm);
 			ContBtnVisible(1024, ch, true);
@@ -1061,14 +1061,14 @@ namespace LwcV3
 			apmask = 0;
 			do
 			{
-				btnFmdGan[(int)apmask].Visible = false;
+				btnFmdGan[apmask].Visible = false;
 				if (apmask < 64)
 				{
 					ContBtnVisible(28672, apmask, false);
-					txtFmdGan[(int)apmask].Visible = false;
-					btnFmd48[(int)apmask].Visible = false;
-					btnFmdPad[(int)apmask].Visible = false;
-					btnFmdLmt[(int)apmask].Visible = false;
+					txtFmdGan[apmask].Visible = false;
+					btnFmd48[apmask].Visible = false;
+					btnFmdPad[apmask].Visible = false;
+					btnFmdLmt[apmask].Visible = false;
 				}
 				apmask += 1;
 			}
@@ -1079,7 +1079,7 @@ namespace LwcV3
 			apmask2 = 0;
 			do
 			{
-				imgFmdLvl[(int)apmask2].Image = GetLvlImage("w");
+				imgFmdLvl[apmask2].Image = GetLvlImage("w");
 				bool showCh;
 				if (Fs == 0)
 				{
@@ -1090,38 +1090,38 @@ namespace LwcV3
 					if (Fs == 1)
 					{
 						// Fs 1 keeps alternating 32-channel blocks: 0 to 31 and 64 to 95.
-						showCh = (int)((int)apmask2 >> 5 & 7) % 2 == 0;
+						showCh = (apmask2 >> 5 & 7) % 2 == 0;
 					}
 					else
 					{
 						// Fs 2 keeps one 16-channel block in each 64: 0 to 15 and 64 to 79. Fs
 						// values above 2 show no channels.
-						showCh = Fs == 2 && ((int)((int)apmask2 >> 4 & 15) % 4 == 0);
+						showCh = Fs == 2 && ((apmask2 >> 4 & 15) % 4 == 0);
 					}
 				}
 				if (showCh)
 				{
-					lblFmdCh[(int)apmask2].Visible = true;
-					txtFmdNam[(int)apmask2].Visible = true;
-					txtFmdRt[(int)apmask2].Visible = true;
-					imgFmdLvl[(int)apmask2].Visible = true;
+					lblFmdCh[apmask2].Visible = true;
+					txtFmdNam[apmask2].Visible = true;
+					txtFmdRt[apmask2].Visible = true;
+					imgFmdLvl[apmask2].Visible = true;
 					if (apmask2 < 64)
 					{
-						txtFmdGrp[(int)apmask2].Visible = true;
+						txtFmdGrp[apmask2].Visible = true;
 					}
-					ammask[(int)apmask2] = true;
+					ammask[apmask2] = true;
 				}
 				else
 				{
-					lblFmdCh[(int)apmask2].Visible = false;
-					txtFmdNam[(int)apmask2].Visible = false;
-					txtFmdRt[(int)apmask2].Visible = false;
-					imgFmdLvl[(int)apmask2].Visible = false;
+					lblFmdCh[apmask2].Visible = false;
+					txtFmdNam[apmask2].Visible = false;
+					txtFmdRt[apmask2].Visible = false;
+					imgFmdLvl[apmask2].Visible = false;
 					if (apmask2 < 64)
 					{
-						txtFmdGrp[(int)apmask2].Visible = false;
+						txtFmdGrp[apmask2].Visible = false;
 					}
-					ammask[(int)apmask2] = false;
+					ammask[apmask2] = false;
 				}
 				apmask2 += 1;
 			}
@@ -1137,30 +1137,30 @@ namespace LwcV3
 				{
 					do
 					{
-						if (((int)rmtAvail[(int)apmask2 >> 3] & 1 << (apmask2 % 8)) != 0)
+						if ((rmtAvail[apmask2 >> 3] & 1 << (apmask2 % 8)) != 0)
 						{
 							// Remote input i is drawn at row count+i, below the local rows.
-							int agnum = (int)apmask3 + (int)apmask2;
+							int agnum = apmask3 + apmask2;
 							int gyPos = agnum * 20 + 35;
 							if (apmask2 < apmask3)
 							{
-								txtFmdGan[(int)apmask2].Location = new Point(495, gyPos + 4);
-								txtFmdGan[(int)apmask2].Visible = true;
-								btnFmd48[(int)apmask2].Location = new Point(372, gyPos);
-								btnFmd48[(int)apmask2].Visible = true;
-								btnFmdPad[(int)apmask2].Location = new Point(412, gyPos);
-								btnFmdPad[(int)apmask2].Visible = true;
-								btnFmdLmt[(int)apmask2].Location = new Point(452, gyPos);
-								btnFmdLmt[(int)apmask2].Visible = true;
+								txtFmdGan[apmask2].Location = new Point(495, gyPos + 4);
+								txtFmdGan[apmask2].Visible = true;
+								btnFmd48[apmask2].Location = new Point(372, gyPos);
+								btnFmd48[apmask2].Visible = true;
+								btnFmdPad[apmask2].Location = new Point(412, gyPos);
+								btnFmdPad[apmask2].Visible = true;
+								btnFmdLmt[apmask2].Location = new Point(452, gyPos);
+								btnFmdLmt[apmask2].Visible = true;
 								ContBtnVisible(28672, apmask2, true);
 							}
 							byte danz = 0;
 							var agnumr = agnum * 2;
-							var agnf = (int)apmask2 * 2;
+							var agnf = apmask2 * 2;
 							do
 							{
-								btnFmdGan[agnf + (int)danz].Location = new Point(530, ((int)danz + agnumr) * 10 + 35);
-								btnFmdGan[agnf + (int)danz].Visible = true;
+								btnFmdGan[agnf + danz].Location = new Point(530, (danz + agnumr) * 10 + 35);
+								btnFmdGan[agnf + danz].Visible = true;
 								danz += 1;
 							}
 							while (danz < 2);
@@ -1177,23 +1177,23 @@ namespace LwcV3
 			ypos2 = 34;
 			do
 			{
-				if (ammask[(int)apos])
+				if (ammask[apos])
 				{
-					if (64 == (int)apos)
+					if (64 == apos)
 					{
 						ypos += 5;
 						ypos2 += 5;
 					}
-					lblFmdCh[(int)apos].Location = new Point(10, ypos);
-					txtFmdNam[(int)apos].Location = new Point(60, ypos2);
-					imgFmdLvl[(int)apos].Location = new Point(236, ypos + 6);
-					txtFmdRt[(int)apos].Location = new Point(315, ypos2);
+					lblFmdCh[apos].Location = new Point(10, ypos);
+					txtFmdNam[apos].Location = new Point(60, ypos2);
+					imgFmdLvl[apos].Location = new Point(236, ypos + 6);
+					txtFmdRt[apos].Location = new Point(315, ypos2);
 					if (apos < 64)
 					{
 						// Group boxes use a fixed Y based on their index rather than the packed
 						// position. This lines up only while channels 0 to 63 are all contiguous
 						// and visible.
-						txtFmdGrp[(int)apos].Location = new Point(265, (int)apos * 20 + 34);
+						txtFmdGrp[apos].Location = new Point(265, apos * 20 + 34);
 					}
 					ypos += 20;
 					ypos2 += 20;

@@ -526,7 +526,7 @@ namespace LwcV3
 			if (on_off)
 			{
 				//ONでbtnシリーズの色を変更
-				if ((int)param != 0)//上位に見せるパネルを反転表示
+				if (param != 0)//上位に見せるパネルを反転表示
 				{
 					for (byte i = 0; i < btnGAP.Length; i++)
 					{

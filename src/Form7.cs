@@ -844,7 +844,7 @@ namespace LwcV3
                     }
                     i++;
                 }
-                while ((long)i < (long)((ulong)this.splist.pNum));
+                while (i < (long)((ulong)this.splist.pNum));
             }
             GC.KeepAlive(this);
         }
@@ -1034,7 +1034,7 @@ namespace LwcV3
                     this.splist.Sltpnls[i].LbxChInfo.Width = width - 85;
                     i++;
                 }
-                while ((long)i < (long)((ulong)this.splist.pNum));
+                while (i < (long)((ulong)this.splist.pNum));
             }
 
             this.picChLstName.Size = new Size(areaFrm7Panel1.Width - 120, this.picChLstName.Height);
@@ -1465,7 +1465,7 @@ namespace LwcV3
                     {
                         long loopRtNo;
                         int wekSts;
-                        loopRtNo = (long)blk_cnt;
+                        loopRtNo = blk_cnt;
                         int blk;
                         blk = row;
                         wekSts = sameInputRow;
@@ -2262,7 +2262,7 @@ namespace LwcV3
                             return ret;
                         default:
                             if (type == 23 && 
-                                Acfrm17.frm7GetFs(uidx, (byte)(0)) != 0u)
+                                Acfrm17.frm7GetFs(uidx, 0) != 0u)
                             {
                                 ret = ch - 32;
                                 return ret;
@@ -2270,7 +2270,7 @@ namespace LwcV3
                             else if (slt_bx == 71)
                             {
                                 byte fsQT;
-                                fsQT = Acfrm17.frm7GetFs(uidx, (byte)(200 + 1));
+                                fsQT = Acfrm17.frm7GetFs(uidx, 200 + 1);
                                 if (fsQT != 0)
                                 {
                                     // Same shift as the input side of slots 72 and 82, but it
@@ -2732,7 +2732,7 @@ namespace LwcV3
             {
                 i =1;
             }
-            else {i = ((byte)((byte)(int.Parse(strCh) - 1)));}
+            else {i = (byte)(int.Parse(strCh) - 1); }
 
             GC.KeepAlive(this);
             return i;
@@ -3213,7 +3213,7 @@ namespace LwcV3
                             subch = ((subChStr == "") ? 0 : int.Parse(subChStr));
 
                             Acfrm17.frm7GetSltBxIDandType(curUidx, strCh1, ref slt_bx, ref tmpType, ref chnum, ref ver_rev);
-                            switch ((byte)slt_bx)
+                            switch (slt_bx)
                             {
                                 case 72:
                                 case 82:
@@ -3693,7 +3693,7 @@ namespace LwcV3
                     do
                     {
                         this.UpdateSlotPanel(uidx, slt_bx, ys + pos, newName, -1, 2);
-                        if (((int)ys) != subch)
+                        if (ys != subch)
                         {
                             this.ChgChNameOnDgv(uid, slt_bx, ch, ys, newName, false);
                         }
@@ -4379,11 +4379,11 @@ namespace LwcV3
                 }
                 str1 += ": " + title_txt + str2;
             }
-            graphics.DrawString(str1, titleFont, black, (float)margins.Left, (float)margins.Top);
+            graphics.DrawString(str1, titleFont, black, margins.Left, margins.Top);
             DateTime time;
             time = System.DateTime.Now;
             str1 = time.ToString();
-            graphics.DrawString(str1, normalFont, black, (float)(margins.Left + (width - 35)), (float)margins.Top);
+            graphics.DrawString(str1, normalFont, black, margins.Left + (width - 35), margins.Top);
 
             rowCond = 0;
             if (0 < strArray.Length)
@@ -4400,7 +4400,7 @@ namespace LwcV3
                     {
                         titleYAdj = margins.Top + 7;
                     }
-                    graphics.DrawString(strArray[k], normalFont, black, (float)(margins.Left + rowCond + 1), (float)titleYAdj);
+                    graphics.DrawString(strArray[k], normalFont, black, margins.Left + rowCond + 1, titleYAdj);
                     rowCond += colWidths[k];
                     k++;
                 }
@@ -4436,12 +4436,12 @@ namespace LwcV3
                                 str1 = (string)this.dgvRtLst.Rows[(page * pageRowCnt) + rowDisp].Cells[1].Value;
                             }
 
-                            graphics.DrawString(str1, titleFont, black, (float)(margins.Left + rowCond + 2), (float)(margins.Top + (rowDisp * 5) + 17));
+                            graphics.DrawString(str1, titleFont, black, margins.Left + rowCond + 2, margins.Top + (rowDisp * 5) + 17);
                         }
                         else
                         {
                             str1 = (string)this.dgvRtLst.Rows[(page * pageRowCnt) + rowDisp].Cells[j].Value;
-                            graphics.DrawString(str1, normalFont, black, (float)(margins.Left + rowCond + 2), (float)(margins.Top + (rowDisp * 5) + 17));
+                            graphics.DrawString(str1, normalFont, black, margins.Left + rowCond + 2, margins.Top + (rowDisp * 5) + 17);
                         }
                     }
                     else
@@ -4524,7 +4524,7 @@ namespace LwcV3
             int pageNo = page + 1;
             str1 = "page " + pageNo.ToString() + " / " + str1;
             int pageY = margins.Top + (pageRowCnt * 5) + 19;
-            graphics.DrawString(str1, normalFont, black, (float)(margins.Left + (((width / 2)) - 12)), (float)pageY);
+            graphics.DrawString(str1, normalFont, black, margins.Left + (((width / 2)) - 12), pageY);
             // ToPage is one-based, so page, which is now the next zero-based page, equals it after
             // the last requested page.
             if (e.HasMorePages)
@@ -4565,9 +4565,9 @@ namespace LwcV3
                 last_idx = this.cbxChLstUid.Items.Count - 1;
                 // Scrolling to the last unit first and then to the chosen one makes the chosen
                 // label land at the top. ScrollControlIntoView scrolls only as far as needed.
-                this.pnlChLst.ScrollControlIntoView((Control)this.lblRtUid[last_idx]);
+                this.pnlChLst.ScrollControlIntoView(this.lblRtUid[last_idx]);
                 this.pnlChLst.ScrollControlIntoView
-                    ((Control)this.lblRtUid[this.cbxChLstUid.SelectedIndex]);
+                    (this.lblRtUid[this.cbxChLstUid.SelectedIndex]);
             }
             this.cbxChLstUid.Visible = false;
             GC.KeepAlive(this);
@@ -4651,7 +4651,7 @@ namespace LwcV3
             }
             if (trgRow != this.dgvRtLst.RowCount)
             {
-                this.dgvRtLst.FirstDisplayedScrollingRowIndex = (int)trgRow;
+                this.dgvRtLst.FirstDisplayedScrollingRowIndex = trgRow;
             }
             this.cbxRtLst.Visible = false;
             GC.KeepAlive(this);
