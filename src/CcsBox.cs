@@ -420,11 +420,11 @@ namespace LwcV3
       // wraps.
       do
       {
-        this.vslt[(int) index] = byte.MaxValue;
-        this.vch[(int) index] = byte.MaxValue;
+        this.vslt[index] = byte.MaxValue;
+        this.vch[index] = byte.MaxValue;
         ++index;
       }
-      while (index < (byte) 10);
+      while (index < 10);
       // Sized for the largest unit; the field notes give four rtno and gain entries on px and
       // eight on cb.
       this.gain = new byte[8];
@@ -441,8 +441,8 @@ namespace LwcV3
       this.name = new string[10];
       this.nameT = new string[10];
       this.vsbp = 0;
-      this.rev = (byte) 0;
-      this.rev_real = (byte) 0;
+      this.rev = 0;
+      this.rev_real = 0;
       this.nofdr = false;
     }
 
@@ -473,32 +473,32 @@ namespace LwcV3
       {
         // In modes 0 and 1 nameT is written first, so it keeps the new name even when name already
         // matched.
-        if ((int) mode == 0)
+        if (mode == 0)
         {
-          this.nameT[(int) ch] = name;
-          this.name[(int) ch] = this.nameT[(int) ch];
+          this.nameT[ch] = name;
+          this.name[ch] = this.nameT[ch];
           return 0;
         }
-        if ((int) mode == 1)
+        if (mode == 1)
         {
-          this.nameT[(int) ch] = name;
-          if (name != this.name[(int) ch])
+          this.nameT[ch] = name;
+          if (name != this.name[ch])
           {
-            this.name[(int) ch] = name;
+            this.name[ch] = name;
             return 1;
           }
           return 0;
         }
-        if ((int) mode == 2)
+        if (mode == 2)
         {
-          this.nameT[(int) ch] = name;
+          this.nameT[ch] = name;
           return 0;
         }
-        if ((int) mode == 3)
+        if (mode == 3)
         {
-          if (name != this.name[(int) ch])
+          if (name != this.name[ch])
           {
-            this.name[(int) ch] = name;
+            this.name[ch] = name;
             return 1;
           }
           return 0;
@@ -520,9 +520,9 @@ namespace LwcV3
     /// </summary>
     public byte BoxChMax()
     {
-      if ((int) this.type >= 4)
-        return (byte) (((int) this.chnum & 15) + ((int) this.chnum >> 4));
-      return (byte) ((int) (this.chnum >> 4) + 2);
+      if (type >= 4)
+        return (byte) ((chnum & 15) + (chnum >> 4));
+      return (byte) ((this.chnum >> 4) + 2);
     }
 
     /// <summary>
@@ -530,7 +530,7 @@ namespace LwcV3
     /// </summary>
     public string ReadBoxName(byte ch)
     {
-      return this.name[(int) ch];
+      return this.name[ch];
     }
 
     /// <summary>

@@ -456,7 +456,7 @@ namespace LwcV3
             frm3.lblSdi6.Visible = !has;
             SelIdx(frm3.cbxSdiChNum, lu.SdiChNumT);
             frm3.ChangeBackColorCbx(0, 0, lu.SdiChNumT != lu.SdiChNum, false);
-            SelIdx(frm3.cbxSdiFmt, Math.Min((int)lu.SdiFmtT, frm3.cbxSdiFmt.Items.Count - 1));
+            SelIdx(frm3.cbxSdiFmt, Math.Min(lu.SdiFmtT, frm3.cbxSdiFmt.Items.Count - 1));
             frm3.ChangeBackColorCbx(1, 0, lu.SdiFmtT != lu.SdiFmt, false);
             for (int ch = 0; ch < frm3.cbxSdiDir.Length && ch < 4; ch++)
             {
@@ -538,7 +538,7 @@ namespace LwcV3
             frm3.cbxSysCmr.SelectedIndex = mst;
             for (int i = 0; i < frm3.rdbSysClk.Length; i++)
                 frm3.rdbSysClk[i].Checked = i == sysParams.ClkSrc;
-            frm3.lblSysClkStt.Text = (mst < 0) ? "" : frm3.cbxSysCmr.Items[mst] + " : " + frm3.rdbSysClk[Math.Min((int)sysParams.ClkSrc, frm3.rdbSysClk.Length - 1)].Text;
+            frm3.lblSysClkStt.Text = (mst < 0) ? "" : frm3.cbxSysCmr.Items[mst] + " : " + frm3.rdbSysClk[Math.Min(sysParams.ClkSrc, frm3.rdbSysClk.Length - 1)].Text;
             return 0;
         }
 

@@ -63,7 +63,7 @@ namespace LwcV3
                     byte ident = (m == null) ? (byte)0 : MdlType(m.type, m.hard);
                     byte io = ConstData.IOTYPE_TBL[ident];
                     Rectangle r = Form3.AppSlotRect(lu.Nos, s);
-                    string key = (ident == 1) ? "Mic4ChF.gif" : (ident == 23) ? "MadiF.gif" : string.Format(ImgByIoType[Math.Min((int)io, ImgByIoType.Length - 1)], (m != null && m.chnum > 4) ? 8 : 4);
+                    string key = (ident == 1) ? "Mic4ChF.gif" : (ident == 23) ? "MadiF.gif" : string.Format(ImgByIoType[Math.Min(io, ImgByIoType.Length - 1)], (m != null && m.chnum > 4) ? 8 : 4);
                     mdl[s] = frm3.imgLstMod.Images[key] ?? frm3.imgLstMod.Images["BlankForSlt_n.gif"];
                     // arrows over the slot: bit0 = signal into the unit, bit1 = out of it
                     arrowsDirMap[s] = (byte)((io == 1 || io == 5) ? 1 : (io == 2) ? 2 : (io == 3 || io == 4) ? 3 : 0);

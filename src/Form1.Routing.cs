@@ -602,7 +602,7 @@ namespace LwcV3
                 RestructRtGrpUserList(LWBs, false, false, ref grpRes);
             RtGroup g = RtGrps[grp - 1];
             string s = (g.NumOfmem != 0) ? "[ L" + grp + " ]" : "";
-            for (int i = 0; i < Math.Min((int)g.NumOfmem, g.Member.Length); i++)
+            for (int i = 0; i < Math.Min(g.NumOfmem, g.Member.Length); i++)
             {
                 GrpMem m = g.Member[i];
                 RT_CH c = new RT_CH { Uidx = IndexOfUnitId(m.uid), SltBx = m.slot, Ch = m.ch };
