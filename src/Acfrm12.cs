@@ -39,11 +39,11 @@ namespace LwcV3
                 // A selected box (index other than 0xff) takes priority over a selected slot.
                 if (Form1obj.SeldBoxIdx != 0xff)
                 {
-                    Form3obj.tabControl2.SelectedIndex = 2;
+                    Form3obj.tabControl2.SelectedIndex = Form3.TABINDEX_BOXPLUG;
                 }
                 else if (Form1obj.SeldSlot != 0xff)
                 {
-                    Form3obj.tabControl2.SelectedIndex = 1;
+                    Form3obj.tabControl2.SelectedIndex = Form3.TABINDEX_MODEL;
                 }
             }
         }
@@ -106,7 +106,7 @@ namespace LwcV3
                     // module change.
                     if (200 <= Form1obj.SeldSlot)
                     {
-                        Form3obj.tabControl2.SelectedIndex = 1;
+                        Form3obj.tabControl2.SelectedIndex = Form3.TABINDEX_MODEL;
                     }
 
                     // When ChgModule returns true, a warning is shown and the offline config and

@@ -1078,7 +1078,7 @@ namespace LwcV3
 			bool sld;
 			Form3 form2 = (Form3)Application.OpenForms["Form3"];
 			// Runs only while the second tab of the lower tab control is shown.
-			if ((form1.SeldUnit != 61166 && (form1.SeldSlot != 255) && (form2.tabControl2.SelectedIndex == 1)))
+			if ((form1.SeldUnit != 61166 && (form1.SeldSlot != 255) && (form2.tabControl2.SelectedIndex == Form3.TABINDEX_MODEL)))
 			{
 				Module lm_slt;
 				lm_slt = form1.LWBs.Units[form1.IndexOfUnitId(form1.SeldUnit)].LwbMod[form1.SeldSlot];

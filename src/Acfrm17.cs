@@ -666,7 +666,7 @@ namespace LwcV3
                 uA.LwbMod[sltbx].nameT[ch_rev] = name;       // `Temp´ value is changed.
                 uA.LwbMod[sltbx].name[ch_rev] = name;        // Permanent value is also changed.
 
-                if ((f3.tabControl2.SelectedIndex == 1)
+                if ((f3.tabControl2.SelectedIndex == Form3.TABINDEX_MODEL)
                     && (uA.Id == f1.SeldUnit)
                     && (sltbx == f1.SeldSlot)
                 )
@@ -709,7 +709,7 @@ namespace LwcV3
                         cA.Name[ch] = name;
                     }
 
-                    if (f3.tabControl2.SelectedIndex == 2
+                    if (f3.tabControl2.SelectedIndex == Form3.TABINDEX_BOXPLUG
                         && uA.Id == f1.SeldUnit
                         && f1.IdxOfBox(uA, cA.Id) == f1.SeldBoxIdx
                     )

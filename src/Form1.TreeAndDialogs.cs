@@ -124,8 +124,8 @@ namespace LwcV3
             if (n == null)
                 return;
             frm2.treeView1.SelectedNode = n;
-            if (force && slot < 50 && frm3.tabControl2.SelectedIndex != 1)
-                frm3.tabControl2.SelectedIndex = 1;
+            if (force && slot < 50 && frm3.tabControl2.SelectedIndex != Form3.TABINDEX_MODEL)
+                frm3.tabControl2.SelectedIndex = Form3.TABINDEX_MODEL;
         }
 
         // Selects the n-th box (panel order) of the selected N-MUX4.

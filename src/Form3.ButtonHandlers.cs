@@ -412,7 +412,7 @@ namespace LwcV3
 			Acfrm13.frm3ApplyStaEnd(9, 0);	//Source Clock動作前ステータス
 
 			// Tab index 4 sends source id 100; every other tab sends 0.
-			byte stId = (tabControl2.SelectedIndex == 4) ? (byte)100 : (byte)0;
+			byte stId = (tabControl2.SelectedIndex == TABINDEX_MADI) ? (byte)100 : (byte)0;
 
 			Acfrm13.frm3ContSrc(stId);
 		// 動作後ステータス設定
@@ -427,7 +427,7 @@ namespace LwcV3
 		// 動作前ステータス設定
 			Acfrm13.frm3ApplyStaEnd(19, 0);
 
-			bool mode = (tabControl2.SelectedIndex == 4) ? true : false;
+			bool mode = (tabControl2.SelectedIndex == TABINDEX_MADI) ? true : false;
 
 			Acfrm13.frm3ContMADI_Param(1, mode);
 
@@ -442,7 +442,7 @@ namespace LwcV3
 		// 動作前ステータス設定
 			Acfrm13.frm3ApplyStaEnd(22, 0);
 
-			bool mode = (tabControl2.SelectedIndex == 4) ? true : false;
+			bool mode = (tabControl2.SelectedIndex == TABINDEX_MADI) ? true : false;
 
 			Acfrm13.frm3ContMADI_Param(2, mode);
 
@@ -457,7 +457,7 @@ namespace LwcV3
 		// 動作前ステータス設定
 			Acfrm13.frm3ApplyStaEnd(20, 0);
 
-			bool mode = (tabControl2.SelectedIndex == 4) ? true : false;
+			bool mode = (tabControl2.SelectedIndex == TABINDEX_MADI) ? true : false;
 
 			Acfrm13.frm3ContMADI_Param(4, mode);
 

@@ -369,9 +369,9 @@ namespace LwcV3
 
    private void Upd_pnlMADIPrmPosSiz(bool init)
    {
-      // Only on the MADI tab during initialisation is the rate box hidden and the parameter panel
-      // reset to its 179 by 50 image.
-      if (this.tabControl2.SelectedIndex == 1/*tabMADI*/ && init)
+      // Only on the I/O module tab, which holds a MADI module's parameter panel, during
+      // initialisation is the rate box hidden and the panel reset to its 179 by 50 image.
+      if (this.tabControl2.SelectedIndex == TABINDEX_MODEL && init)
       {
          cbxMADIFs.Visible = false;
             
