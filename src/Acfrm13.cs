@@ -25,7 +25,7 @@ namespace LwcV3
 				form1.set_changed = true;
 			}
 			ConstData constData = new ConstData();
-			Form4 form2 = (Form4)Application.OpenForms["Form4"];
+			Form4 form4 = (Form4)Application.OpenForms["Form4"];
 			string BackColor;
 			str = null;
 			if (end_and_chg != 0)
@@ -117,7 +117,7 @@ namespace LwcV3
 			}
 			if (show)
 			{
-				form2.AddStatusComment(str, 17, BackColor, false);
+				form4.AddStatusComment(str, 17, BackColor, false);
 			}
 		}
 		public static void frm3UpperTabChanged(int tab_id)
@@ -291,7 +291,7 @@ namespace LwcV3
 			byte rtn_slt;
 			byte ch_idx;
 			int rtno;
-			Form3 form2 = (Form3)Application.OpenForms["Form3"];
+			Form3 form3 = (Form3)Application.OpenForms["Form3"];
 			if (form1.SeldUnit != 61166)
 			{
 				lwbUnit2 = form1.LWBs.Units[form1.IndexOfUnitId(form1.SeldUnit)];
@@ -347,7 +347,7 @@ namespace LwcV3
 					}
 					if ((last_info_str != ""))
 					{
-						form2.SetToolTip2lblApp(false, lbl_idx, last_info_str);
+						form3.SetToolTip2lblApp(false, lbl_idx, last_info_str);
 					}
 				}
 			}
@@ -571,7 +571,7 @@ namespace LwcV3
 			ConstData constData = new ConstData();
 			Form1 form1 = (Form1)Application.OpenForms["Form1"];
 			LwbUnit lwbUnit = new LwbUnit();
-			Form3 form2 = (Form3)Application.OpenForms["Form3"];
+			Form3 form3 = (Form3)Application.OpenForms["Form3"];
 			int lohngain = 0;
 			if ((form1.SeldUnit != 61166))
 			{
@@ -654,11 +654,11 @@ namespace LwcV3
 					}
 					if ((rtno == lohngain))
 					{
-						form2.ChangeBackColor(i_o, ch, false);
+						form3.ChangeBackColor(i_o, ch, false);
 					}
 					else
 					{
-						form2.ChangeBackColor(i_o, ch, true);
+						form3.ChangeBackColor(i_o, ch, true);
 					}
 				}
 			}
@@ -688,13 +688,13 @@ namespace LwcV3
 				lwbUnit.LwbMod[form1.SeldSlot].intcmRtnoT[pnl_shft] = rtno;
 				org = lwbUnit.LwbMod[form1.SeldSlot].intcmRtno[pnl_shft];
 			}
-			Form3 form2 = (Form3)Application.OpenForms["Form3"];
+			Form3 form3 = (Form3)Application.OpenForms["Form3"];
 			if ((rtno == org))
 			{
-				form2.ChangeBackColor(1, ch, false);
+				form3.ChangeBackColor(1, ch, false);
 				return;
 			}
-			form2.ChangeBackColor(1, ch, true);
+			form3.ChangeBackColor(1, ch, true);
 		}
 		public static void frm3ChangingModGroup(byte ch, int grp, byte target)
 		{
@@ -721,18 +721,18 @@ namespace LwcV3
 				org = lwbUnit.Emb_Grp[ch];
 				ctrl_obj = 26;
 			}
-			Form3 form2 = (Form3)Application.OpenForms["Form3"];
+			Form3 form3 = (Form3)Application.OpenForms["Form3"];
 			if ((grp == org))
 			{
-				form2.ChangeBackColor(ctrl_obj, ch, false);
+				form3.ChangeBackColor(ctrl_obj, ch, false);
 				return;
 			}
-			form2.ChangeBackColor(ctrl_obj, ch, true);
+			form3.ChangeBackColor(ctrl_obj, ch, true);
 		}
 		public static string frm3ChangingModChName(byte ch, string name, byte target, int selStart, ref int sel)
 		{
 			Form1 form1 = (Form1)Application.OpenForms["Form1"];
-			Form3 form2 = (Form3)Application.OpenForms["Form3"];
+			Form3 form3 = (Form3)Application.OpenForms["Form3"];
 			// Names hold single-byte characters only: full-width letters become half-width, other
 			// characters are dropped and the caret moves back by those dropped before it.
 			char[] chrs = new char[name.Length];
@@ -802,7 +802,7 @@ namespace LwcV3
 				cb_lin.NameT[idx] = name;
 				org = cb_lin.Name[idx];
 			}
-			form2.ChangeBackColor(ctrl_obj, ch, name != org);
+			form3.ChangeBackColor(ctrl_obj, ch, name != org);
 			return name;
 		}
 		public static void frm3ContMicParamMod(byte param, byte ch)
@@ -853,11 +853,11 @@ namespace LwcV3
 				lwbUnit2.LwbMod[form1.SeldSlot].intcmGainT[pnl_shft] = gain;
 				org = lwbUnit2.LwbMod[form1.SeldSlot].intcmGain[pnl_shft];
 			}
-			Form3 form2 = (Form3)Application.OpenForms["Form3"];
+			Form3 form3 = (Form3)Application.OpenForms["Form3"];
 			// Returns true only when the gain is back at its applied value and that value is 0.
 			if ((gain == org))
 			{
-				form2.ChangeBackColor(6, ch, false);
+				form3.ChangeBackColor(6, ch, false);
 				if ((gain == 0))
 				{
 					return true;
@@ -865,7 +865,7 @@ namespace LwcV3
 			}
 			else
 			{
-				form2.ChangeBackColor(6, ch, true);
+				form3.ChangeBackColor(6, ch, true);
 			}
 			return false;
 		}
@@ -1076,9 +1076,9 @@ namespace LwcV3
 			Form1 form1 = (Form1)Application.OpenForms["Form1"];
 			byte chnum;
 			bool sld;
-			Form3 form2 = (Form3)Application.OpenForms["Form3"];
+			Form3 form3 = (Form3)Application.OpenForms["Form3"];
 			// Runs only while the second tab of the lower tab control is shown.
-			if ((form1.SeldUnit != 61166 && (form1.SeldSlot != 255) && (form2.tabControl2.SelectedIndex == Form3.TABINDEX_MODEL)))
+			if ((form1.SeldUnit != 61166 && (form1.SeldSlot != 255) && (form3.tabControl2.SelectedIndex == Form3.TABINDEX_MODEL)))
 			{
 				Module lm_slt;
 				lm_slt = form1.LWBs.Units[form1.IndexOfUnitId(form1.SeldUnit)].LwbMod[form1.SeldSlot];
@@ -1106,7 +1106,7 @@ namespace LwcV3
 				{
 					sld = false;
 				}
-				form2.IndicateSeldCh(sld, form1.LvlCh, chnum);
+				form3.IndicateSeldCh(sld, form1.LvlCh, chnum);
 			}
 		}
 		public static byte frm3GetSrcChStrs(int kind, string[] strs)
@@ -1271,7 +1271,7 @@ namespace LwcV3
 		{
 			LwbUnit lwbUnit = new LwbUnit();
 			Form1 form1 = (Form1)Application.OpenForms["Form1"];
-			Form3 form2 = (Form3)Application.OpenForms["Form3"];
+			Form3 form3 = (Form3)Application.OpenForms["Form3"];
 			bool weng;
 			int bkwm;
 			byte uidx;
@@ -1293,26 +1293,26 @@ namespace LwcV3
 					lu_lin.MO_FsT = fs;
 					bkwm = 8;
 				}
-				form2.ChangeBackColorCbx((byte)bkwm, 0, weng, true);
+				form3.ChangeBackColorCbx((byte)bkwm, 0, weng, true);
 			}
 		}
 		public static void frm3ModFsChanged(byte fs, byte ch)
 		{
 			Form1 form1 = (Form1)Application.OpenForms["Form1"];
-			Form3 form2 = (Form3)Application.OpenForms["Form3"];
+			Form3 form3 = (Form3)Application.OpenForms["Form3"];
 			LwbUnit lwbUnit = new LwbUnit();
 			Module mm_lin = new Module();
 			mm_lin = form1.LWBs.Units[form1.IndexOfUnitId(form1.SeldUnit)].LwbMod[form1.SeldSlot];
 			bool weng;
 			weng = ((mm_lin.fs[ch] != fs) ? true : false);
 			mm_lin.fsT[ch] = fs;
-			form2.ChangeBackColorCbx(12, ch, weng, true);
+			form3.ChangeBackColorCbx(12, ch, weng, true);
 		}
 		public static void frm3TgnFsChanged(byte fs, byte ch)
 		{
 			int fs_bit;
 			Form1 form1 = (Form1)Application.OpenForms["Form1"];
-			Form3 form2 = (Form3)Application.OpenForms["Form3"];
+			Form3 form3 = (Form3)Application.OpenForms["Form3"];
 			LwbUnit lwbUnit = new LwbUnit();
 			LwbUnit lu_lin;
 			lu_lin = form1.LWBs.Units[form1.IndexOfUnitId(form1.SeldUnit)];
@@ -1323,19 +1323,19 @@ namespace LwcV3
 			weng = (((lu_lin.tg_Fs >> (ushort)fs_bit & 3) != fs) ? true : false);
 			// fs must fit in two bits; a larger value would also set bits of the next channel.
 			lu_lin.tg_FsT = (ushort)(lu_lin.tg_FsT & (~(3 << fs_bit)) | fs << fs_bit);
-			form2.ChangeBackColorCbx(10, ch, weng, true);
+			form3.ChangeBackColorCbx(10, ch, weng, true);
 		}
 		public static void frm3DlyFsChanged(byte fs, byte dlymdl)
 		{
 			Form1 form1 = (Form1)Application.OpenForms["Form1"];
-			Form3 form2 = (Form3)Application.OpenForms["Form3"];
+			Form3 form3 = (Form3)Application.OpenForms["Form3"];
 			LwbUnit lwbUnit = new LwbUnit();
 			LwbUnit lu_lin;
 			lu_lin = form1.LWBs.Units[form1.IndexOfUnitId(form1.SeldUnit)];
 			bool weng;
 			weng = ((lu_lin.Dly_Fs[dlymdl] != fs) ? true : false);
 			lu_lin.Dly_FsT[dlymdl] = fs;
-			form2.ChangeBackColorCbx(11, 0, weng, true);
+			form3.ChangeBackColorCbx(11, 0, weng, true);
 		}
 		public static void frm3UpdateBox()
 		{
@@ -1362,7 +1362,7 @@ namespace LwcV3
 			CcsBox ccsBox2 = new CcsBox();
 			CcsBox cb_lin;
 			cb_lin = form1.LWBs.Units[form1.IndexOfUnitId(form1.SeldUnit)].Boxes[form1.SeldBoxIdx];
-			Form3 form2 = (Form3)Application.OpenForms["Form3"];
+			Form3 form3 = (Form3)Application.OpenForms["Form3"];
 			switch ((target))
 			{
 				case 0:
@@ -1370,11 +1370,11 @@ namespace LwcV3
 						cb_lin.RtNoT[ch] = rtno;
 						if ((cb_lin.RtNo[ch] == rtno))
 						{
-							form2.ChangeBackColor(2, ch, false);
+							form3.ChangeBackColor(2, ch, false);
 						}
 						else
 						{
-							form2.ChangeBackColor(2, ch, true);
+							form3.ChangeBackColor(2, ch, true);
 						}
 					}
 					break;
@@ -1385,11 +1385,11 @@ namespace LwcV3
 						cb_lin.IntCmRtNoT[pnl_shft] = rtno;
 						if ((cb_lin.IntCmRtNo[pnl_shft] == rtno))
 						{
-							form2.ChangeBackColor(3, ch, false);
+							form3.ChangeBackColor(3, ch, false);
 						}
 						else
 						{
-							form2.ChangeBackColor(3, ch, true);
+							form3.ChangeBackColor(3, ch, true);
 						}
 					}
 					break;
@@ -1400,11 +1400,11 @@ namespace LwcV3
 						cb_lin.RtNoT[i] = rtno;
 						if ((cb_lin.RtNo[i] == rtno))
 						{
-							form2.ChangeBackColor(16, ch, false);
+							form3.ChangeBackColor(16, ch, false);
 						}
 						else
 						{
-							form2.ChangeBackColor(16, ch, true);
+							form3.ChangeBackColor(16, ch, true);
 						}
 					}
 					break;
@@ -1422,19 +1422,19 @@ namespace LwcV3
 			// 0, 9, 18 and so on are panel-level.
 			pnl_shft = (byte)(((uint)ch >> 3) * 9u + (uint)(ch % 8) + 1u);
 			cb_lin.IntCmRtNoT[pnl_shft] = rtno;
-			Form3 form2 = (Form3)Application.OpenForms["Form3"];
+			Form3 form3 = (Form3)Application.OpenForms["Form3"];
 			if ((cb_lin.IntCmRtNo[pnl_shft] == rtno))
 			{
-				form2.ChangeBackColor(4, ch, false);
+				form3.ChangeBackColor(4, ch, false);
 				return;
 			}
-			form2.ChangeBackColor(4, ch, true);
+			form3.ChangeBackColor(4, ch, true);
 		}
 		public static void frm3ChangingBoxGroup(byte ch, int grp, bool isMain)
 		{
 			CcsBox ccsBox = new CcsBox();
 			Form1 form1 = (Form1)Application.OpenForms["Form1"];
-			Form3 form2 = (Form3)Application.OpenForms["Form3"];
+			Form3 form3 = (Form3)Application.OpenForms["Form3"];
 			LwbUnit lwbUnit = new LwbUnit();
 			CcsBox ccsBox2 = new CcsBox();
 			CcsBox cb_lin;
@@ -1444,11 +1444,11 @@ namespace LwcV3
 				cb_lin.GrpT[ch] = (byte)grp;
 				if ((cb_lin.Grp[ch] == grp))
 				{
-					form2.ChangeBackColor(10, ch, false);
+					form3.ChangeBackColor(10, ch, false);
 				}
 				else
 				{
-					form2.ChangeBackColor(10, ch, true);
+					form3.ChangeBackColor(10, ch, true);
 				}
 			}
 			else
@@ -1458,11 +1458,11 @@ namespace LwcV3
 				cb_lin.GrpT[i] = (byte)grp;
 				if ((cb_lin.Grp[i] == grp))
 				{
-					form2.ChangeBackColor(11, ch, false);
+					form3.ChangeBackColor(11, ch, false);
 				}
 				else
 				{
-					form2.ChangeBackColor(11, ch, true);
+					form3.ChangeBackColor(11, ch, true);
 				}
 			}
 		}
@@ -1485,12 +1485,12 @@ namespace LwcV3
 		{
 			CcsBox ccsBox = new CcsBox();
 			Form1 form1 = (Form1)Application.OpenForms["Form1"];
-			Form3 form2 = (Form3)Application.OpenForms["Form3"];
+			Form3 form3 = (Form3)Application.OpenForms["Form3"];
 			LwbUnit lwbUnit = new LwbUnit();
 			CcsBox ccsBox2 = new CcsBox();
 			CcsBox cb_lin;
 			cb_lin = form1.LWBs.Units[form1.IndexOfUnitId(form1.SeldUnit)].Boxes[form1.SeldBoxIdx];
-			if (form2.PadAdded && (cb_lin.Pad & 1 << ch) != 0)
+			if (form3.PadAdded && (cb_lin.Pad & 1 << ch) != 0)
 			{
 				gain = (byte)(gain + 25);
 			}
@@ -1501,11 +1501,11 @@ namespace LwcV3
 			// padded value.
 			if (((byte)(cb_lin.Gain[ch] - 72) == gain))
 			{
-				form2.ChangeBackColor(8, ch, false);
+				form3.ChangeBackColor(8, ch, false);
 			}
 			else
 			{
-				form2.ChangeBackColor(8, ch, true);
+				form3.ChangeBackColor(8, ch, true);
 			}
 		}
 		public static void frm3Chg1dBBoxGain(byte btn)
@@ -1539,7 +1539,7 @@ namespace LwcV3
 		public static bool frm3ChangingBoxCpGain(byte ch, byte gain)
 		{
 			Form1 form1 = (Form1)Application.OpenForms["Form1"];
-			Form3 form2 = (Form3)Application.OpenForms["Form3"];
+			Form3 form3 = (Form3)Application.OpenForms["Form3"];
 			LwbUnit lwbUnit = new LwbUnit();
 			CcsBox ccsBox = new CcsBox();
 			CcsBox cb_lin;
@@ -1547,7 +1547,7 @@ namespace LwcV3
 			cb_lin.IntCmGainT[ch] = gain;
 			if ((cb_lin.IntCmGain[ch] == gain))
 			{
-				form2.ChangeBackColor(9, ch, false);
+				form3.ChangeBackColor(9, ch, false);
 				// Same rule as the module version: true only for an unchanged gain of 0.
 				if ((gain == 0))
 				{
@@ -1556,7 +1556,7 @@ namespace LwcV3
 			}
 			else
 			{
-				form2.ChangeBackColor(9, ch, true);
+				form3.ChangeBackColor(9, ch, true);
 			}
 			return false;
 		}
@@ -1694,7 +1694,7 @@ namespace LwcV3
 		public static void frm3ChangingDelayTime(bool first, float dly_time, byte inFrames)
 		{
 			Form1 form1 = (Form1)Application.OpenForms["Form1"];
-			Form3 form2 = (Form3)Application.OpenForms["Form3"];
+			Form3 form3 = (Form3)Application.OpenForms["Form3"];
 			LwbUnit lwbUnit = new LwbUnit();
 			if ((form1.SeldUnit != 61166))
 			{
@@ -1718,7 +1718,7 @@ namespace LwcV3
 					{
 						dly_val = 48;
 						double max_time = 48 * 20.83;
-						form2.SetTxtDlyTim(max_time.ToString("F"));
+						form3.SetTxtDlyTim(max_time.ToString("F"));
 					}
 				}
 				else if ((1d <= dly_time && dly_time <= 5460f))
@@ -1732,14 +1732,14 @@ namespace LwcV3
 					// Zero is raised to the 1 ms minimum, 1 | 32768 = 32769, and the text box is
 					// corrected to match.
 					dly_val = 32769;
-					form2.SetTxtDlyTim("1");
+					form3.SetTxtDlyTim("1");
 				}
 				else
 				{
 					// Anything else is clamped to the 5460 ms maximum, 5460 | 32768 = 38228. That
 					// includes negatives, values above 5460 and values between 0 and 1.
 					dly_val = 38228;
-					form2.SetTxtDlyTim("5460");
+					form3.SetTxtDlyTim("5460");
 				}
 				LwbUnit lu_lin;
 				lu_lin = form1.LWBs.Units[form1.IndexOfUnitId(form1.SeldUnit)];
@@ -1750,7 +1750,7 @@ namespace LwcV3
 				// the stored value is unchanged.
 				if ((inFrames != 0 && dly_time < 20.83))
 				{
-					form2.ChangeBackColor(28, 0, true);
+					form3.ChangeBackColor(28, 0, true);
 				}
 				else if ((org == dly_val))
 				{
@@ -1759,13 +1759,13 @@ namespace LwcV3
 						// When nothing changed in frame mode, the text box is rewritten to the
 						// exact frame multiple, for example 4 frames as 83.32.
 						float disp_time = (float)(dly_val * (double)20.83f);
-						form2.SetTxtDlyTim(disp_time.ToString("F2"));
+						form3.SetTxtDlyTim(disp_time.ToString("F2"));
 					}
-					form2.ChangeBackColor(28, 0, false);
+					form3.ChangeBackColor(28, 0, false);
 				}
 				else
 				{
-					form2.ChangeBackColor(28, 0, true);
+					form3.ChangeBackColor(28, 0, true);
 				}
 			}
 		}
@@ -1823,7 +1823,7 @@ namespace LwcV3
 			byte cbx_ch = 0;
 			byte org = 0;
 			Form1 form1 = (Form1)Application.OpenForms["Form1"];
-			Form3 form2 = (Form3)Application.OpenForms["Form3"];
+			Form3 form3 = (Form3)Application.OpenForms["Form3"];
 			ConstData constData = new ConstData();
 			LwbUnit lwbUnit = new LwbUnit();
 			if ((form1.SeldUnit != 61166))
@@ -1864,11 +1864,11 @@ namespace LwcV3
 				}
 				if ((org == val))
 				{
-					form2.ChangeBackColorCbx(param, cbx_ch, false, true);
+					form3.ChangeBackColorCbx(param, cbx_ch, false, true);
 				}
 				else
 				{
-					form2.ChangeBackColorCbx(param, cbx_ch, true, true);
+					form3.ChangeBackColorCbx(param, cbx_ch, true, true);
 				}
 			}
 		}
@@ -1912,7 +1912,7 @@ namespace LwcV3
 		public static void frm3ChangingSerCOM_Fmt(byte port, byte fmt)
 		{
 			Form1 form1 = (Form1)Application.OpenForms["Form1"];
-			Form3 form2 = (Form3)Application.OpenForms["Form3"];
+			Form3 form3 = (Form3)Application.OpenForms["Form3"];
 			ConstData constData = new ConstData();
 			LwbUnit lwbUnit = new LwbUnit();
 			if ((form1.SeldUnit != 61166))
@@ -1922,11 +1922,11 @@ namespace LwcV3
 				lu_lin.SerialFmtT[port] = fmt;
 				if ((lu_lin.SerialFmt[port] == fmt))
 				{
-					form2.ChangeBackColorCbx(4, port, false, true);
+					form3.ChangeBackColorCbx(4, port, false, true);
 				}
 				else
 				{
-					form2.ChangeBackColorCbx(4, port, true, true);
+					form3.ChangeBackColorCbx(4, port, true, true);
 				}
 			}
 		}
@@ -2001,7 +2001,7 @@ namespace LwcV3
 		public static void frm3ChangingFgiRouting(byte ch, int rtno)
 		{
 			Form1 form1 = (Form1)Application.OpenForms["Form1"];
-			Form3 form2 = (Form3)Application.OpenForms["Form3"];
+			Form3 form3 = (Form3)Application.OpenForms["Form3"];
 			LwbUnit lwbUnit = new LwbUnit();
 			if ((form1.SeldUnit != 61166))
 			{
@@ -2010,18 +2010,18 @@ namespace LwcV3
 				lu_lin.GpiO_RtnoT[ch] = (byte)rtno;
 				if ((lu_lin.GpiO_Rtno[ch] == rtno))
 				{
-					form2.ChangeBackColor(29, ch, false);
+					form3.ChangeBackColor(29, ch, false);
 				}
 				else
 				{
-					form2.ChangeBackColor(29, ch, true);
+					form3.ChangeBackColor(29, ch, true);
 				}
 			}
 		}
 		public static int frm3UpdateSystemParams(bool updSer, bool updClk)
 		{
 			Form1 form1 = (Form1)Application.OpenForms["Form1"];
-			Form3 form2 = (Form3)Application.OpenForms["Form3"];
+			Form3 form3 = (Form3)Application.OpenForms["Form3"];
 			LwbUnit lwbUnit = new LwbUnit();
 			int returnStatus;
 			if (updClk)
@@ -2032,7 +2032,7 @@ namespace LwcV3
 			{
 				returnStatus = 0;
 			}
-			form2.resetCheckBoxChecked();
+			form3.resetCheckBoxChecked();
 			if ((updSer && returnStatus == 0))
 			{
 				byte i;
@@ -2062,7 +2062,7 @@ namespace LwcV3
 				{
 					def_fs = 3;
 				}
-				form2.SetTextOfCbxSysDfs(def_fs);
+				form3.SetTextOfCbxSysDfs(def_fs);
 			}
 			return returnStatus;
 		}
@@ -2343,7 +2343,7 @@ namespace LwcV3
 		public static void frm3UpdateUnitStatus(bool uno_chg, bool rd_uconf, bool fs_chg)
 		{
 			Form1 form1 = (Form1)Application.OpenForms["Form1"];
-			Form3 form2 = (Form3)Application.OpenForms["Form3"];
+			Form3 form3 = (Form3)Application.OpenForms["Form3"];
 			LwbUnit lwbUnit = new LwbUnit();
 			bool rd_chg = false;
 			// The unit configuration is read again only when Mode is not 0 and rd_uconf is set. If
@@ -2367,12 +2367,12 @@ namespace LwcV3
 					}
 					bool locked;
 					locked = (lu_lin.Lock != 0);
-					form2.updateUnitStsDisplay(i, lu_lin.Name, lu_lin.OutClkFmt, lu_lin.LgcyMdlFs, lu_lin.No_dot, locked, no_comm);
+					form3.updateUnitStsDisplay(i, lu_lin.Name, lu_lin.OutClkFmt, lu_lin.LgcyMdlFs, lu_lin.No_dot, locked, no_comm);
 					// Redrawing from the units clears every change mark in their rows.
-					form2.ChangeBackColor(15, i, false);
-					form2.ChangeBackColorCbx(5, i, false, false);
-					form2.ChangeBackColorCbx(6, i, false, false);
-					form2.ChangeBackColorCbx(7, i, false, false);
+					form3.ChangeBackColor(15, i, false);
+					form3.ChangeBackColorCbx(5, i, false, false);
+					form3.ChangeBackColorCbx(6, i, false, false);
+					form3.ChangeBackColorCbx(7, i, false, false);
 				}
 				// The tree is rebuilt when unit numbers changed while units are shown by number,
 				// or when the sample rate changed.
@@ -2402,23 +2402,23 @@ namespace LwcV3
 		public static void frm3ChangingUnitName(byte uidx, string name)
 		{
 			Form1 form1 = (Form1)Application.OpenForms["Form1"];
-			Form3 form2 = (Form3)Application.OpenForms["Form3"];
+			Form3 form3 = (Form3)Application.OpenForms["Form3"];
 			// The name is staged in NameT; frm3ExecuteChangeUnitStatus applies it.
 			form1.LWBs.Units[uidx].NameT = name;
-			form2.ChangeBackColor(15, uidx, form1.LWBs.Units[uidx].Name != name);
+			form3.ChangeBackColor(15, uidx, form1.LWBs.Units[uidx].Name != name);
 		}
 		public static void frm3UntOutClkChanged(byte uidx, byte oclk_fmt)
 		{
 			Form1 form1 = (Form1)Application.OpenForms["Form1"];
-			Form3 form2 = (Form3)Application.OpenForms["Form3"];
+			Form3 form3 = (Form3)Application.OpenForms["Form3"];
 			bool weng;
 			weng = form1.ChangingOutClk(uidx, oclk_fmt);
-			form2.ChangeBackColorCbx(5, uidx, weng, true);
+			form3.ChangeBackColorCbx(5, uidx, weng, true);
 		}
 		public static void frm3UntUnitNoChanged(byte uidx, byte oclk_fmt)
 		{
 			Form1 form1 = (Form1)Application.OpenForms["Form1"];
-			Form3 form2 = (Form3)Application.OpenForms["Form3"];
+			Form3 form3 = (Form3)Application.OpenForms["Form3"];
 			LwbUnit lwbUnit = new LwbUnit();
 			byte no;
 			// The combo index is one less than the unit number: index 0 stores 1.
@@ -2426,17 +2426,17 @@ namespace LwcV3
 			form1.LWBs.Units[uidx].No_dotT = no;
 			bool weng;
 			weng = ((form1.LWBs.Units[uidx].No_dot != no) ? true : false);
-			form2.ChangeBackColorCbx(7, uidx, weng, true);
+			form3.ChangeBackColorCbx(7, uidx, weng, true);
 		}
 		public static void frm3UntLgcyMdlFsChanged(byte uidx, byte oclk_fmt)
 		{
 			Form1 form1 = (Form1)Application.OpenForms["Form1"];
-			Form3 form2 = (Form3)Application.OpenForms["Form3"];
+			Form3 form3 = (Form3)Application.OpenForms["Form3"];
 			LwbUnit lwbUnit = new LwbUnit();
 			form1.LWBs.Units[uidx].LgcyMdlFsT = oclk_fmt;
 			bool weng;
 			weng = ((form1.LWBs.Units[uidx].LgcyMdlFs != oclk_fmt) ? true : false);
-			form2.ChangeBackColorCbx(6, uidx, weng, true);
+			form3.ChangeBackColorCbx(6, uidx, weng, true);
 		}
 		public static void frm3UntChkBoxChanged(byte idx, bool @checked)
 		{
@@ -2460,8 +2460,8 @@ namespace LwcV3
 		public static void frm3ResetUnitPos()
 		{
 			Form1 form1 = (Form1)Application.OpenForms["Form1"];
-			Form3 form2 = (Form3)Application.OpenForms["Form3"];
-			form2.UpdateTopologyMap(form1.unitTplgyMap, false, form1.sysParams.LoopConnection, true);
+			Form3 form3 = (Form3)Application.OpenForms["Form3"];
+			form3.UpdateTopologyMap(form1.unitTplgyMap, false, form1.sysParams.LoopConnection, true);
 		}
 		public static byte frm3GetArrowDirection(byte idx)
 		{

@@ -32,7 +32,7 @@ namespace LwcV3
             ConstData constData = new ConstData();
             Form1 form = (Form1)Application.OpenForms["Form1"];
             string text;
-            Form4 form2 = (Form4)Application.OpenForms["Form4"];
+            Form4 form4 = (Form4)Application.OpenForms["Form4"];
 
             // In status 15 or 16 a zero udSts leaves firmUp as it was; any other case records
             // udSts.
@@ -56,7 +56,7 @@ namespace LwcV3
                     text = text.Replace(ConstData.LwbStdText[0], ConstData.LwbStdText[1]);
                 }
 
-                form2.AddStatusComment(text, 17, "WhiteSmoke", false);
+                form4.AddStatusComment(text, 17, "WhiteSmoke", false);
             }
             else if (udSts == 1 && form.UpdDenied)
             {
@@ -91,7 +91,7 @@ namespace LwcV3
         public static int frm9SndMotFile(ref byte[] motsnd, int bc)
         {
             Form1 form = (Form1)Application.OpenForms["Form1"];
-            Form9 form2 = (Form9)Application.OpenForms["Form9"];
+            Form9 form9 = (Form9)Application.OpenForms["Form9"];
             return 1;
         }
 
