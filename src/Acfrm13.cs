@@ -24,7 +24,6 @@ namespace LwcV3
 			{
 				form1.set_changed = true;
 			}
-			ConstData constData = new ConstData();
 			Form4 form4 = (Form4)Application.OpenForms["Form4"];
 			string BackColor;
 			str = null;
@@ -189,7 +188,7 @@ namespace LwcV3
 		public static void frm3SelectSlotonApp(int slt16, int slt24, int slt6472)
 		{
 			Form1 form1 = (Form1)Application.OpenForms["Form1"];
-			LwbUnit lwbUnit = new LwbUnit();
+			LwbUnit lwbUnit;
 			if (form1.SeldUnit != 61166)
 			{
 				lwbUnit = form1.LWBs.Units[form1.IndexOfUnitId(form1.SeldUnit)];
@@ -227,7 +226,7 @@ namespace LwcV3
 			Form1 form1 = (Form1)Application.OpenForms["Form1"];
 			Form2 form2 = (Form2)Application.OpenForms["Form2"];
 			Form3 form3 = (Form3)Application.OpenForms["Form3"];
-			LwbUnit lwbUnit = new LwbUnit();
+			LwbUnit lwbUnit;
 			if (form1.SeldUnit != 61166 && form1.SeldSlot != 255)
 			{
 				lwbUnit = form1.LWBs.Units[form1.IndexOfUnitId(form1.SeldUnit)];
@@ -283,10 +282,9 @@ namespace LwcV3
 		public static void frm3ShowParamsSupplement(byte lbl_idx)
 		{
 			byte grp_slt = 0;
-			ConstData constData = new ConstData();
 			Form1 form1 = (Form1)Application.OpenForms["Form1"];
-			LwbUnit lwbUnit = new LwbUnit();
-			LwbUnit lwbUnit2 = new LwbUnit();
+			LwbUnit lwbUnit;
+			LwbUnit lwbUnit2;
 			string last_info_str;
 			byte rtn_slt;
 			byte ch_idx;
@@ -356,10 +354,9 @@ namespace LwcV3
 		{
 			int rtno = 0;
 			byte grp = 0;
-			ConstData constData = new ConstData();
 			Form1 form1 = (Form1)Application.OpenForms["Form1"];
-			LwbUnit lwbUnit = new LwbUnit();
-			LwbUnit lwbUnit2 = new LwbUnit();
+			LwbUnit lwbUnit;
+			LwbUnit lwbUnit2;
 			CcsBox ccsBox = new CcsBox();
 			lwbUnit2 = form1.LWBs.Units[form1.IndexOfUnitId(form1.SeldUnit)];
 			byte patch_ext_type;
@@ -467,8 +464,8 @@ namespace LwcV3
 		public static void frm3UpdateBoxOrder(byte[] bxodr)
 		{
 			Form1 form1 = (Form1)Application.OpenForms["Form1"];
-			LwbUnit lwbUnit = new LwbUnit();
-			LwbUnit lwbUnit2 = new LwbUnit();
+			LwbUnit lwbUnit;
+			LwbUnit lwbUnit2;
 			lwbUnit2 = form1.LWBs.Units[form1.IndexOfUnitId(form1.SeldUnit)];
 			// Only type-22 modules keep a box order. bxodr must hold at least 4 entries.
 			if ((lwbUnit2.LwbMod[form1.SeldSlot].type == 22))
@@ -482,8 +479,7 @@ namespace LwcV3
 		public static string frm3GetBoxId(byte pnlid)
 		{
 			Form1 form1 = (Form1)Application.OpenForms["Form1"];
-			ConstData constData = new ConstData();
-			LwbUnit lwbUnit = new LwbUnit();
+			LwbUnit lwbUnit;
 			byte box_idx;
 			box_idx = form1.LWBs.Units[form1.IndexOfUnitId(form1.SeldUnit)].LwbMod[form1.SeldSlot].gain_bxi[pnlid];
 			return form1.BoxIdStr(box_idx);
@@ -492,7 +488,7 @@ namespace LwcV3
 		{
 			int returnStatus;
 			Form1 form1 = (Form1)Application.OpenForms["Form1"];
-			LwbUnit lwbUnit = new LwbUnit();
+			LwbUnit lwbUnit;
 			// Returns 0 without writing when DnglConn is not 1 or a page from 200 up is selected.
 			if ((form1.DnglConn != 1))
 			{
@@ -568,16 +564,15 @@ namespace LwcV3
 		}
 		public static void frm3ChangingModRouting(byte ch, int rtno, byte target)
 		{
-			ConstData constData = new ConstData();
 			Form1 form1 = (Form1)Application.OpenForms["Form1"];
-			LwbUnit lwbUnit = new LwbUnit();
+			LwbUnit lwbUnit;
 			Form3 form3 = (Form3)Application.OpenForms["Form3"];
 			int lohngain = 0;
 			if ((form1.SeldUnit != 61166))
 			{
 				if ((target != 1 || form1.SeldSlot != 255))
 				{
-					LwbUnit lwbUnit2 = new LwbUnit();
+					LwbUnit lwbUnit2;
 					lwbUnit2 = form1.LWBs.Units[form1.IndexOfUnitId(form1.SeldUnit)];
 					byte amp_lug_typ;
 					byte i_o;
@@ -670,9 +665,8 @@ namespace LwcV3
 		}
 		public static void frm3ChangingModLsnRouting(byte ch, int rtno)
 		{
-			ConstData constData = new ConstData();
 			Form1 form1 = (Form1)Application.OpenForms["Form1"];
-			LwbUnit lwbUnit = new LwbUnit();
+			LwbUnit lwbUnit;
 			lwbUnit = form1.LWBs.Units[form1.IndexOfUnitId(form1.SeldUnit)];
 			int org = 0;
 			byte amp_lug_typ;
@@ -698,7 +692,7 @@ namespace LwcV3
 		}
 		public static void frm3ChangingModGroup(byte ch, int grp, byte target)
 		{
-			LwbUnit lwbUnit = new LwbUnit();
+			LwbUnit lwbUnit;
 			Form1 form1 = (Form1)Application.OpenForms["Form1"];
 			lwbUnit = form1.LWBs.Units[form1.IndexOfUnitId(form1.SeldUnit)];
 			byte ctrl_obj = 0;
@@ -808,7 +802,7 @@ namespace LwcV3
 		public static void frm3ContMicParamMod(byte param, byte ch)
 		{
 			Form1 form1 = (Form1)Application.OpenForms["Form1"];
-			LwbUnit lwbUnit = new LwbUnit();
+			LwbUnit lwbUnit;
 			byte[] cont_bm;
 			byte uidx;
 			int bm_idx = (int)((uint)ch >> 3);
@@ -841,8 +835,8 @@ namespace LwcV3
 		{
 			int org = 0;
 			Form1 form1 = (Form1)Application.OpenForms["Form1"];
-			LwbUnit lwbUnit = new LwbUnit();
-			LwbUnit lwbUnit2 = new LwbUnit();
+			LwbUnit lwbUnit;
+			LwbUnit lwbUnit2;
 			lwbUnit2 = form1.LWBs.Units[form1.IndexOfUnitId(form1.SeldUnit)];
 			byte amp_lug_typ;
 			amp_lug_typ = form1.MdlType(lwbUnit2.LwbMod[form1.SeldSlot].type, lwbUnit2.LwbMod[form1.SeldSlot].hard);
@@ -872,8 +866,8 @@ namespace LwcV3
 		public static void frm3Chg1dBModCpGain(byte btn)
 		{
 			Form1 form1 = (Form1)Application.OpenForms["Form1"];
-			LwbUnit lwbUnit = new LwbUnit();
-			LwbUnit lwbUnit2 = new LwbUnit();
+			LwbUnit lwbUnit;
+			LwbUnit lwbUnit2;
 			lwbUnit2 = form1.LWBs.Units[form1.IndexOfUnitId(form1.SeldUnit)];
 			byte slt;
 			slt = form1.SeldSlot;
@@ -908,7 +902,7 @@ namespace LwcV3
 		public static void frm3ContSrc(byte src)
 		{
 			Form1 form1 = (Form1)Application.OpenForms["Form1"];
-			LwbUnit lwbUnit = new LwbUnit();
+			LwbUnit lwbUnit;
 			byte uidx;
 			uidx = form1.IndexOfUnitId(form1.SeldUnit);
 			if ((uidx != 255))
@@ -945,7 +939,7 @@ namespace LwcV3
 		public static void frm3ContAes3Dir(byte dir)
 		{
 			Form1 form1 = (Form1)Application.OpenForms["Form1"];
-			LwbUnit lwbUnit = new LwbUnit();
+			LwbUnit lwbUnit;
 			byte uidx;
 			uidx = form1.IndexOfUnitId(form1.SeldUnit);
 			LwbUnit lu_lin;
@@ -959,7 +953,7 @@ namespace LwcV3
 		public static void frm3ContMADI_Param(byte param, bool fixedMadi)
 		{
 			Form1 form1 = (Form1)Application.OpenForms["Form1"];
-			LwbUnit lwbUnit = new LwbUnit();
+			LwbUnit lwbUnit;
 			byte uidx;
 			uidx = form1.IndexOfUnitId(form1.SeldUnit);
 			if (uidx != 255)
@@ -1006,7 +1000,7 @@ namespace LwcV3
 		{
 			int returnStatus;
 			Form1 form1 = (Form1)Application.OpenForms["Form1"];
-			LwbUnit lwbUnit = new LwbUnit();
+			LwbUnit lwbUnit;
 			// Returns 0 without selecting anything when Mode is 0.
 			if ((form1.Mode == 0))
 			{
@@ -1111,10 +1105,9 @@ namespace LwcV3
 		}
 		public static byte frm3GetSrcChStrs(int kind, string[] strs)
 		{
-			ConstData constData = new ConstData();
 			byte chnum;
 			Form1 form1 = (Form1)Application.OpenForms["Form1"];
-			LwbUnit lwbUnit = new LwbUnit();
+			LwbUnit lwbUnit;
 			CcsBox ccsBox = new CcsBox();
 			string tmpname = null;
 			byte jy_jx;
@@ -1228,7 +1221,7 @@ namespace LwcV3
 		public static byte frm3GetMADI_ChNum()
 		{
 			Form1 form1 = (Form1)Application.OpenForms["Form1"];
-			LwbUnit lwbUnit = new LwbUnit();
+			LwbUnit lwbUnit;
 			byte chnum;
 			// Units with a non-zero LgcyMdlFs report 64 MADI channels, others 128.
 			if ((form1.LWBs.Units[form1.IndexOfUnitId(form1.SeldUnit)].LgcyMdlFs != 0))
@@ -1254,7 +1247,7 @@ namespace LwcV3
 		public static byte frm3GetSeldModType(ref bool micNew, ref byte dir)
 		{
 			Form1 form1 = (Form1)Application.OpenForms["Form1"];
-			LwbUnit lwbUnit = new LwbUnit();
+			LwbUnit lwbUnit;
 			LwbUnit lu_lin;
 			lu_lin = form1.LWBs.Units[form1.IndexOfUnitId(form1.SeldUnit)];
 			return form1.GetMdlType(lu_lin, form1.SeldSlot, ref micNew, ref dir);
@@ -1262,14 +1255,14 @@ namespace LwcV3
 		public static byte frm3GetChDirection(byte tab_id, byte ch)
 		{
 			Form1 form1 = (Form1)Application.OpenForms["Form1"];
-			LwbUnit lwbUnit = new LwbUnit();
+			LwbUnit lwbUnit;
 			LwbUnit lu_lin;
 			lu_lin = form1.LWBs.Units[form1.IndexOfUnitId(form1.SeldUnit)];
 			return form1.GetChDirection(lu_lin, tab_id, 0, ch);
 		}
 		public static void frm3FmdFs_InFsChanged(byte fs, bool infs)
 		{
-			LwbUnit lwbUnit = new LwbUnit();
+			LwbUnit lwbUnit;
 			Form1 form1 = (Form1)Application.OpenForms["Form1"];
 			Form3 form3 = (Form3)Application.OpenForms["Form3"];
 			bool weng;
@@ -1300,7 +1293,7 @@ namespace LwcV3
 		{
 			Form1 form1 = (Form1)Application.OpenForms["Form1"];
 			Form3 form3 = (Form3)Application.OpenForms["Form3"];
-			LwbUnit lwbUnit = new LwbUnit();
+			LwbUnit lwbUnit;
 			Module mm_lin = new Module();
 			mm_lin = form1.LWBs.Units[form1.IndexOfUnitId(form1.SeldUnit)].LwbMod[form1.SeldSlot];
 			bool weng;
@@ -1313,7 +1306,7 @@ namespace LwcV3
 			int fs_bit;
 			Form1 form1 = (Form1)Application.OpenForms["Form1"];
 			Form3 form3 = (Form3)Application.OpenForms["Form3"];
-			LwbUnit lwbUnit = new LwbUnit();
+			LwbUnit lwbUnit;
 			LwbUnit lu_lin;
 			lu_lin = form1.LWBs.Units[form1.IndexOfUnitId(form1.SeldUnit)];
 			// Each channel owns two bits of tg_Fs, so channel 3 uses bits 6 and 7. Only those bits
@@ -1329,7 +1322,7 @@ namespace LwcV3
 		{
 			Form1 form1 = (Form1)Application.OpenForms["Form1"];
 			Form3 form3 = (Form3)Application.OpenForms["Form3"];
-			LwbUnit lwbUnit = new LwbUnit();
+			LwbUnit lwbUnit;
 			LwbUnit lu_lin;
 			lu_lin = form1.LWBs.Units[form1.IndexOfUnitId(form1.SeldUnit)];
 			bool weng;
@@ -1358,7 +1351,7 @@ namespace LwcV3
 		{
 			CcsBox ccsBox = new CcsBox();
 			Form1 form1 = (Form1)Application.OpenForms["Form1"];
-			LwbUnit lwbUnit = new LwbUnit();
+			LwbUnit lwbUnit;
 			CcsBox ccsBox2 = new CcsBox();
 			CcsBox cb_lin;
 			cb_lin = form1.LWBs.Units[form1.IndexOfUnitId(form1.SeldUnit)].Boxes[form1.SeldBoxIdx];
@@ -1413,7 +1406,7 @@ namespace LwcV3
 		public static void frm3ChangingBoxLsnRouting(byte ch, int rtno)
 		{
 			Form1 form1 = (Form1)Application.OpenForms["Form1"];
-			LwbUnit lwbUnit = new LwbUnit();
+			LwbUnit lwbUnit;
 			CcsBox ccsBox = new CcsBox();
 			CcsBox cb_lin;
 			cb_lin = form1.LWBs.Units[form1.IndexOfUnitId(form1.SeldUnit)].Boxes[form1.SeldBoxIdx];
@@ -1435,7 +1428,7 @@ namespace LwcV3
 			CcsBox ccsBox = new CcsBox();
 			Form1 form1 = (Form1)Application.OpenForms["Form1"];
 			Form3 form3 = (Form3)Application.OpenForms["Form3"];
-			LwbUnit lwbUnit = new LwbUnit();
+			LwbUnit lwbUnit;
 			CcsBox ccsBox2 = new CcsBox();
 			CcsBox cb_lin;
 			cb_lin = form1.LWBs.Units[form1.IndexOfUnitId(form1.SeldUnit)].Boxes[form1.SeldBoxIdx];
@@ -1469,7 +1462,7 @@ namespace LwcV3
 		public static void frm3ContMicParamBox(byte param, byte ch)
 		{
 			Form1 form1 = (Form1)Application.OpenForms["Form1"];
-			LwbUnit lwbUnit = new LwbUnit();
+			LwbUnit lwbUnit;
 			CcsBox ccsBox = new CcsBox();
 			LwbUnit lu_lin;
 			lu_lin = form1.LWBs.Units[form1.IndexOfUnitId(form1.SeldUnit)];
@@ -1486,7 +1479,7 @@ namespace LwcV3
 			CcsBox ccsBox = new CcsBox();
 			Form1 form1 = (Form1)Application.OpenForms["Form1"];
 			Form3 form3 = (Form3)Application.OpenForms["Form3"];
-			LwbUnit lwbUnit = new LwbUnit();
+			LwbUnit lwbUnit;
 			CcsBox ccsBox2 = new CcsBox();
 			CcsBox cb_lin;
 			cb_lin = form1.LWBs.Units[form1.IndexOfUnitId(form1.SeldUnit)].Boxes[form1.SeldBoxIdx];
@@ -1511,7 +1504,7 @@ namespace LwcV3
 		public static void frm3Chg1dBBoxGain(byte btn)
 		{
 			Form1 form1 = (Form1)Application.OpenForms["Form1"];
-			LwbUnit lwbUnit = new LwbUnit();
+			LwbUnit lwbUnit;
 			CcsBox ccsBox = new CcsBox();
 			form1.SaveFileAuto(true, false);
 			LwbUnit lu_lin;
@@ -1540,7 +1533,7 @@ namespace LwcV3
 		{
 			Form1 form1 = (Form1)Application.OpenForms["Form1"];
 			Form3 form3 = (Form3)Application.OpenForms["Form3"];
-			LwbUnit lwbUnit = new LwbUnit();
+			LwbUnit lwbUnit;
 			CcsBox ccsBox = new CcsBox();
 			CcsBox cb_lin;
 			cb_lin = form1.LWBs.Units[form1.IndexOfUnitId(form1.SeldUnit)].Boxes[form1.SeldBoxIdx];
@@ -1563,7 +1556,7 @@ namespace LwcV3
 		public static void frm3Chg1dBBoxCpGain(byte btn)
 		{
 			Form1 form1 = (Form1)Application.OpenForms["Form1"];
-			LwbUnit lwbUnit = new LwbUnit();
+			LwbUnit lwbUnit;
 			CcsBox ccsBox = new CcsBox();
 			int[] pnl_bm;
 			pnl_bm = new int[4];
@@ -1634,7 +1627,7 @@ namespace LwcV3
 		public static void frm3ContMicParamFxdMdl(byte param, int mdl, byte ch)
 		{
 			Form1 form1 = (Form1)Application.OpenForms["Form1"];
-			LwbUnit lwbUnit = new LwbUnit();
+			LwbUnit lwbUnit;
 			byte slt;
 			// mdl 4 maps to fixed position 102 and every other value to 104.
 			if ((mdl != 4))
@@ -1695,7 +1688,7 @@ namespace LwcV3
 		{
 			Form1 form1 = (Form1)Application.OpenForms["Form1"];
 			Form3 form3 = (Form3)Application.OpenForms["Form3"];
-			LwbUnit lwbUnit = new LwbUnit();
+			LwbUnit lwbUnit;
 			if ((form1.SeldUnit != 61166))
 			{
 				byte dly_idx;
@@ -1784,7 +1777,7 @@ namespace LwcV3
 		public static void frm3ContEmbIo(byte io)
 		{
 			Form1 form1 = (Form1)Application.OpenForms["Form1"];
-			LwbUnit lwbUnit = new LwbUnit();
+			LwbUnit lwbUnit;
 			byte uidx;
 			uidx = form1.IndexOfUnitId(form1.SeldUnit);
 			LwbUnit lu_lin;
@@ -1798,7 +1791,7 @@ namespace LwcV3
 		public static void frm3ContEmbSrc(byte src)
 		{
 			Form1 form1 = (Form1)Application.OpenForms["Form1"];
-			LwbUnit lwbUnit = new LwbUnit();
+			LwbUnit lwbUnit;
 			byte uidx;
 			uidx = form1.IndexOfUnitId(form1.SeldUnit);
 			LwbUnit lu_lin;
@@ -1824,8 +1817,7 @@ namespace LwcV3
 			byte org = 0;
 			Form1 form1 = (Form1)Application.OpenForms["Form1"];
 			Form3 form3 = (Form3)Application.OpenForms["Form3"];
-			ConstData constData = new ConstData();
-			LwbUnit lwbUnit = new LwbUnit();
+			LwbUnit lwbUnit;
 			if ((form1.SeldUnit != 61166))
 			{
 				LwbUnit lu_lin;
@@ -1880,7 +1872,7 @@ namespace LwcV3
 		public static void frm3Cont422Mode()
 		{
 			Form1 form1 = (Form1)Application.OpenForms["Form1"];
-			LwbUnit lwbUnit = new LwbUnit();
+			LwbUnit lwbUnit;
 			byte uidx;
 			uidx = form1.IndexOfUnitId(form1.SeldUnit);
 			LwbUnit lu_lin;
@@ -1896,7 +1888,7 @@ namespace LwcV3
 		public static void frm3Cont485Term()
 		{
 			Form1 form1 = (Form1)Application.OpenForms["Form1"];
-			LwbUnit lwbUnit = new LwbUnit();
+			LwbUnit lwbUnit;
 			byte uidx;
 			uidx = form1.IndexOfUnitId(form1.SeldUnit);
 			LwbUnit lu_lin;
@@ -1913,8 +1905,7 @@ namespace LwcV3
 		{
 			Form1 form1 = (Form1)Application.OpenForms["Form1"];
 			Form3 form3 = (Form3)Application.OpenForms["Form3"];
-			ConstData constData = new ConstData();
-			LwbUnit lwbUnit = new LwbUnit();
+			LwbUnit lwbUnit;
 			if ((form1.SeldUnit != 61166))
 			{
 				LwbUnit lu_lin;
@@ -1933,7 +1924,7 @@ namespace LwcV3
 		public static bool frm3AddDeleteSerCOM(int port, bool add)
 		{
 			Form1 form1 = (Form1)Application.OpenForms["Form1"];
-			LwbUnit lwbUnit = new LwbUnit();
+			LwbUnit lwbUnit;
 			LwbUnit lu_lin;
 			lu_lin = form1.LWBs.Units[form1.IndexOfUnitId(form1.SeldUnit)];
 			if (add)
@@ -1966,7 +1957,7 @@ namespace LwcV3
 		public static byte frm3GetGpiInsOfSeldUnit(ref byte mode)
 		{
 			Form1 form1 = (Form1)Application.OpenForms["Form1"];
-			LwbUnit lwbUnit = new LwbUnit();
+			LwbUnit lwbUnit;
 			byte uidx;
 			uidx = form1.IndexOfUnitId(form1.SeldUnit);
 			if ((uidx == 255))
@@ -1986,7 +1977,7 @@ namespace LwcV3
 		public static void frm3ContFgiIo(byte io)
 		{
 			Form1 form1 = (Form1)Application.OpenForms["Form1"];
-			LwbUnit lwbUnit = new LwbUnit();
+			LwbUnit lwbUnit;
 			form1.SaveFileAuto(true, false);
 			LwbUnit lu_lin;
 			lu_lin = form1.LWBs.Units[form1.IndexOfUnitId(form1.SeldUnit)];
@@ -2002,7 +1993,7 @@ namespace LwcV3
 		{
 			Form1 form1 = (Form1)Application.OpenForms["Form1"];
 			Form3 form3 = (Form3)Application.OpenForms["Form3"];
-			LwbUnit lwbUnit = new LwbUnit();
+			LwbUnit lwbUnit;
 			if ((form1.SeldUnit != 61166))
 			{
 				LwbUnit lu_lin;
@@ -2022,7 +2013,7 @@ namespace LwcV3
 		{
 			Form1 form1 = (Form1)Application.OpenForms["Form1"];
 			Form3 form3 = (Form3)Application.OpenForms["Form3"];
-			LwbUnit lwbUnit = new LwbUnit();
+			LwbUnit lwbUnit;
 			int returnStatus;
 			if (updClk)
 			{
@@ -2068,7 +2059,6 @@ namespace LwcV3
 		}
 		public static int frm3ChangeClockSetting(int uidx, byte clkfmt, ref byte clk_chg_bm)
 		{
-			ConstData constData = new ConstData();
 			Form1 form1 = (Form1)Application.OpenForms["Form1"];
 			if ((uidx == -1))
 			{
@@ -2086,7 +2076,6 @@ namespace LwcV3
 		}
 		public static int frm3DelAllRoutings(byte target)
 		{
-			ConstData constData = new ConstData();
 			Form1 form1 = (Form1)Application.OpenForms["Form1"];
 			// Every reset first asks for confirmation in Mode 2, then offers to save unless
 			// auto-backup is on. It offers to save only when there is no file name or there are
@@ -2117,7 +2106,6 @@ namespace LwcV3
 		}
 		public static int frm3InitAllChParams(byte target, bool needMsg)
 		{
-			ConstData constData = new ConstData();
 			Form1 form1 = (Form1)Application.OpenForms["Form1"];
 			if ((form1.Mode == 2 && form1.ExecuteInitializeOrNotDlg() == 1))
 			{
@@ -2145,7 +2133,6 @@ namespace LwcV3
 		}
 		public static int frm3InitSdiVideo()
 		{
-			ConstData constData = new ConstData();
 			Form1 form1 = (Form1)Application.OpenForms["Form1"];
 			if ((form1.Mode == 2 && form1.ExecuteInitializeOrNotDlg() == 1))
 			{
@@ -2171,7 +2158,6 @@ namespace LwcV3
 		}
 		public static int frm3InitSerialCom()
 		{
-			ConstData constData = new ConstData();
 			Form1 form1 = (Form1)Application.OpenForms["Form1"];
 			if ((form1.Mode == 2 && form1.ExecuteInitializeOrNotDlg() == 1))
 			{
@@ -2197,7 +2183,6 @@ namespace LwcV3
 		}
 		public static int frm3InitFxdGPI()
 		{
-			ConstData constData = new ConstData();
 			Form1 form1 = (Form1)Application.OpenForms["Form1"];
 			if ((form1.Mode == 2 && form1.ExecuteInitializeOrNotDlg() == 1))
 			{
@@ -2233,7 +2218,6 @@ namespace LwcV3
 		}
 		public static int frm3InitDefaultSet()
 		{
-			ConstData constData = new ConstData();
 			Form1 form1 = (Form1)Application.OpenForms["Form1"];
 			if ((form1.Mode == 2 && form1.ExecuteInitializeOrNotDlg() == 1))
 			{
@@ -2303,7 +2287,7 @@ namespace LwcV3
 		public static bool frm3GetUnitStts(ref int comm_bm)
 		{
 			Form1 form1 = (Form1)Application.OpenForms["Form1"];
-			LwbUnit lwbUnit = new LwbUnit();
+			LwbUnit lwbUnit;
 			bool mo_on = false;
 			if ((form1.SeldUnit != 61166))
 			{
@@ -2344,7 +2328,7 @@ namespace LwcV3
 		{
 			Form1 form1 = (Form1)Application.OpenForms["Form1"];
 			Form3 form3 = (Form3)Application.OpenForms["Form3"];
-			LwbUnit lwbUnit = new LwbUnit();
+			LwbUnit lwbUnit;
 			bool rd_chg = false;
 			// The unit configuration is read again only when Mode is not 0 and rd_uconf is set. If
 			// that read fails, nothing is redrawn.
@@ -2419,7 +2403,7 @@ namespace LwcV3
 		{
 			Form1 form1 = (Form1)Application.OpenForms["Form1"];
 			Form3 form3 = (Form3)Application.OpenForms["Form3"];
-			LwbUnit lwbUnit = new LwbUnit();
+			LwbUnit lwbUnit;
 			byte no;
 			// The combo index is one less than the unit number: index 0 stores 1.
 			no = (byte)(oclk_fmt + 1);
@@ -2432,7 +2416,7 @@ namespace LwcV3
 		{
 			Form1 form1 = (Form1)Application.OpenForms["Form1"];
 			Form3 form3 = (Form3)Application.OpenForms["Form3"];
-			LwbUnit lwbUnit = new LwbUnit();
+			LwbUnit lwbUnit;
 			form1.LWBs.Units[uidx].LgcyMdlFsT = oclk_fmt;
 			bool weng;
 			weng = ((form1.LWBs.Units[uidx].LgcyMdlFs != oclk_fmt) ? true : false);

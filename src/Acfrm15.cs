@@ -12,7 +12,6 @@ namespace LwcV3
         /// </summary>
         public static Int32 frm5ErrDlgOptnButton(string tagStr)
         {
-            ConstData cd = new ConstData();
 
             Form1 f1 =
                        (Form1)System.Windows.Forms.Application.OpenForms["Form1"];
@@ -80,7 +79,6 @@ namespace LwcV3
         /// </summary>
         public static String frm5GetStrMsg(byte msg_id)
         {
-            ConstData cd = new ConstData();
             string s;
             switch (msg_id)
             {

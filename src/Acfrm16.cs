@@ -105,7 +105,6 @@ namespace LwcV3
         public static string frm6GetText4MyControl(byte text_id,
             [MarshalAs(UnmanagedType.U1)] bool chg)
         {
-            ConstData cd = new ConstData();
             String s;
             if (text_id != 0)
                 s = ConstData.LwbStdText[10];

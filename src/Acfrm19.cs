@@ -29,7 +29,6 @@ namespace LwcV3
 
         public static void frm9RunStopMainLoop(byte udSts, [MarshalAs(UnmanagedType.U1)] bool ccMsg)
         {
-            ConstData constData = new ConstData();
             Form1 form = (Form1)Application.OpenForms["Form1"];
             string text;
             Form4 form4 = (Form4)Application.OpenForms["Form4"];
@@ -98,7 +97,6 @@ namespace LwcV3
         public static string frm9GetFrmUpMsg(byte msgId)
         {
             Form1 form1 = (Form1)Application.OpenForms["Form1"];
-            ConstData constData = new ConstData();
             // msgId must be a valid index into FrmUpMsg.
             return ConstData.FrmUpMsg[msgId];
         }
@@ -112,7 +110,6 @@ namespace LwcV3
 
         public static string frm9GetText4MyControl(byte text_id)
         {
-            ConstData constData = new ConstData();
             string text;
 
             // Ids 0 to 49 share one text, and 50 to 255 share another.

@@ -17,7 +17,6 @@ namespace LwcV3
 
         public static void frmGrpCloseComment()
         {
-            ConstData cData = new ConstData();
             Form4 f4 = (Form4)Application.OpenForms["Form4"];
             string sts_comment = ConstData.CurrStsStrs[61];
             // The shared closing message is reused with the product label swapped for this
@@ -28,7 +27,6 @@ namespace LwcV3
 
         public static string frmGrpGetText4MyControl(byte text_id)
         {
-            ConstData cData = new ConstData();
             string txt = "";
             // Id 0 gives an empty string; every other id gives the same text.
             switch (text_id)

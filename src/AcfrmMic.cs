@@ -25,7 +25,6 @@ namespace LwcV3
 
         public static string frmMicGetString(byte strId)
         {
-            ConstData cData = new ConstData();
             string str;
             switch (strId)
             {
@@ -55,7 +54,6 @@ namespace LwcV3
         public static void frmMicCloseComment()
         {
             Form4 f4 = (Form4)Application.OpenForms["Form4"];
-            ConstData cData = new ConstData();
 
             string sts_comment = LwcV3.ConstData.CurrStsStrs[61];
             sts_comment = sts_comment.Replace("LWB-LWC", "HA Control");
@@ -66,7 +64,6 @@ namespace LwcV3
         {
             Form1 f1 = (Form1)Application.OpenForms["Form1"];
             Form4 f4 = (Form4)Application.OpenForms["Form4"];
-            ConstData cData = new ConstData();
 
             // Marks the settings as changed before the status line reports the apply.
             f1.set_changed = true;
@@ -101,7 +98,6 @@ namespace LwcV3
 
         public static void frmMicParamsSetFinished()
         {
-            ConstData cData = new ConstData();
 
             Form4 f4 = (Form4)Application.OpenForms["Form4"];
             f4.AddStatusComment(ConstData.CurrStsStrs[59], 17, "Lightgreen", false);

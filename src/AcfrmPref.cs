@@ -13,7 +13,7 @@ namespace LwcV3
                                                 int[] thrVal, ushort unit_id)
         {
             Form1 f1 = (Form1)Application.OpenForms["Form1"];
-            LwbUnit lwb = new LwbUnit();
+            LwbUnit lwb;
 
             f1.SetPrefMenuChkStatus(chkBm);
             Form1.AutoAssignNo = aaNo_m1;
@@ -123,7 +123,6 @@ namespace LwcV3
 
         public static string frmPrefGetText(byte txtId)
         {
-            ConstData cData = new ConstData();
             Form1 f1 = (Form1)Application.OpenForms["Form1"];
 
             // Id 9 is served from the standard texts; every other id indexes MenuTexts.
@@ -139,7 +138,7 @@ namespace LwcV3
             bool differ = false;
 
             Form1 f1 = (Form1)Application.OpenForms["Form1"];
-            LwbUnit lwbUnit = new LwbUnit();
+            LwbUnit lwbUnit;
             CcsBox box;
             for(ui = 0; ui < f1.LWBs.uNum; ++ui)
             {
@@ -194,7 +193,7 @@ namespace LwcV3
             sbyte lvl = 1;
 
             Form1 f1 = (Form1)Application.OpenForms["Form1"];
-            LwbUnit lwbUnit = new LwbUnit();
+            LwbUnit lwbUnit;
 
             for(ui = 0; ui < f1.LWBs.uNum; ++ui)
             {
@@ -270,7 +269,7 @@ namespace LwcV3
             byte lvlDat = 255;
 
             Form1 f1 = (Form1)Application.OpenForms["Form1"];
-            LwbUnit lwbUnit = new LwbUnit();
+            LwbUnit lwbUnit;
 
             for(ui = 0; ui < f1.LWBs.uNum; ++ui)
             {
@@ -298,7 +297,7 @@ namespace LwcV3
             byte cnt;
 
             Form1 f1 = (Form1)Application.OpenForms["Form1"];
-            LwbUnit lwbUnit = new LwbUnit();
+            LwbUnit lwbUnit;
             CcsBox box = new CcsBox();
 
             for(ui = 0; ui < f1.LWBs.uNum; ++ui)
@@ -329,7 +328,6 @@ namespace LwcV3
 
         public static void frmPrefCloseComment()
         {
-            ConstData cData = new ConstData();
             Form4 f4 = (Form4)Application.OpenForms["Form4"];
 
             string sts_comment = ConstData.CurrStsStrs[61];

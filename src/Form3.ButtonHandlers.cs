@@ -12,7 +12,6 @@ namespace LwcV3
 //---------------------------set up appearance--------------------
 		private void btnAppRt_Click(object sender, System.EventArgs e)
 		{
-			ConstData cncd = new ConstData();
 
 			// Exits without doing anything while the controller reports busy.
 			if (Acfrm13.frm3ChkBusy2(true)) return;
@@ -24,7 +23,6 @@ namespace LwcV3
 
 		private void btnAppGrp_Click(object sender, System.EventArgs e)
 		{
-			ConstData cncd = new ConstData();
 
 			if (Acfrm13.frm3ChkBusy2(true)) return;
 

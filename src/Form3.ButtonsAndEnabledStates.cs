@@ -1037,7 +1037,6 @@ namespace LwcV3
    private void
    chkMod_MouseDown(object sender, MouseEventArgs e)
    {
-      ConstData ptdt = new ConstData();
       // The help tooltip is set on mouse down, so it appears from then on when hovering this
       // checkbox.
       toolTip1.SetToolTip(chkMod, ConstData.TextForFrm3[(int)Txt3Num.TXT3_DBG_GEN_HELP]);
@@ -1046,7 +1045,6 @@ namespace LwcV3
    private void
    chkBox_MouseDown(object sender, MouseEventArgs e)
    {
-      ConstData ptdt = new ConstData();
       toolTip1.SetToolTip(chkBox, ConstData.TextForFrm3[(int)Txt3Num.TXT3_DBG_GEN_HELP]);
       GC.KeepAlive(this);
    }

@@ -330,7 +330,6 @@ namespace LwcV3
 		
 		private void InitText4MyControl()
 		{
-			ConstData w_Cd = new ConstData();
 
 			// Captions come from the shared localized text tables, and several controls share one
 			// index, so the same entry sets every Apply, Lock and input or output label.
@@ -733,7 +732,6 @@ namespace LwcV3
 		
 		private byte Str2Mid(string modStr)
 		{
-			ConstData w_Cd = new ConstData();
 			
 			//モジュールを数字に変換する(0->x00,11->x0B,19->x13)
 			byte i = 0;
@@ -753,7 +751,6 @@ namespace LwcV3
 
 		private byte Str2Bxt(string boxStr)
 		{
-			ConstData w_Cd = new ConstData();
 			
 			//ボックスを数字に変換する(0->x0E,2->x10,[these are NEW]4->x12)
 			byte i = 0;
@@ -772,7 +769,6 @@ namespace LwcV3
 		
 		private string GetWarMsg(byte msg_idx)
 		{
-			ConstData w_Cd = new ConstData();
 			return ConstData.WarMsgs[msg_idx];
 		}
 	}
