@@ -567,7 +567,7 @@ namespace LwcV3
 			Form1 form1 = (Form1)Application.OpenForms["Form1"];
 			LwbUnit lwbUnit;
 			Form3 form3 = (Form3)Application.OpenForms["Form3"];
-			int lohngain = 0;
+			int org = 0;
 			if ((form1.SeldUnit != 61166))
 			{
 				if ((target != 1 || form1.SeldSlot != 255))
@@ -587,7 +587,7 @@ namespace LwcV3
 									// The T field holds the edited value. It is compared with the
 									// applied field, and the control is marked when they differ.
 									lwbUnit2.LwbMod[form1.SeldSlot].rtnoT[ch] = rtno;
-									lohngain = lwbUnit2.LwbMod[form1.SeldSlot].rtno[ch];
+									org = lwbUnit2.LwbMod[form1.SeldSlot].rtno[ch];
 								}
 								else
 								{
@@ -597,7 +597,7 @@ namespace LwcV3
 									// it are not touched.
 									pnl_shft = ch * 9;
 									lwbUnit2.LwbMod[form1.SeldSlot].intcmRtnoT[pnl_shft] = rtno;
-									lohngain = lwbUnit2.LwbMod[form1.SeldSlot].intcmRtno[pnl_shft];
+									org = lwbUnit2.LwbMod[form1.SeldSlot].intcmRtno[pnl_shft];
 								}
 								i_o = 0;
 							}
@@ -605,14 +605,14 @@ namespace LwcV3
 						case 3:
 							{
 								lwbUnit2.Tg_RtnoT[ch] = rtno;
-								lohngain = lwbUnit2.Tg_Rtno[ch];
+								org = lwbUnit2.Tg_Rtno[ch];
 								i_o = 21;
 							}
 							break;
 						case 4:
 							{
 								lwbUnit2.MO_RtnoT[ch] = rtno;
-								lohngain = lwbUnit2.MO_Rtno[ch];
+								org = lwbUnit2.MO_Rtno[ch];
 								i_o = 19;
 							}
 							break;
@@ -632,7 +632,7 @@ namespace LwcV3
 										bus_idx = 1;
 									}
 									lwbUnit2.Dly_RtnoT[ch, bus_idx] = rtno;
-									lohngain = lwbUnit2.Dly_Rtno[ch, bus_idx];
+									org = lwbUnit2.Dly_Rtno[ch, bus_idx];
 									i_o = 23;
 								}
 								else
@@ -640,14 +640,14 @@ namespace LwcV3
 									if ((target == 6))
 									{
 										lwbUnit2.Emb_RtnoT[ch] = rtno;
-										lohngain = lwbUnit2.Emb_Rtno[ch];
+										org = lwbUnit2.Emb_Rtno[ch];
 										i_o = 25;
 									}
 								}
 							}
 							break;
 					}
-					if ((rtno == lohngain))
+					if ((rtno == org))
 					{
 						form3.ChangeBackColor(i_o, ch, false);
 					}
