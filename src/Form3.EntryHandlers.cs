@@ -293,26 +293,24 @@ namespace LwcV3
 
                 byte sign_chk, cm;
                 char c;
-                int ctr;
 
                 cm = sign_chk = 0;
                 while (cm < charChanged.Length)
                 {
-                    ctr = cm;
-                    c = charChanged[ctr];
+                    c = charChanged[cm];
                     // U+FF10 to U+FF19 are the full-width digits. Subtracting 0xFEE0 (65248) maps
                     // them to '0' to '9'. For example, the full-width 7 (65303) becomes 55, which
                     // is '7'.
                     if (65296 <= c && c <= 65305)
                     {
-                        charChanged[ctr] = (char)(c - 65248);
+                        charChanged[cm] = (char)(c - 65248);
                     }
                     else
                     {
                         // U+FF0D is the full-width hyphen-minus, and it becomes an ASCII '-'.
                         if (c == 65293)
                         {
-                            charChanged[ctr] = '-';
+                            charChanged[cm] = '-';
                         }
                         else
                         {
@@ -411,8 +409,7 @@ namespace LwcV3
             // The box shows the clamped value only when the change is accepted.
             if (Acfrm13.frm3ChangingModGain((byte)txtModGan.Tag, (byte)(iResult + 12)))
             {
-                int ctr = iResult;
-                txtModGan.Text = ctr.ToString();
+                txtModGan.Text = iResult.ToString();
             }
         }
 
@@ -450,8 +447,7 @@ namespace LwcV3
             byte temp_id = 0;
             if (Acfrm13.frm3ChangingFxdMdlGain(tabControl2.SelectedIndex, (byte)txtFxdMdlGan.Tag, (byte)(iResult + 12), ref temp_id))
             {
-                byte ctr = temp_id;
-                txtFxdMdlGan.Text = ctr.ToString();
+                txtFxdMdlGan.Text = temp_id.ToString();
             }
         }
 
@@ -489,8 +485,7 @@ namespace LwcV3
 
             if (Acfrm13.frm3ChangingModCpGain((byte)txtModCpg.Tag, (byte)(iResult + 48)))
             {
-                int ctr = iResult;
-                txtModCpg.Text = ctr.ToString();
+                txtModCpg.Text = iResult.ToString();
             }
         }
 

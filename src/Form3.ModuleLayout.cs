@@ -634,8 +634,7 @@ namespace LwcV3
 					btnModLmt[apmask4].Location = new Point(502, midCntrY);
 					// The Fs combo box is one per channel pair, so only the first chnum/2 entries
 					// are shown.
-					byte pchHalf = (byte)(chnum >> 1);
-					if (apmask4 < pchHalf)
+					if (apmask4 < (chnum >> 1))
 					{
 						cbxModFs[apmask4].Visible = true;
 					}
@@ -750,16 +749,14 @@ namespace LwcV3
 						{
 							if (mdlType_Ident == 7)
 							{
-								byte pchHalf2 = (byte)(chnum >> 1);
-								ContAesInParamVisible(pchHalf2, 255);
+								ContAesInParamVisible((byte)(chnum >> 1), 255);
 							}
 							else
 							{
 								if (mdlType_Ident == 27)
 								{
 									ContAesInParamVisible(chnum, sp_inch_bm);
-									byte pchHalf3 = (byte)(chnum >> 1);
-									for (apmask5 = 0; apmask5 < pchHalf3; apmask5 += 1)
+									for (apmask5 = 0; apmask5 < (chnum >> 1); apmask5 += 1)
 									{
 										ContBtnVisible(1024, apmask5, true);
 									}
@@ -900,16 +897,14 @@ namespace LwcV3
 					}
 					if (mdlType_Ident == 7)
 					{
-						byte pchHalf4 = (byte)(chnum >> 1);
-						ContAesInParamVisible(pchHalf4, 255);
+						ContAesInParamVisible((byte)(chnum >> 1), 255);
 					}
 					else
 					{
 						if (mdlType_Ident == 27)
 						{
 							ContAesInParamVisible(chnum, sp_inch_bm);
-							byte pchHalf5 = (byte)(chnum >> 1);
-							for (apmask5 = 0; apmask5 < pchHalf5; apmask5 += 1)
+							for (apmask5 = 0; apmask5 < (chnum >> 1); apmask5 += 1)
 							{
 								ContBtnVisible(1024, apmask5, true);
 							}

@@ -194,8 +194,7 @@ namespace LwcV3
 			});
 			byte num = 0;
 			int num2 = 0;
-			int num3 = array.Length - 1;
-			for (int i = 0; i <= num3; i += 1)
+			for (int i = 0; i < array.Length; i += 1)
 			{
 				// Split on '\n' leaves "\r" for each blank line, so it counts as one row.
 				if (array[i] == "\r")

@@ -68,8 +68,7 @@ namespace LwcV3
 				{
 					num = 2;
 				}
-				byte bcChCnt = num;
-				Acfrm16.frm6AddBox((byte)this.Tag, this.cbxAddId.Text, bcChCnt, this.chkFdr.Checked);
+				Acfrm16.frm6AddBox((byte)this.Tag, this.cbxAddId.Text, num, this.chkFdr.Checked);
 			}
 			// The form closes even when the ID is rejected. The caller has to read InvalidId
 			// afterwards.
@@ -127,8 +126,7 @@ namespace LwcV3
 					byte i = 0;
 					if (num > 0)
 					{
-						int loopTo = num - 1;
-						for (i = 0; i <= loopTo; i = unchecked((byte)(i + 1)))
+						for (i = 0; i < num; i = unchecked((byte)(i + 1)))
 						{
 							byte unit_cntxt_id = idlst[i];
 							// Hex with at least one digit, e.g. 10 shows as "A".
