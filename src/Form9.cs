@@ -314,7 +314,7 @@ namespace LwcV3
                         // here starts the check-code line and must begin with "rc", or be "r" alone.
                         if (bufStr.Length == 15)
                         {
-                            if (txtFirmRcv.Text.StartsWith("rc", StringComparison.Ordinal) || (rcvLen > 0 && "rc".StartsWith(txtFirmRcv.Text, StringComparison.Ordinal)))
+                            if ((rcvLen > 1) ? (txtFirmRcv.Text.Substring(0, 2) == "rc") : (txtFirmRcv.Text == "r"))
                             {
                                 bufStr2 = txtFirmRcv.Text;
                                 if (bufStr.Length - rcvLen == 0)
