@@ -661,7 +661,7 @@ namespace LwcV3
 						// channels get 25 dB. Only channels whose PAD button shows "ON" change.
 						int tmpGain = padAdded ? -25 : 25;
 						if (Rmt_micNew[i]) tmpGain = (dbVal > 0) ? 30 : -30;
-						txtFmdGan[i].Text = Convert.ToString(Convert.ToInt32(txtFmdGan[i].Text) + tmpGain);
+						if (int.TryParse(txtFmdGan[i].Text, out int gan)) txtFmdGan[i].Text = Convert.ToString(gan + tmpGain);
 					}
 				}
 			}
@@ -673,7 +673,7 @@ namespace LwcV3
 					{
 						int tmpGain = padAdded ? -25 : 25;
 						if (Rmt_micNew[i]) tmpGain = (dbVal > 0) ? 30 : -30;
-						txtEmbGan[i].Text = Convert.ToString(Convert.ToInt32(txtEmbGan[i].Text) + tmpGain);
+						if (int.TryParse(txtEmbGan[i].Text, out int gan)) txtEmbGan[i].Text = Convert.ToString(gan + tmpGain);
 					}
 				}
 			}
@@ -695,7 +695,7 @@ namespace LwcV3
 							tmpGain = padAdded ? -25 : 25;
 							if (Rmt_micNew[i]) tmpGain = (dbVal > 0) ? 30 : -30;
 						}
-						txtModGan[i].Text = Convert.ToString(Convert.ToInt32(txtModGan[i].Text) + tmpGain);
+						if (int.TryParse(txtModGan[i].Text, out int gan)) txtModGan[i].Text = Convert.ToString(gan + tmpGain);
 					}
 				}
 			}
@@ -719,8 +719,8 @@ namespace LwcV3
 				{
 					if (btnBoxPad[i].Text == "ON")
 					{
-						// Convert.ToInt32 throws if a gain box holds text that is not an integer.
-						txtBoxGan[i].Text = Convert.ToString(Convert.ToInt32(txtBoxGan[i].Text) + dbVal);
+						// A gain box that holds no integer, such as an emptied one, is left as it is.
+						if (int.TryParse(txtBoxGan[i].Text, out int gan)) txtBoxGan[i].Text = Convert.ToString(gan + dbVal);
 					}
 				}
 			}

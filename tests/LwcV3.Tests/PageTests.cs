@@ -242,6 +242,13 @@ public class PageTests
             Type(f1.frm3.txtBoxArt[0], "6");
             Acfrm13.frm3ApplyPushedBox();
             Assert.Equal("On", lbl(true, 0).Text);
+            // PAD added with PAD on and one gain box emptied: the others show 25 dB less
+            Btns(f1.frm3, "btnBoxPad")[0].PerformClick();
+            Btns(f1.frm3, "btnBoxPad")[1].PerformClick();
+            Type(f1.frm3.txtBoxGan[0], "");
+            typeof(Form3).GetMethod("lblPadAdded_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(f1.frm3, new object[] { null, EventArgs.Empty });
+            Assert.Equal("", f1.frm3.txtBoxGan[0].Text);
+            Assert.Equal("4", f1.frm3.txtBoxGan[1].Text);
         });
     }
 
